@@ -1,0 +1,19 @@
+using System.Runtime.Serialization.Json;
+using System.Xml.Serialization;
+
+namespace torvaLorApi
+{
+    public enum HttpVerbNew
+    {
+        GET,
+        POST,
+        PUT,
+        DELETE
+    }
+
+    public enum SFormat
+    {
+        JSON,
+        XML
+    }
+}

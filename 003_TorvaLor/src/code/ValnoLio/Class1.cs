@@ -1,0 +1,6 @@
+namespace ValnoLio
+{
+    public class Class1
+    {
+    }
+}

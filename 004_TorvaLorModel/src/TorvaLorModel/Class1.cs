@@ -1,0 +1,6 @@
+namespace TorvaLorModel
+{
+    public class Class1
+    {
+    }
+}
