@@ -271,7 +271,7 @@ namespace torvaLorApi
             {
                 // ---------- 费用明细 ----------
                 var feeDetailModel = new XML.FeeDetail();
-                feeDetailModel = Utils.SerializationXmlHelper.Deserialize<XML.FeeDetail>(feeDetail, Utils.SFormat.XML);
+                feeDetailModel = Utils.SerializationXmlHelper.Deserialize<XML.FeeDetail>(feeDetail, SFormat.XML);
 
                 List<XML.FeeRow> rows = new List<XML.FeeRow>();
                 foreach (var r in feeDetailModel.row)
@@ -318,7 +318,7 @@ namespace torvaLorApi
 
                 // ---------- 病人信息 ----------
                 var patient = new XML.PatientInfo();
-                patient = Utils.SerializationXmlHelper.Deserialize<XML.PatientInfo>(patientIfno, Utils.SFormat.XML);
+                patient = Utils.SerializationXmlHelper.Deserialize<XML.PatientInfo>(patientIfno, SFormat.XML);
 
                 lblCosts.Text = feeDetailModel.row.Sum(t => t.costs).ToString();
                 lblXm.Text = patient.row.name;

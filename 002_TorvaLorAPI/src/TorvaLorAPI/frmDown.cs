@@ -1,4 +1,3 @@
-using torvaLorApi.DownData;
 using System;
 using System.ComponentModel;
 using System.Data;

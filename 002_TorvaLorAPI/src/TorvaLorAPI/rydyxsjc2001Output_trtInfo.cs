@@ -2,7 +2,6 @@ using System.Runtime.Serialization;
 
 using System.ComponentModel;
 using System.ComponentModel.DataAnnotations;
-using ValnoLio.Utils;
 
 namespace torvaLorApi
 {

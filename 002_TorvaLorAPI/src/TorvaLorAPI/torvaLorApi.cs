@@ -5,8 +5,6 @@ using System.ComponentModel;
 using System.Windows.Forms;
 using Utils;
 using System.Runtime.Serialization.Json;
-using torvaLorXSD;
-using util;
 using TorvaLorModel;
 using ValnoLio;
 

@@ -83,7 +83,7 @@ namespace TorvaLio
         {
             Output<OutputData<mzgh2201output_data>> output = api.OutpRegist(cbylqh, oper, operName, sfzh, docID, Caty, DeptName, docName, Mzh,insutype,
                 psn_no,  mdtrt_cert_no,  mdtrt_cert_type);
-            return Utils.SerializationHelper.Serialize(output, Utils.SFormat.JSON);
+            return SerializationHelper.Serialize(output, SFormat.JSON);
         }
 
         /// <summary>
@@ -167,7 +167,7 @@ namespace TorvaLio
             if (output.infcode == 0)
             {
 
-                return Utils.SerializationHelper.Serialize(output.output.feedetail , Utils.SFormat.JSON);
+                return SerializationHelper.Serialize(output.output.feedetail , SFormat.JSON);
             }
             else
             {

@@ -10,10 +10,4 @@ namespace torvaLorApi
         PUT,
         DELETE
     }
-
-    public enum SFormat
-    {
-        JSON,
-        XML
-    }
 }

@@ -1,5 +1,3 @@
-using Model;
-using valnoLio;
 
 namespace torvaLorApi
 {

@@ -4,14 +4,8 @@ using System.Data;
 using System.Linq;
 using System.Windows.Forms;
 using Utils;
-using TorvaLorApi;
-using Spire.Pdf;
 using System.Drawing.Printing;
-using torvaLorApi.Entity;
-using torvaLorApi.Properties;
 using torvaLorApi;
-using Spire.Pdf.Security;
-using Spire.PdfViewer.Forms;
 
 
 namespace torvaLorApi

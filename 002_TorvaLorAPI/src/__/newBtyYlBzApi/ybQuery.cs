@@ -4,32 +4,14 @@ using System.Data;
 using System.Linq;
 using System.Windows.Forms;
 using Utils;
-using TorvaLorPvApp;
 using TorvaLorModel;
 using ValnoLio;
 using ValnoLio.Data;
 using TorvaLorModel.Model;
-using torvaLorApi.Output;
-using torvaLorApi.Template;
-using TorvaLorModel.Data;
-using wordPrintjzd;
-using ValnoLio.HisOracle12C;
 using System.Xml.Serialization;
 using System.Diagnostics;
 using System.Drawing.Printing;
 using Application = System.Windows.Forms.Application;
-using DGResultModel;
-using torvaLorApi.EncrySocket;
-using ComService;
-using CSI.CsiCardClient;
-using Spire;
-using torvaLorApi.Template.splitInvoice;
-using TorvaLorModel.Model2;
-using torvaLorApi.TempLate.BtyljYl;
-using ReadCsiCard.ReadCardClient;
-using Spire.License;
-using ValnoLio.Interface.JigouCsFactory.NeimengGuser;
-using ValnoLio.Model;
 
 namespace torvaLorApi
 {

@@ -79,12 +79,12 @@ namespace torvaLorApi
             inh = init(jybh, cbylqh, oper, operName);
             ObjectReflection.AutoMapping(inh, p);
             p.input = dataT;
-            string s = JSON.CommonHelper.SerializationHelper.Serialize(p, JSON.CommonHelper.SFormat.JSON);
+            string s = SerializationHelper.Serialize(p, SFormat.JSON);
             string sRet = NetHelper.RestClientPost2(Constant.BaseTestUrl, s);
             AddLog(p, s, sRet);
             if (!string.IsNullOrWhiteSpace(sRet))
             {
-                Output<ypmlxzOutput1301> output = JSON.CommonHelper.SerializationHelper.Deserialize<Output<ypmlxzOutput1301>>(sRet, JSON.CommonHelper.SFormat.JSON);
+                Output<ypmlxzOutput1301> output = SerializationHelper.Deserialize<Output<ypmlxzOutput1301>>(sRet, SFormat.JSON);
                 if (output.infcode == 0)
                 {
                     fileNo = output.output.file_qury_no;
@@ -136,7 +136,7 @@ namespace torvaLorApi
             ObjectReflection.AutoMapping(inh, inputPara);
             download.input = input_Download;
             inputPara.input = download;
-            string s = JSON.CommonHelper.SerializationHelper.Serialize(inputPara, JSON.CommonHelper.SFormat.JSON);
+            string s = SerializationHelper.Serialize(inputPara, SFormat.JSON);
             Utils.Utils.WriteLog("文件下载_9102:输入参数：" + s, "");
             try
             {
@@ -165,12 +165,12 @@ namespace torvaLorApi
             inhead inh = init(jybh, Tcq, Opcode, Opname);
             ObjectReflection.AutoMapping(inh, inputPara);
             inputPara.input = t;
-            string s = JSON.CommonHelper.SerializationHelper.Serialize(inputPara, JSON.CommonHelper.SFormat.JSON);
+            string s = SerializationHelper.Serialize(inputPara, SFormat.JSON);
             string ret = NetHelper.RestClientPost2(Constant.BaseTestUrl, s);
             try
             {
                 AddLog(inputPara, s, ret);
-                S tRet = JSON.CommonHelper.SerializationHelper.Deserialize<S>(ret, JSON.CommonHelper.SFormat.JSON);
+                S tRet = SerializationHelper.Deserialize<S>(ret, SFormat.JSON);
                 if ((tRet as outputHead).infcode == 0)
                 {
                     Utils.Utils.WriteLog(Constant.BaseTestUrl + "\r\n交易编号_" + jybh + "成功！", jybh);
@@ -217,7 +217,7 @@ namespace torvaLorApi
             }
             download.Data = print;
             inputPara.input = download;
-            string s = JSON.CommonHelper.SerializationHelper.Serialize(inputPara, JSON.CommonHelper.SFormat.JSON);
+            string s = SerializationHelper.Serialize(inputPara, SFormat.JSON);
             Utils.Utils.WriteLog("文件下载_9160:输入参数：" + s, "");
             try
             {
@@ -248,12 +248,12 @@ namespace torvaLorApi
             dataT.Data = data;
             inputPara.input = dataT;
             if (data.med_type.Contains("工伤") || data.med_type.Contains("旧伤")) inputPara.recer_sys_code = "GGS";
-            string s = JSON.CommonHelper.SerializationHelper.Serialize(inputPara, JSON.CommonHelper.SFormat.JSON);
+            string s = SerializationHelper.Serialize(inputPara, SFormat.JSON);
             try
             {
                 string ret = NetHelper.RestClientPost2(Constant.BaseTestUrl, s);
                 AddLog(inputPara, s, ret);
-                outPut = JSON.CommonHelper.SerializationHelper.Deserialize<Output<OutJzxx5201>>(ret, JSON.CommonHelper.SFormat.JSON);
+                outPut = SerializationHelper.Deserialize<Output<OutJzxx5201>>(ret, SFormat.JSON);
                 if (outPut.infcode == 0)
                 { MessageBoxHelper.ShowInformationMsg("就诊信息查询_5201", true); }
                 else { writeErrMsg("就诊信息查询_5201", outPut.err_msg); }
@@ -278,12 +278,12 @@ namespace torvaLorApi
             dataT5202.Data = data5202;
             inputPara5202.input = dataT5202;
             if (isGs) inputPara5202.recer_sys_code = "GGS";
-            string s = JSON.CommonHelper.SerializationHelper.Serialize(inputPara5202, JSON.CommonHelper.SFormat.JSON);
+            string s = SerializationHelper.Serialize(inputPara5202, SFormat.JSON);
             try
             {
                 string ret = NetHelper.RestClientPost2(Constant.BaseTestUrl, s);
                 AddLog(inputPara5202, s, ret);
-                outPut = JSON.CommonHelper.SerializationHelper.Deserialize<Output<OutZdxx5202>>(ret, JSON.CommonHelper.SFormat.JSON);
+                outPut = SerializationHelper.Deserialize<Output<OutZdxx5202>>(ret, SFormat.JSON);
                 if (outPut.infcode == 0)
                 { Utils.Utils.WriteLog("诊断信息查询_5202查询成功！", ""); }
                 else { writeErrMsg("诊断信息查询_5202", outPut.err_msg); }
@@ -307,12 +307,12 @@ namespace torvaLorApi
             ObjectReflection.AutoMapping(inh, inputPara4103);
             dataT4103.Data = inputdata;
             inputPara4103.input = dataT4103;
-            string s = JSON.CommonHelper.SerializationHelper.Serialize(inputPara4103, JSON.CommonHelper.SFormat.JSON);
+            string s = SerializationHelper.Serialize(inputPara4103, SFormat.JSON);
             try
             {
                 string ret = NetHelper.RestClientPost2(Constant.BaseTestUrl, s);
                 AddLog(inputPara4103, s, ret);
-                outPut = JSON.CommonHelper.SerializationHelper.Deserialize<Output<jjqdQuery4103Output>>(ret, JSON.CommonHelper.SFormat.JSON);
+                outPut = SerializationHelper.Deserialize<Output<jjqdQuery4103Output>>(ret, SFormat.JSON);
                 if (outPut.infcode == 0)
                 {
                     if (isTip)
@@ -344,12 +344,12 @@ namespace torvaLorApi
             inhead inh = init("5101", cbylqh, oper, operName);
             ObjectReflection.AutoMapping(inh, inputPara5101);
             inputPara5101.input = "{}";
-            string s = JSON.CommonHelper.SerializationHelper.Serialize(inputPara5101, JSON.CommonHelper.SFormat.JSON);
+            string s = SerializationHelper.Serialize(inputPara5101, SFormat.JSON);
             try
             {
                 string ret = NetHelper.RestClientPost2(Constant.BaseTestUrl, s);
                 AddLog(inputPara5101, s, ret);
-                outPut = JSON.CommonHelper.SerializationHelper.Deserialize<Output<OutFeeDetail<List<deptQry5101output_feedetail>>>>(ret, JSON.CommonHelper.SFormat.JSON);
+                outPut = SerializationHelper.Deserialize<Output<OutFeeDetail<List<deptQry5101output_feedetail>>>>(ret, SFormat.JSON);
                 if (outPut.infcode == 0)
                 { MessageBoxHelper.ShowInformationMsg("科室信息查询_5101成功！", true); }
                 else { writeErrMsg("科室信息查询_5101", outPut.err_msg); }
@@ -385,7 +385,7 @@ namespace torvaLorApi
             inData.transType = "iot.gain.ec.qrcode";
             inData.data = input;
             StringBuilder Outstring = new StringBuilder(2048);
-            string s = JSON.CommonHelper.SerializationHelper.Serialize(inData, JSON.CommonHelper.SFormat.JSON);
+            string s = SerializationHelper.Serialize(inData, SFormat.JSON);
             StringBuilder bsUrl = new StringBuilder();
             bsUrl.Append(Constant.BaseDzpzUrl);
             StringBuilder bsIn = new StringBuilder();
@@ -400,7 +400,7 @@ namespace torvaLorApi
                 if (err.ToString() == "0000")//状态码 "0000"
                 {
                     //解析返回值 身份证 密码模式电子凭证ecToken 
-                    outData = JSON.CommonHelper.SerializationHelper.Deserialize<OutData<ReadDzpzOutput_hy>>(Outstring.ToString(), JSON.CommonHelper.SFormat.JSON);
+                    outData = SerializationHelper.Deserialize<OutData<ReadDzpzOutput_hy>>(Outstring.ToString(), SFormat.JSON);
                     if (outData.code == 0)
                     {
                         Utils.Utils.WriteLog("电子凭证读取正确：返回串：" + Outstring.ToString(), "");
@@ -438,7 +438,7 @@ namespace torvaLorApi
             input.orgId = inData.orgId;
             inData.data = input;
             StringBuilder Outstring = new StringBuilder(2048);
-            string s = JSON.CommonHelper.SerializationHelper.Serialize(inData, JSON.CommonHelper.SFormat.JSON);
+            string s = SerializationHelper.Serialize(inData, SFormat.JSON);
             StringBuilder bsUrl = new StringBuilder();
             bsUrl.Append(Constant.BaseDzpzUrl);
             StringBuilder bsIn = new StringBuilder();
@@ -453,7 +453,7 @@ namespace torvaLorApi
                 if (err.ToString() == "0000")//状态码 "0000"
                 {
                     //解析返回值 身份证 密码模式电子凭证ecToken 
-                    outData = JSON.CommonHelper.SerializationHelper.Deserialize<OutData<ReadDzpzOutput_hy>>(Outstring.ToString(), JSON.CommonHelper.SFormat.JSON);
+                    outData = SerializationHelper.Deserialize<OutData<ReadDzpzOutput_hy>>(Outstring.ToString(), SFormat.JSON);
                     if (outData.code == 0)
                     {
                         Utils.Utils.WriteLog("电子凭证读取正确：返回串：" + Outstring.ToString(), "");
@@ -493,7 +493,7 @@ namespace torvaLorApi
             inputinfo.transType = "passwordCheck";
             inputinfo.businessType = "01101";//业务类型固定
             inputinfo.data = data;
-            string s = JSON.CommonHelper.SerializationHelper.Serialize(inputinfo, JSON.CommonHelper.SFormat.JSON);
+            string s = SerializationHelper.Serialize(inputinfo, SFormat.JSON);
             string resultStr = "";
             ReadCsiCard.YINHAICOM.xjyb_call(jybh, s, ref resultStr);
 
@@ -507,7 +507,7 @@ namespace torvaLorApi
                     {
                         MessageBoxHelper.ShowErrorMsg("医保读卡返回错误：" + resultStr, true);
                     }
-                    readinfo = JSON.CommonHelper.SerializationHelper.Deserialize<yhReadCardOutput>(resultStr, JSON.CommonHelper.SFormat.JSON);
+                    readinfo = SerializationHelper.Deserialize<yhReadCardOutput>(resultStr, SFormat.JSON);
                     if (readinfo.code != "1")
                     {
                         writeErrMsg("州医保读卡失败！", readinfo.message);
@@ -532,12 +532,12 @@ namespace torvaLorApi
             inhead inh = init(jybh, Constant.YljgQh, opercode, opername);
             ObjectReflection.AutoMapping(inh, in_Para4201);
             in_Para4201.input = t;
-            string s = JSON.CommonHelper.SerializationHelper.Serialize(in_Para4201, JSON.CommonHelper.SFormat.JSON);
+            string s = SerializationHelper.Serialize(in_Para4201, SFormat.JSON);
             string ret = NetHelper.RestClientPost2(Constant.BaseTestUrl, s);
             try
             {
                 AddLog(in_Para4201, s, ret);
-                outPut = JSON.CommonHelper.SerializationHelper.Deserialize<outputHead>(ret, JSON.CommonHelper.SFormat.JSON);
+                outPut = SerializationHelper.Deserialize<outputHead>(ret, SFormat.JSON);
                 if (outPut.infcode == 0)
                     Utils.Utils.WriteLog(Constant.BaseTestUrl + "\r\n商品上传_" + jybh + "成功！", jybh);
                 else
@@ -567,7 +567,7 @@ namespace torvaLorApi
             readcardin.PORT = Constant.Port;
             readcardin.SFZ_DRIVER_TYPE = 0;
             readcardin.TIMEOUT = "60";
-            string s = JSON.CommonHelper.SerializationHelper.Serialize(readcardin, JSON.CommonHelper.SFormat.JSON);
+            string s = SerializationHelper.Serialize(readcardin, SFormat.JSON);
 
             StringBuilder ss = new StringBuilder();
             ss.Append(s);
@@ -641,13 +641,13 @@ namespace torvaLorApi
             ObjectReflection.AutoMapping(inh, in_Para1901);
             if (isGs) in_Para1901.recer_sys_code = "GGS";
             in_Para1901.input = data1901;
-            string s = JSON.CommonHelper.SerializationHelper.Serialize(in_Para1901, JSON.CommonHelper.SFormat.JSON);
+            string s = SerializationHelper.Serialize(in_Para1901, SFormat.JSON);
             string ret = NetHelper.RestClientPost2(Constant.BaseTestUrl, s);
             Utils.Utils.WriteLog("1901返回：" + ret, "");
             try
             {
                 AddLog(in_Para1901, s, ret);
-                outPut = JSON.CommonHelper.SerializationHelper.Deserialize<Output<outList>>(ret, JSON.CommonHelper.SFormat.JSON);
+                outPut = SerializationHelper.Deserialize<Output<outList>>(ret, SFormat.JSON);
                 if (outPut.infcode == 0)
                 {
                     Utils.Utils.WriteLog("查询成功！", "");
@@ -684,13 +684,13 @@ namespace torvaLorApi
             data1304.Data = input1304;
             ObjectReflection.AutoMapping(inh, inputPara1304);
             inputPara1304.input = data1304;
-            string s = JSON.CommonHelper.SerializationHelper.Serialize(inputPara1304, JSON.CommonHelper.SFormat.JSON);
+            string s = SerializationHelper.Serialize(inputPara1304, SFormat.JSON);
             string ret = NetHelper.RestClientPost2(Constant.BaseTestUrl, s);
             Utils.Utils.WriteLog("民族药品目录下载_1304返回：" + ret, "");
             try
             {
                 AddLog(inputPara1304, s, ret);
-                outPut = JSON.CommonHelper.SerializationHelper.Deserialize<Output<ListOut<mzycxOutput1304>>>(ret, JSON.CommonHelper.SFormat.JSON);
+                outPut = SerializationHelper.Deserialize<Output<ListOut<mzycxOutput1304>>>(ret, SFormat.JSON);
                 if (outPut.infcode == 0)
                 {
                     Utils.Utils.WriteLog("民族药品目录下载_1304查询成功！", "");
@@ -719,13 +719,13 @@ namespace torvaLorApi
             data1316.Data = data;
             ObjectReflection.AutoMapping(inh, inputPara1316);
             inputPara1316.input = data1316;
-            string s = JSON.CommonHelper.SerializationHelper.Serialize(inputPara1316, JSON.CommonHelper.SFormat.JSON);
+            string s = SerializationHelper.Serialize(inputPara1316, SFormat.JSON);
             string ret = NetHelper.RestClientPost2(Constant.BaseTestUrl, s);
             Utils.Utils.WriteLog(inputPara1316.infno + "返回：" + ret, "");
             try
             {
                 AddLog(inputPara1316, s, ret);
-                Output<ListOut<ybdzOutput1316>> outPut1316 = JSON.CommonHelper.SerializationHelper.Deserialize<Output<ListOut<ybdzOutput1316>>>(ret, JSON.CommonHelper.SFormat.JSON);
+                Output<ListOut<ybdzOutput1316>> outPut1316 = SerializationHelper.Deserialize<Output<ListOut<ybdzOutput1316>>>(ret, SFormat.JSON);
                 if (outPut1316.infcode == 0)
                 {
                     outPut = outPut1316;
@@ -755,13 +755,13 @@ namespace torvaLorApi
             data1317.Data = data;
             ObjectReflection.AutoMapping(inh, inputPara1317);
             inputPara1317.input = data1317;
-            string s = JSON.CommonHelper.SerializationHelper.Serialize(inputPara1317, JSON.CommonHelper.SFormat.JSON);
+            string s = SerializationHelper.Serialize(inputPara1317, SFormat.JSON);
             string ret = NetHelper.RestClientPost2(Constant.BaseTestUrl, s);
             Utils.Utils.WriteLog(inputPara1317.infno + "返回：" + ret, "");
             try
             {
                 AddLog(inputPara1317, s, ret);
-                Output<ListOut<yyjgdzmlcxOutput1317>> outPut1317 = JSON.CommonHelper.SerializationHelper.Deserialize<Output<ListOut<yyjgdzmlcxOutput1317>>>(ret, JSON.CommonHelper.SFormat.JSON);
+                Output<ListOut<yyjgdzmlcxOutput1317>> outPut1317 = SerializationHelper.Deserialize<Output<ListOut<yyjgdzmlcxOutput1317>>>(ret, SFormat.JSON);
                 if (outPut1317.infcode == 0)
                 {
                     outPut = outPut1317;
@@ -808,14 +808,14 @@ namespace torvaLorApi
             if (insutype == "410") in_Para.recer_sys_code = "GGS";
             dataT.Data = data;
             in_Para.input = dataT;
-            string s = JSON.CommonHelper.SerializationHelper.Serialize(in_Para, JSON.CommonHelper.SFormat.JSON);
+            string s = SerializationHelper.Serialize(in_Para, SFormat.JSON);
             string ret = NetHelper.RestClientPost2(Constant.BaseTestUrl, s);
             Utils.Utils.WriteLog("门诊挂号_2201返回:" + ret, "");
 
             try
             {
                 AddLog(in_Para, s, ret);
-                outPut = JSON.CommonHelper.SerializationHelper.Deserialize<Output<OutputData<mzgh2201output_data>>>(ret, JSON.CommonHelper.SFormat.JSON);
+                outPut = SerializationHelper.Deserialize<Output<OutputData<mzgh2201output_data>>>(ret, SFormat.JSON);
                 if (outPut.infcode == 0)
                 {
                     return outPut;
@@ -855,12 +855,12 @@ namespace torvaLorApi
                 inpara.recer_sys_code = "GGS";
             }
             inpara.input = dataT;
-            string s = JSON.CommonHelper.SerializationHelper.Serialize(inpara, JSON.CommonHelper.SFormat.JSON);
+            string s = SerializationHelper.Serialize(inpara, SFormat.JSON);
             string ret = newHttp.NetHelper.RestClientPost2(Constant.BaseTestUrl, s);
             try
             {
                 AddLog(inpara, s, ret);
-                outPut = JSON.CommonHelper.SerializationHelper.Deserialize<outputHead>(ret, JSON.CommonHelper.SFormat.JSON);
+                outPut = SerializationHelper.Deserialize<outputHead>(ret, SFormat.JSON);
                 if (outPut.infcode == 0)
                 {
                     MessageBoxHelper.ShowInformationMsg("住院费用明细撤销_2302成功！", true);
@@ -899,12 +899,12 @@ namespace torvaLorApi
             stain4102.stastinfo = lst4102;
             dataT4102.Data = stain4102;
             inputpara4102.input = dataT4102;
-            string s = JSON.CommonHelper.SerializationHelper.Serialize(inputpara4102, JSON.CommonHelper.SFormat.JSON);
+            string s = SerializationHelper.Serialize(inputpara4102, SFormat.JSON);
             string ret = newHttp.NetHelper.RestClientPost2(Constant.BaseTestUrl, s);
             try
             {
                 AddLog(inputpara4102, s, ret);
-                outPut = JSON.CommonHelper.SerializationHelper.Deserialize<outputHead>(ret, JSON.CommonHelper.SFormat.JSON);
+                outPut = SerializationHelper.Deserialize<outputHead>(ret, SFormat.JSON);
                 if (outPut.infcode == 0)
                 {
                     if (IsTs)
@@ -961,12 +961,12 @@ namespace torvaLorApi
             if (xiBiz.GetZd(Constant.sbj, "med_type", mdtrtinfo.med_type).Contains("工伤") || xiBiz.GetZd(Constant.sbj, "med_type", mdtrtinfo.med_type).Contains("旧伤"))
                 inputPara2203A.recer_sys_code = "GGS";
             inputPara2203A.input = jzxx2203A;
-            string s = JSON.CommonHelper.SerializationHelper.Serialize(inputPara2203A, JSON.CommonHelper.SFormat.JSON);
+            string s = SerializationHelper.Serialize(inputPara2203A, SFormat.JSON);
             string ret = newHttp.NetHelper.RestClientPost2(Constant.BaseTestUrl, s);
             try
             {
                 AddLog(inputPara2203A, s, ret);
-                outPut = JSON.CommonHelper.SerializationHelper.Deserialize<outputHead>(ret, JSON.CommonHelper.SFormat.JSON);
+                outPut = SerializationHelper.Deserialize<outputHead>(ret, SFormat.JSON);
                 if (outPut.infcode == 0)
                 {
                     MessageBoxHelper.ShowInformationMsg("门诊就诊信息上传A_" + opercode + "成功！", true);
@@ -1010,12 +1010,12 @@ namespace torvaLorApi
             if (xiBiz.GetZd(Constant.sbj, "med_type", med_type).Contains("工伤") || xiBiz.GetZd(Constant.sbj, "med_type", med_type).Contains("旧伤"))
                 inputpara2206.recer_sys_code = "GGS";
             inputpara2206.input = dataT2206; //详细设置请查看2206出参和入参
-            string s = JSON.CommonHelper.SerializationHelper.Serialize(inputpara2206, JSON.CommonHelper.SFormat.JSON);
+            string s = SerializationHelper.Serialize(inputpara2206, SFormat.JSON);
             string ret = newHttp.NetHelper.RestClientPost2(Constant.BaseTestUrl, s);
             try
             {
                 AddLog(inputpara2206, s, ret);
-                outPut = JSON.CommonHelper.SerializationHelper.Deserialize<Output<outMzYjs>>(ret, JSON.CommonHelper.SFormat.JSON);
+                outPut = SerializationHelper.Deserialize<Output<outMzYjs>>(ret, SFormat.JSON);
                 Utils.Utils.WriteLog("门诊预结算_2206出参：" + ret, "");
                 if (outPut.infcode == 0)
                 {
@@ -1052,7 +1052,7 @@ namespace torvaLorApi
             dataT2207.Data = mz2207;
             if (isGs) inputPara2207.recer_sys_code = "GGS";
             inputPara2207.input = dataT2207;
-            string s = JSON.CommonHelper.SerializationHelper.Serialize(inputPara2207, JSON.CommonHelper.SFormat.JSON);
+            string s = SerializationHelper.Serialize(inputPara2207, SFormat.JSON);
             string jiaoyiInfo = string.Format("冲正交易两个入参：psn_no:{0}  报文ID:{1} 就诊id：{3} \r\n交易入参:{2}", mz2207.psn_no, inputPara2207.msgid, s, mz2207.mdtrt_id);
             Utils.Utils.WriteJSLog(jiaoyiInfo, "2207", "");
             Utils.Utils.WriteLog("门诊结算_2207入参：" + s, "");
@@ -1060,7 +1060,7 @@ namespace torvaLorApi
             try
             {
                 AddLog(inputPara2207, s, ret);
-                output = JSON.CommonHelper.SerializationHelper.Deserialize<Output<outMzjs2207>>(ret, JSON.CommonHelper.SFormat.JSON);
+                output = SerializationHelper.Deserialize<Output<outMzjs2207>>(ret, SFormat.JSON);
                 Utils.Utils.WriteJSLog("门诊结算_2207出参：" + ret, "2207", "");
                 if (output.infcode == 0)
                 {
@@ -1096,12 +1096,12 @@ namespace torvaLorApi
                 inputPara2401.recer_sys_code = "GGS";
             }
             inputPara2401.input = zybl;
-            string s = JSON.CommonHelper.SerializationHelper.Serialize(inputPara2401, JSON.CommonHelper.SFormat.JSON);
+            string s = SerializationHelper.Serialize(inputPara2401, SFormat.JSON);
             string ret = newHttp.NetHelper.RestClientPost2(Constant.BaseTestUrl, s);
             try
             {
                 AddLog(inputPara2401, s, ret);
-                outPut = JSON.CommonHelper.SerializationHelper.Deserialize<Output<outrybl2401>>(ret, JSON.CommonHelper.SFormat.JSON);
+                outPut = SerializationHelper.Deserialize<Output<outrybl2401>>(ret, SFormat.JSON);
                 if (outPut.infcode == 0)
                 {
                     MessageBoxHelper.ShowInformationMsg("入院办理_2401！", true);
@@ -1135,12 +1135,12 @@ namespace torvaLorApi
             dataT.Data = jsxx;
             in_data.input = dataT;
             if (isGs) in_data.recer_sys_code = "GGS";
-            string s = JSON.CommonHelper.SerializationHelper.Serialize(in_data, JSON.CommonHelper.SFormat.JSON);
+            string s = SerializationHelper.Serialize(in_data, SFormat.JSON);
             string ret = newHttp.NetHelper.RestClientPost2(Constant.BaseTestUrl, s);
             try
             {
                 AddLog(in_data, s, ret);
-                outPut = JSON.CommonHelper.SerializationHelper.Deserialize<Output<outJsxxQuery5203>>(ret, JSON.CommonHelper.SFormat.JSON);
+                outPut = SerializationHelper.Deserialize<Output<outJsxxQuery5203>>(ret, SFormat.JSON);
                 if (outPut.infcode == 0)
                 {
                     MessageBoxHelper.ShowInformationMsg("结算信息查询_5203成功！", true);
@@ -1166,12 +1166,12 @@ namespace torvaLorApi
             ObjectReflection.AutoMapping(inh, in_data);
             dataT.Data = data;
             in_data.input = dataT;
-            string s = JSON.CommonHelper.SerializationHelper.Serialize(in_data, JSON.CommonHelper.SFormat.JSON);
+            string s = SerializationHelper.Serialize(in_data, SFormat.JSON);
             string ret = newHttp.NetHelper.RestClientPost2(Constant.BaseTestUrl, s);
             try
             {
                 AddLog(in_data, s, ret);
-                outPut = JSON.CommonHelper.SerializationHelper.Deserialize<Output<OutJsxx5262>>(ret, JSON.CommonHelper.SFormat.JSON);
+                outPut = SerializationHelper.Deserialize<Output<OutJsxx5262>>(ret, SFormat.JSON);
                 if (outPut.infcode == 0)
                 {
                     MessageBoxHelper.ShowInformationMsg("JSXXCX结算信息查询_5262成功！", true);
@@ -1197,12 +1197,12 @@ namespace torvaLorApi
             ObjectReflection.AutoMapping(inh, in_data);
             dataT.Data = data;
             in_data.input = dataT;
-            string s = JSON.CommonHelper.SerializationHelper.Serialize(in_data, JSON.CommonHelper.SFormat.JSON);
+            string s = SerializationHelper.Serialize(in_data, SFormat.JSON);
             string ret = newHttp.NetHelper.RestClientPost2(Constant.BaseTestUrl, s);
             try
             {
                 AddLog(in_data, s, ret);
-                outPut = JSON.CommonHelper.SerializationHelper.Deserialize<Output<OutJsxxfd5207>>(ret, JSON.CommonHelper.SFormat.JSON);
+                outPut = SerializationHelper.Deserialize<Output<OutJsxxfd5207>>(ret, SFormat.JSON);
                 if (outPut.infcode == 0)
                 {
                     MessageBoxHelper.ShowInformationMsg("JSXXCX结算信息分段查询_5207成功！", true);
@@ -1231,12 +1231,12 @@ namespace torvaLorApi
             ObjectReflection.AutoMapping(inh, in_data);
             dataT.Data = data;
             in_data.input = dataT;
-            string s = JSON.CommonHelper.SerializationHelper.Serialize(in_data, JSON.CommonHelper.SFormat.JSON);
+            string s = SerializationHelper.Serialize(in_data, SFormat.JSON);
             string ret = newHttp.NetHelper.RestClientPost2(Constant.BaseTestUrl, s);
             try
             {
                 AddLog(in_data, s, ret);
-                outPut = JSON.CommonHelper.SerializationHelper.Deserialize<Output<Rsultout<QSSQOutput3271_result>>>(ret, JSON.CommonHelper.SFormat.JSON);
+                outPut = SerializationHelper.Deserialize<Output<Rsultout<QSSQOutput3271_result>>>(ret, SFormat.JSON);
                 if (outPut.infcode == 0)
                 {
                     MessageBoxHelper.ShowInformationMsg("清算申请_3271成功！", true);
@@ -1265,12 +1265,12 @@ namespace torvaLorApi
             ObjectReflection.AutoMapping(inh, in_data);
             dataT.Data = data;
             in_data.input = dataT;
-            string s = JSON.CommonHelper.SerializationHelper.Serialize(in_data, JSON.CommonHelper.SFormat.JSON);
+            string s = SerializationHelper.Serialize(in_data, SFormat.JSON);
             string ret = newHttp.NetHelper.RestClientPost2(Constant.BaseTestUrl, s);
             try
             {
                 AddLog(in_data, s, ret);
-                outPut = JSON.CommonHelper.SerializationHelper.Deserialize<Output<Rsultout<YQSSJQUERY3274Output_result>>>(ret, JSON.CommonHelper.SFormat.JSON);
+                outPut = SerializationHelper.Deserialize<Output<Rsultout<YQSSJQUERY3274Output_result>>>(ret, SFormat.JSON);
                 if (outPut.infcode == 0)
                 {
                     MessageBoxHelper.ShowInformationMsg("已清算查询_3274成功！", true);
@@ -1299,12 +1299,12 @@ namespace torvaLorApi
             ObjectReflection.AutoMapping(inh, in_data);
             dataT.Data = data;
             in_data.input = dataT;
-            string s = JSON.CommonHelper.SerializationHelper.Serialize(in_data, JSON.CommonHelper.SFormat.JSON);
+            string s = SerializationHelper.Serialize(in_data, SFormat.JSON);
             string ret = newHttp.NetHelper.RestClientPost2(Constant.BaseTestUrl, s);
             try
             {
                 AddLog(in_data, s, ret);
-                outPut = JSON.CommonHelper.SerializationHelper.Deserialize<outputHead>(ret, JSON.CommonHelper.SFormat.JSON);
+                outPut = SerializationHelper.Deserialize<outputHead>(ret, SFormat.JSON);
                 if (outPut.infcode == 0)
                 {
                     MessageBoxHelper.ShowInformationMsg("清算申请撤销_3272成功！", true);
@@ -1329,12 +1329,12 @@ namespace torvaLorApi
             ObjectReflection.AutoMapping(inh, in_data);
             dataT.Data = data;
             in_data.input = dataT;
-            string s = JSON.CommonHelper.SerializationHelper.Serialize(in_data, JSON.CommonHelper.SFormat.JSON);
+            string s = SerializationHelper.Serialize(in_data, SFormat.JSON);
             string ret = newHttp.NetHelper.RestClientPost2(Constant.BaseTestUrl, s);
             try
             {
                 AddLog(in_data, s, ret);
-                outPut = JSON.CommonHelper.SerializationHelper.Deserialize<outputHead>(ret, JSON.CommonHelper.SFormat.JSON);
+                outPut = SerializationHelper.Deserialize<outputHead>(ret, SFormat.JSON);
                 if (outPut.infcode == 0)
                 {
                     MessageBoxHelper.ShowInformationMsg("科室信息撤销_3403成功！", true);
@@ -1368,12 +1368,12 @@ namespace torvaLorApi
             inhead inh = init(opercode, cbylqh, oper, operName);
             ObjectReflection.AutoMapping(inh, in_data);
             in_data.input = data;
-            string s = JSON.CommonHelper.SerializationHelper.Serialize(in_data, JSON.CommonHelper.SFormat.JSON);
+            string s = SerializationHelper.Serialize(in_data, SFormat.JSON);
             string ret = newHttp.NetHelper.RestClientPost2(Constant.BaseTestUrl, s);
             try
             {
                 AddLog(in_data, s, ret);
-                outPut = JSON.CommonHelper.SerializationHelper.Deserialize<outputHead>(ret, JSON.CommonHelper.SFormat.JSON);
+                outPut = SerializationHelper.Deserialize<outputHead>(ret, SFormat.JSON);
                 if (outPut.infcode == 0)
                 {
                     MessageBoxHelper.ShowInformationMsg(operName2 + "成功！", true);
@@ -1400,12 +1400,12 @@ namespace torvaLorApi
             inhead inh = init("3401A", cbylqh, oper, operName);
             ObjectReflection.AutoMapping(inh, in_data);
             in_data.input = data;
-            string s = JSON.CommonHelper.SerializationHelper.Serialize(in_data, JSON.CommonHelper.SFormat.JSON);
+            string s = SerializationHelper.Serialize(in_data, SFormat.JSON);
             string ret = newHttp.NetHelper.RestClientPost2(Constant.BaseTestUrl, s);
             try
             {
                 AddLog(in_data, s, ret);
-                outPut = JSON.CommonHelper.SerializationHelper.Deserialize<outputHead>(ret, JSON.CommonHelper.SFormat.JSON);
+                outPut = SerializationHelper.Deserialize<outputHead>(ret, SFormat.JSON);
                 if (outPut.infcode == 0)
                 {
                     MessageBoxHelper.ShowInformationMsg("批量科室信息上传_3401A成功！", true);
@@ -1432,12 +1432,12 @@ namespace torvaLorApi
             inhead inh = init("2501", cbylqh, oper, operName);
             ObjectReflection.AutoMapping(inh, in_data);
             in_data.input = data;
-            string s = JSON.CommonHelper.SerializationHelper.Serialize(in_data, JSON.CommonHelper.SFormat.JSON);
+            string s = SerializationHelper.Serialize(in_data, SFormat.JSON);
             string ret = newHttp.NetHelper.RestClientPost2(Constant.BaseTestUrl, s);
             try
             {
                 AddLog(in_data, s, ret);
-                outPut = JSON.CommonHelper.SerializationHelper.Deserialize<Output<ZybaOutResultCls>>(ret, JSON.CommonHelper.SFormat.JSON);
+                outPut = SerializationHelper.Deserialize<Output<ZybaOutResultCls>>(ret, SFormat.JSON);
                 if (outPut.infcode == 0)
                 {
                     MessageBoxHelper.ShowInformationMsg("转院备案_2501成功！", true);
@@ -1466,12 +1466,12 @@ namespace torvaLorApi
             ObjectReflection.AutoMapping(inh, in_data);
             dataT.Data = data;
             in_data.input = dataT;
-            string s = JSON.CommonHelper.SerializationHelper.Serialize(in_data, JSON.CommonHelper.SFormat.JSON);
+            string s = SerializationHelper.Serialize(in_data, SFormat.JSON);
             string ret = newHttp.NetHelper.RestClientPost2(Constant.BaseTestUrl, s);
             try
             {
                 AddLog(in_data, s, ret);
-                outPut = JSON.CommonHelper.SerializationHelper.Deserialize<outputHead>(ret, JSON.CommonHelper.SFormat.JSON);
+                outPut = SerializationHelper.Deserialize<outputHead>(ret, SFormat.JSON);
                 if (outPut.infcode == 0)
                 {
                     MessageBoxHelper.ShowInformationMsg("转院备案撤销_2502成功！", true);
@@ -1500,12 +1500,12 @@ namespace torvaLorApi
             ObjectReflection.AutoMapping(inh, inpara);
             dataT.Data = data;
             inpara.input = dataT;
-            string s = JSON.CommonHelper.SerializationHelper.Serialize(inpara, JSON.CommonHelper.SFormat.JSON);
+            string s = SerializationHelper.Serialize(inpara, SFormat.JSON);
             string ret = newHttp.NetHelper.RestClientPost2(Constant.BaseTestUrl, s);
             try
             {
                 AddLog(inpara, s, ret);
-                outPut = JSON.CommonHelper.SerializationHelper.Deserialize<Output<outTrtInfoCls>>(ret, JSON.CommonHelper.SFormat.JSON);
+                outPut = SerializationHelper.Deserialize<Output<outTrtInfoCls>>(ret, SFormat.JSON);
                 if (outPut.infcode == 0)
                 {
                     MessageBoxHelper.ShowInformationMsg("人员待遇享受检查_2001成功！", true);
@@ -1534,12 +1534,12 @@ namespace torvaLorApi
             ObjectReflection.AutoMapping(inh, in_data);
             dataT.Data = data;
             in_data.input = dataT;
-            string s = JSON.CommonHelper.SerializationHelper.Serialize(in_data, JSON.CommonHelper.SFormat.JSON);
+            string s = SerializationHelper.Serialize(in_data, SFormat.JSON);
             string ret = newHttp.NetHelper.RestClientPost2(Constant.BaseTestUrl, s);
             try
             {
                 AddLog(in_data, s, ret);
-                outPut = JSON.CommonHelper.SerializationHelper.Deserialize<Output<Rsultout<List<DQSSJQuery3273Output_result>>>>(ret, JSON.CommonHelper.SFormat.JSON);
+                outPut = SerializationHelper.Deserialize<Output<Rsultout<List<DQSSJQuery3273Output_result>>>>(ret, SFormat.JSON);
                 if (outPut.infcode == 0)
                 {
                     MessageBoxHelper.ShowInformationMsg("待清算查询_3273成功！", true);
@@ -1569,12 +1569,12 @@ namespace torvaLorApi
             ObjectReflection.AutoMapping(inh, s);
             rymb.psn_no = psn_no;
             dataT.Data = rymb; s.input = dataT;
-            string k = JSON.CommonHelper.SerializationHelper.Serialize(s, JSON.CommonHelper.SFormat.JSON);
+            string k = SerializationHelper.Serialize(s, SFormat.JSON);
             string ret = newHttp.NetHelper.RestClientPost2(Constant.BaseTestUrl, k);
             try
             {
                 AddLog(s, k, ret);
-                outPut = JSON.CommonHelper.SerializationHelper.Deserialize<Output<outRyMb5301>>(ret, JSON.CommonHelper.SFormat.JSON);
+                outPut = SerializationHelper.Deserialize<Output<outRyMb5301>>(ret, SFormat.JSON);
                 if (outPut.infcode == 0)
                 {
                     MessageBoxHelper.ShowInformationMsg("人员慢特病备案查询_5301成功！", true);
@@ -1602,12 +1602,12 @@ namespace torvaLorApi
             inhead inh = init("5206", cbylqh, oper, operName);
             ObjectReflection.AutoMapping(inh, s);
             dataT.Data = data; s.input = dataT;
-            string k = JSON.CommonHelper.SerializationHelper.Serialize(s, JSON.CommonHelper.SFormat.JSON);
+            string k = SerializationHelper.Serialize(s, SFormat.JSON);
             string ret = newHttp.NetHelper.RestClientPost2(Constant.BaseTestUrl, k);
             try
             {
                 AddLog(s, k, ret);
-                outPut = JSON.CommonHelper.SerializationHelper.Deserialize<Output<OutLjxxQuery5206>>(ret, JSON.CommonHelper.SFormat.JSON);
+                outPut = SerializationHelper.Deserialize<Output<OutLjxxQuery5206>>(ret, SFormat.JSON);
                 if (outPut.infcode == 0)
                 {
                     MessageBoxHelper.ShowInformationMsg("人员累计信息查询_5206成功！", true);
@@ -1635,12 +1635,12 @@ namespace torvaLorApi
             inhead inh = init("5302", cbylqh, oper, operName);
             ObjectReflection.AutoMapping(inh, s);
             dataT.Data = data; s.input = dataT;
-            string k = JSON.CommonHelper.SerializationHelper.Serialize(s, JSON.CommonHelper.SFormat.JSON);
+            string k = SerializationHelper.Serialize(s, SFormat.JSON);
             string ret = newHttp.NetHelper.RestClientPost2(Constant.BaseTestUrl, k);
             try
             {
                 AddLog(s, k, ret);
-                outPut = JSON.CommonHelper.SerializationHelper.Deserialize<Output<OutDdxxQuery5302>>(ret, JSON.CommonHelper.SFormat.JSON);
+                outPut = SerializationHelper.Deserialize<Output<OutDdxxQuery5302>>(ret, SFormat.JSON);
                 if (outPut.infcode == 0)
                 {
                     MessageBoxHelper.ShowInformationMsg("人员定点信息查询_5302成功！", true);
@@ -1676,12 +1676,12 @@ namespace torvaLorApi
                 data.begntime = startTime;
             dataT.Data = data;
             inputpara.input = dataT;
-            string s = JSON.CommonHelper.SerializationHelper.Serialize(inputpara, JSON.CommonHelper.SFormat.JSON);
+            string s = SerializationHelper.Serialize(inputpara, SFormat.JSON);
             string ret = newHttp.NetHelper.RestClientPost2(Constant.BaseTestUrl, s);
             try
             {
                 AddLog(inputpara, s, ret);
-                outPut = JSON.CommonHelper.SerializationHelper.Deserialize<Output<OutFeeDetail<List<mtbQry5205outList_feedetail>>>>(ret, JSON.CommonHelper.SFormat.JSON);
+                outPut = SerializationHelper.Deserialize<Output<OutFeeDetail<List<mtbQry5205outList_feedetail>>>>(ret, SFormat.JSON);
                 if (outPut.infcode == 0)
                 {
                     if (isTs)
@@ -1721,12 +1721,12 @@ namespace torvaLorApi
             ObjectReflection.AutoMapping(inh, inputPara5102);
             dataT.Data = data;
             inputPara5102.input = dataT;
-            string s = JSON.CommonHelper.SerializationHelper.Serialize(inputPara5102, JSON.CommonHelper.SFormat.JSON);
+            string s = SerializationHelper.Serialize(inputPara5102, SFormat.JSON);
             string ret = newHttp.NetHelper.RestClientPost2(Constant.BaseTestUrl, s);
             try
             {
                 AddLog(inputPara5102, s, ret);
-                outpout = JSON.CommonHelper.SerializationHelper.Deserialize<Output<OutFeeDetail<List<yzryQuery5102Output_feedetail>>>>(ret, JSON.CommonHelper.SFormat.JSON);
+                outpout = SerializationHelper.Deserialize<Output<OutFeeDetail<List<yzryQuery5102Output_feedetail>>>>(ret, SFormat.JSON);
                 if (outpout.infcode == 0)
                 {
                     MessageBoxHelper.ShowInformationMsg("医执人员信息查询_5102成功！", true);
@@ -1757,12 +1757,12 @@ namespace torvaLorApi
             ObjectReflection.AutoMapping(inh, inputPara5303);
             dataT.Data = data;
             inputPara5303.input = dataT;
-            string s = JSON.CommonHelper.SerializationHelper.Serialize(inputPara5303, JSON.CommonHelper.SFormat.JSON);
+            string s = SerializationHelper.Serialize(inputPara5303, SFormat.JSON);
             string ret = newHttp.NetHelper.RestClientPost2(Constant.BaseTestUrl, s);
             try
             {
                 AddLog(inputPara5303, s, ret);
-                outPut = JSON.CommonHelper.SerializationHelper.Deserialize<Output<OutputData<List<zyxxQuery5303Output_data>>>>(ret, JSON.CommonHelper.SFormat.JSON);
+                outPut = SerializationHelper.Deserialize<Output<OutputData<List<zyxxQuery5303Output_data>>>>(ret, SFormat.JSON);
                 if (outPut.infcode == 0)
                 {
                     MessageBoxHelper.ShowInformationMsg("在院信息查询_5303成功！", true);
@@ -1802,12 +1802,12 @@ namespace torvaLorApi
             ylbxxjsd.setlinfo = setlinifo;
 
             intpara.input = ylbxxjsd;
-            string s = JSON.CommonHelper.SerializationHelper.Serialize(intpara, JSON.CommonHelper.SFormat.JSON);
+            string s = SerializationHelper.Serialize(intpara, SFormat.JSON);
             string ret = newHttp.NetHelper.RestClientPost2(Constant.BaseTestUrl, s);
 
             try
             {
-                outPut = JSON.CommonHelper.SerializationHelper.Deserialize<Output<ylbzjjjsUploadOuput4101_data>>(ret, JSON.CommonHelper.SFormat.JSON);
+                outPut = SerializationHelper.Deserialize<Output<ylbzjjjsUploadOuput4101_data>>(ret, SFormat.JSON);
                 if (outPut.infcode == 0)
                 {
                     MessageBoxHelper.ShowInformationMsg("医疗保障基金结算清单信息上传_4101成功！", ShowMessage);
@@ -1842,13 +1842,13 @@ namespace torvaLorApi
             ylbxxjsd.bldinfo = lstbldInfo;
             ylbxxjsd.setlinfo = setlinifo;
             intpara.input = ylbxxjsd;
-            string s = JSON.CommonHelper.SerializationHelper.Serialize(intpara, JSON.CommonHelper.SFormat.JSON);
+            string s = SerializationHelper.Serialize(intpara, SFormat.JSON);
             Utils.Utils.WriteJjqdLog("医疗保障基金结算清单信息上传_4101A入参:\r\n" + s, "");
             string ret = newHttp.NetHelper.RestClientPost2(Constant.BaseTestUrl, s);
             AddLog(inh, s, ret);
             try
             {
-                outPut = JSON.CommonHelper.SerializationHelper.Deserialize<Output<ylbzjjjsUploadOuput4101_data>>(ret, JSON.CommonHelper.SFormat.JSON);
+                outPut = SerializationHelper.Deserialize<Output<ylbzjjjsUploadOuput4101_data>>(ret, SFormat.JSON);
                 if (outPut.infcode == 0)
                 {
                     MessageBoxHelper.ShowInformationMsg("医疗保障基金结算清单信息上传_4101A成功！", ShowMessage);
@@ -1883,7 +1883,7 @@ namespace torvaLorApi
             dataT.Data = data;
             if (isGs) inpara.recer_sys_code = "GGS";
             inpara.input = dataT;
-            string s = JSON.CommonHelper.SerializationHelper.Serialize(inpara, JSON.CommonHelper.SFormat.JSON);
+            string s = SerializationHelper.Serialize(inpara, SFormat.JSON);
             try
             {
                 string jiaoyiInfo = string.Format("冲正交易两个入参：psn_no:{0}  报文ID:{1}  就诊id：{3}  \r\n交易入参:{2}", data.psn_no, inpara.msgid, s, data.mdtrt_id);
@@ -1892,7 +1892,7 @@ namespace torvaLorApi
                 AddLog(inpara, s, ret);
                 jiaoyiInfo = string.Format("门诊结算撤销_2208出参：{0}", ret);
                 Utils.Utils.WriteJSLog(jiaoyiInfo, "2208", "");
-                outPut = JSON.CommonHelper.SerializationHelper.Deserialize<Output<outMzjs2207>>(ret, JSON.CommonHelper.SFormat.JSON);
+                outPut = SerializationHelper.Deserialize<Output<outMzjs2207>>(ret, SFormat.JSON);
                 if (outPut.infcode == 0)
                 {
                     MessageBoxHelper.ShowInformationMsg("门诊结算撤销_2208成功！", true);
@@ -1929,14 +1929,14 @@ namespace torvaLorApi
                 in_inpara.recer_sys_code = "GGS";
             }
             in_inpara.input = dataT;
-            string s = JSON.CommonHelper.SerializationHelper.Serialize(in_inpara, JSON.CommonHelper.SFormat.JSON);
+            string s = SerializationHelper.Serialize(in_inpara, SFormat.JSON);
             try
             {
                 string jiaoyiInfo = string.Format("冲正交易两个入参：psn_no:{0}  报文ID:{1}  原交易编号：{3}  \r\n交易入参:{2}", data.psn_no, in_inpara.msgid, s, data.oinfno);
                 Utils.Utils.WriteJSLog(jiaoyiInfo, "2601", "");
                 string ret = newHttp.NetHelper.RestClientPost2(Constant.BaseTestUrl, s);
                 AddLog(in_inpara, s, ret);
-                outpout = JSON.CommonHelper.SerializationHelper.Deserialize<outputHead>(ret, JSON.CommonHelper.SFormat.JSON);
+                outpout = SerializationHelper.Deserialize<outputHead>(ret, SFormat.JSON);
                 if (outpout.infcode == 0)
                 {
                     MessageBoxHelper.ShowInformationMsg("冲正交易_2601成功！", true);
@@ -1969,12 +1969,12 @@ namespace torvaLorApi
             ObjectReflection.AutoMapping(inh, in_inpara);
             dataT.Data = data;
             in_inpara.input = dataT;
-            string s = JSON.CommonHelper.SerializationHelper.Serialize(in_inpara, JSON.CommonHelper.SFormat.JSON);
+            string s = SerializationHelper.Serialize(in_inpara, SFormat.JSON);
             try
             {
                 string ret = newHttp.NetHelper.RestClientPost2(Constant.BaseTestUrl, s);
                 AddLog(in_inpara, s, ret);
-                outpout = JSON.CommonHelper.SerializationHelper.Deserialize<outputHead>(ret, JSON.CommonHelper.SFormat.JSON);
+                outpout = SerializationHelper.Deserialize<outputHead>(ret, SFormat.JSON);
                 if (outpout.infcode == 0)
                 {
                     MessageBoxHelper.ShowInformationMsg("人员慢特病备案撤销_2504！", true);
@@ -2003,12 +2003,12 @@ namespace torvaLorApi
             ObjectReflection.AutoMapping(inh, in_inpara);
             dataT.Data = data;
             in_inpara.input = dataT;
-            string s = JSON.CommonHelper.SerializationHelper.Serialize(in_inpara, JSON.CommonHelper.SFormat.JSON);
+            string s = SerializationHelper.Serialize(in_inpara, SFormat.JSON);
             try
             {
                 string ret = newHttp.NetHelper.RestClientPost2(Constant.BaseTestUrl, s);
                 AddLog(in_inpara, s, ret);
-                outpout = JSON.CommonHelper.SerializationHelper.Deserialize<Output<Rsultout<mtbba2503Output_result>>>(ret, JSON.CommonHelper.SFormat.JSON);
+                outpout = SerializationHelper.Deserialize<Output<Rsultout<mtbba2503Output_result>>>(ret, SFormat.JSON);
                 if (outpout.infcode == 0)
                 {
                     MessageBoxHelper.ShowInformationMsg("人员慢特病备案_2503！", true);
@@ -2037,12 +2037,12 @@ namespace torvaLorApi
             ObjectReflection.AutoMapping(inh, in_inpara);
             dataT.Data = data;
             in_inpara.input = dataT;
-            string s = JSON.CommonHelper.SerializationHelper.Serialize(in_inpara, JSON.CommonHelper.SFormat.JSON);
+            string s = SerializationHelper.Serialize(in_inpara, SFormat.JSON);
             try
             {
                 string ret = newHttp.NetHelper.RestClientPost2(Constant.BaseTestUrl, s);
                 AddLog(in_inpara, s, ret);
-                outpout = JSON.CommonHelper.SerializationHelper.Deserialize<outputHead>(ret, JSON.CommonHelper.SFormat.JSON);
+                outpout = SerializationHelper.Deserialize<outputHead>(ret, SFormat.JSON);
                 if (outpout.infcode == 0)
                 {
                     MessageBoxHelper.ShowInformationMsg("州医保生育备案_3674成功！", true);
@@ -2071,11 +2071,11 @@ namespace torvaLorApi
             ObjectReflection.AutoMapping(inh, in_inpara);
             dataT.Data = data;
             in_inpara.input = dataT;
-            string s = JSON.CommonHelper.SerializationHelper.Serialize(in_inpara, JSON.CommonHelper.SFormat.JSON);
+            string s = SerializationHelper.Serialize(in_inpara, SFormat.JSON);
             try
             {
                 string ret = newHttp.NetHelper.RestClientPost2(Constant.BaseTestUrl, s);
-                outpout = JSON.CommonHelper.SerializationHelper.Deserialize<outputHead>(ret, JSON.CommonHelper.SFormat.JSON);
+                outpout = SerializationHelper.Deserialize<outputHead>(ret, SFormat.JSON);
                 if (outpout.infcode == 0)
                 {
                     MessageBoxHelper.ShowInformationMsg("州医保生育备案_3675撤销成功！", true);
@@ -2104,11 +2104,11 @@ namespace torvaLorApi
             ObjectReflection.AutoMapping(inh, in_inpara);
             dataT.Data = data;
             in_inpara.input = dataT;
-            string s = JSON.CommonHelper.SerializationHelper.Serialize(in_inpara, JSON.CommonHelper.SFormat.JSON);
+            string s = SerializationHelper.Serialize(in_inpara, SFormat.JSON);
             try
             {
                 string ret = newHttp.NetHelper.RestClientPost2(Constant.BaseTestUrl, s);
-                outpout = JSON.CommonHelper.SerializationHelper.Deserialize<Output<OutSybaQuery>>(ret, JSON.CommonHelper.SFormat.JSON);
+                outpout = SerializationHelper.Deserialize<Output<OutSybaQuery>>(ret, SFormat.JSON);
                 if (outpout.infcode == 0)
                 {
                     MessageBoxHelper.ShowInformationMsg("州医保生育备案_3676查询成功！", true);
@@ -2145,7 +2145,7 @@ namespace torvaLorApi
                 inpara.recer_sys_code = "GGS";
             }
             inpara.input = dataT;
-            string s = JSON.CommonHelper.SerializationHelper.Serialize(inpara, JSON.CommonHelper.SFormat.JSON);
+            string s = SerializationHelper.Serialize(inpara, SFormat.JSON);
             try
             {
                 string jiaoyiInfo = string.Format("冲正交易两个入参：psn_no:{0}  报文ID:{1}  就诊id：{3}  \r\n交易入参:{2}", id2305.psn_no, inpara.msgid, s, id2305.mdtrt_id);
@@ -2154,7 +2154,7 @@ namespace torvaLorApi
                 jiaoyiInfo = string.Format("门诊结算撤销_2305出参：{0}", ret);
                 Utils.Utils.WriteJSLog(jiaoyiInfo, "2305", "");
                 AddLog(inpara, s, ret);
-                outPut = JSON.CommonHelper.SerializationHelper.Deserialize<Output<outZyjsCancel2305>>(ret, JSON.CommonHelper.SFormat.JSON);
+                outPut = SerializationHelper.Deserialize<Output<outZyjsCancel2305>>(ret, SFormat.JSON);
                 if (outPut.infcode == 0)
                 {
                     MessageBoxHelper.ShowInformationMsg("住院结算撤销_2305成功！", true);
@@ -2184,11 +2184,11 @@ namespace torvaLorApi
             print.fixmedinsCode = Constant.baseHosId;
             print.psnno = psnno;
             print.setlid = SetlId;
-            string s5 = JSON.CommonHelper.SerializationHelper.Serialize(print, JSON.CommonHelper.SFormat.JSON);
+            string s5 = SerializationHelper.Serialize(print, SFormat.JSON);
             string ret = NetHelper.RestClientPost2(Constant.BaseJsPrint, s5);
             try
             {
-                print_output print_result = JSON.CommonHelper.SerializationHelper.Deserialize<print_output>(ret, JSON.CommonHelper.SFormat.JSON);
+                print_output print_result = SerializationHelper.Deserialize<print_output>(ret, SFormat.JSON);
                 if (print_result.code == "0")
                 {
                     string fileName = AppDomain.CurrentDomain.BaseDirectory + "tmp.pdf";
@@ -2227,12 +2227,12 @@ namespace torvaLorApi
             in2204.feedetail = lstuploaddetail;
             if (isGs) inpara2204.recer_sys_code = "GGS";
             inpara2204.input = in2204;
-            string s = JSON.CommonHelper.SerializationHelper.Serialize(inpara2204, JSON.CommonHelper.SFormat.JSON);
+            string s = SerializationHelper.Serialize(inpara2204, SFormat.JSON);
             string ret = newHttp.NetHelper.RestClientPost2(Constant.BaseTestUrl, s);
             try
             {
                 AddLog(inpara2204, s, ret);
-                outputmz = JSON.CommonHelper.SerializationHelper.Deserialize<Output<outResult>>(ret, JSON.CommonHelper.SFormat.JSON);
+                outputmz = SerializationHelper.Deserialize<Output<outResult>>(ret, SFormat.JSON);
                 if (outputmz.infcode == 0)
                 {
                     MessageBoxHelper.ShowInformationMsg("门诊费用明细信息上传_2204成功！", true);
@@ -2263,12 +2263,12 @@ namespace torvaLorApi
             in2301.feedetail = lstuploaddetail;
             if (isGs) inpara2301.recer_sys_code = "GGS";
             inpara2301.input = in2301;
-            string s = JSON.CommonHelper.SerializationHelper.Serialize(inpara2301, JSON.CommonHelper.SFormat.JSON);
+            string s = SerializationHelper.Serialize(inpara2301, SFormat.JSON);
             string ret = newHttp.NetHelper.RestClientPost2(Constant.BaseTestUrl, s);
             try
             {
                 AddLog(inpara2301, s, ret);
-                outputmz = JSON.CommonHelper.SerializationHelper.Deserialize<Output<outResult2301>>(ret, JSON.CommonHelper.SFormat.JSON);
+                outputmz = SerializationHelper.Deserialize<Output<outResult2301>>(ret, SFormat.JSON);
                 if (outputmz.infcode == 0)
                 {
                     MessageBoxHelper.ShowInformationMsg("住院费用明细上传_2301成功！", true);
@@ -2304,12 +2304,12 @@ namespace torvaLorApi
             data2205.Data = cancel2205;
             if (isGs) inpara2205.recer_sys_code = "GGS";
             inpara2205.input = data2205;//详细设置请查看2205出参和入参
-            string s = JSON.CommonHelper.SerializationHelper.Serialize(inpara2205, JSON.CommonHelper.SFormat.JSON);
+            string s = SerializationHelper.Serialize(inpara2205, SFormat.JSON);
             try
             {
                 string ret = newHttp.NetHelper.RestClientPost2(Constant.BaseTestUrl, s);
                 AddLog(inpara2205, s, ret);
-                outhead = JSON.CommonHelper.SerializationHelper.Deserialize<outputHead>(ret, JSON.CommonHelper.SFormat.JSON);
+                outhead = SerializationHelper.Deserialize<outputHead>(ret, SFormat.JSON);
                 if (outhead.infcode == 0)
                 { 
                     Utils.Utils.WriteLog("门诊费用明细信息撤销_2205成功！","");
@@ -2360,12 +2360,12 @@ namespace torvaLorApi
             {
                 n = "入院撤销_2404";
             }
-            string s = JSON.CommonHelper.SerializationHelper.Serialize(inpara, JSON.CommonHelper.SFormat.JSON);
+            string s = SerializationHelper.Serialize(inpara, SFormat.JSON);
             try
             {
                 string ret = newHttp.NetHelper.RestClientPost2(Constant.BaseTestUrl, s);
                 AddLog(inpara, s, ret);
-                outPut = JSON.CommonHelper.SerializationHelper.Deserialize<outputHead>(ret, JSON.CommonHelper.SFormat.JSON);
+                outPut = SerializationHelper.Deserialize<outputHead>(ret, SFormat.JSON);
                 if (outPut.infcode == 0)
                 {
                     Utils.Utils.WriteLog(n + "成功！", "");
@@ -2399,12 +2399,12 @@ namespace torvaLorApi
                 inpara2402.recer_sys_code = "GGS";
             }
             inpara2402.input = input2402;
-            string s = JSON.CommonHelper.SerializationHelper.Serialize(inpara2402, JSON.CommonHelper.SFormat.JSON);
+            string s = SerializationHelper.Serialize(inpara2402, SFormat.JSON);
             try
             {
                 string ret = newHttp.NetHelper.RestClientPost2(Constant.BaseTestUrl, s);
                 AddLog(inpara2402, s, ret);
-                outputPut = JSON.CommonHelper.SerializationHelper.Deserialize<outputHead>(ret, JSON.CommonHelper.SFormat.JSON);
+                outputPut = SerializationHelper.Deserialize<outputHead>(ret, SFormat.JSON);
                 if (outputPut.infcode == 0)
                 {
                     MessageBoxHelper.ShowInformationMsg(Constant.Desc + "出院办理_2402成功！", true);
@@ -2433,11 +2433,11 @@ namespace torvaLorApi
             ObjectReflection.AutoMapping(inh, in_data20001);
             in_Data3301.Data = lstuploaddetail;
             in_data20001.input = in_Data3301;
-            string s = JSON.CommonHelper.SerializationHelper.Serialize(in_data20001, JSON.CommonHelper.SFormat.JSON);
+            string s = SerializationHelper.Serialize(in_data20001, SFormat.JSON);
             string ret = newHttp.NetHelper.RestClientPost2(Constant.BaseTestUrl, s);
             try
             {
-                outputmz = JSON.CommonHelper.SerializationHelper.Deserialize<outputHead>(ret, JSON.CommonHelper.SFormat.JSON);
+                outputmz = SerializationHelper.Deserialize<outputHead>(ret, SFormat.JSON);
                 AddLog(in_data20001, s, ret);
                 if (outputmz.infcode == 0)
                 {
@@ -2481,12 +2481,12 @@ namespace torvaLorApi
             ObjectReflection.AutoMapping(inh, in_data20001);
             inDtat.Data = data;
             in_data20001.input = inDtat;
-            string s = JSON.CommonHelper.SerializationHelper.Serialize(in_data20001, JSON.CommonHelper.SFormat.JSON);
+            string s = SerializationHelper.Serialize(in_data20001, SFormat.JSON);
             try
             {
                 string ret = newHttp.NetHelper.RestClientPost2(Constant.BaseTestUrl, s);
                 AddLog(in_data20001, s, ret);
-                outputmz = JSON.CommonHelper.SerializationHelper.Deserialize<Output<Yljgdzz3201out>>(ret, JSON.CommonHelper.SFormat.JSON);
+                outputmz = SerializationHelper.Deserialize<Output<Yljgdzz3201out>>(ret, SFormat.JSON);
                 if (outputmz.infcode == 0)
                 {
                     MessageBoxHelper.ShowInformationMsg(Constant.Desc + "医药机构费用结算对总账_3201成功！", true);
@@ -2512,12 +2512,12 @@ namespace torvaLorApi
             ObjectReflection.AutoMapping(inh, inpara);
             dataT.Data = data;
             inpara.input = dataT;
-            string s = JSON.CommonHelper.SerializationHelper.Serialize(inpara, JSON.CommonHelper.SFormat.JSON);
+            string s = SerializationHelper.Serialize(inpara, SFormat.JSON);
             try
             {
                 string ret = newHttp.NetHelper.RestClientPost2(Constant.BaseTestUrl, s);
                 AddLog(inpara, s, ret);
-                outPut = JSON.CommonHelper.SerializationHelper.Deserialize<Output<OutZyxx5304>>(ret, JSON.CommonHelper.SFormat.JSON);
+                outPut = SerializationHelper.Deserialize<Output<OutZyxx5304>>(ret, SFormat.JSON);
                 if (outPut.infcode == 0)
                 {
                     Utils.Utils.WriteLog("转院信息查询_5304成功！", "");
@@ -2546,12 +2546,12 @@ namespace torvaLorApi
             ObjectReflection.AutoMapping(inh, in_data3202);
             dataT.Data = data;
             in_data3202.input = dataT;
-            string s = JSON.CommonHelper.SerializationHelper.Serialize(in_data3202, JSON.CommonHelper.SFormat.JSON);
+            string s = SerializationHelper.Serialize(in_data3202, SFormat.JSON);
             try
             {
                 string ret = newHttp.NetHelper.RestClientPost2(Constant.BaseTestUrl, s);
                 AddLog(in_data3202, s, ret);
-                outputmz = JSON.CommonHelper.SerializationHelper.Deserialize<Output<OutMxz3202>>(ret, JSON.CommonHelper.SFormat.JSON);
+                outputmz = SerializationHelper.Deserialize<Output<OutMxz3202>>(ret, SFormat.JSON);
                 if (outputmz.infcode == 0)
                 {
                     MessageBoxHelper.ShowInformationMsg(Constant.Desc + "医药机构费用结算对明细账_3202成功！", true);
@@ -2580,12 +2580,12 @@ namespace torvaLorApi
             ObjectReflection.AutoMapping(inh, in_data3679);
             dataT.Data = data;
             in_data3679.input = dataT;
-            string s = JSON.CommonHelper.SerializationHelper.Serialize(in_data3679, JSON.CommonHelper.SFormat.JSON);
+            string s = SerializationHelper.Serialize(in_data3679, SFormat.JSON);
             try
             {
                 string ret = newHttp.NetHelper.RestClientPost2(Constant.BaseTestUrl, s);
                 AddLog(inh, s, ret);
-                outputmz = JSON.CommonHelper.SerializationHelper.Deserialize<Output<Rsultout<List<wsqydjsQuery3679Output_list_result>>>>(ret, JSON.CommonHelper.SFormat.JSON);
+                outputmz = SerializationHelper.Deserialize<Output<Rsultout<List<wsqydjsQuery3679Output_list_result>>>>(ret, SFormat.JSON);
                 if (outputmz.infcode == 0)
                 {
                     MessageBoxHelper.ShowInformationMsg(Constant.Desc + "异地结算明细信息查询_3679成功！", true);
@@ -2617,14 +2617,14 @@ namespace torvaLorApi
             ObjectReflection.AutoMapping(inh, in_data9101);
             inDtat.fsUploadIn = data;
             in_data9101.input = inDtat;
-            string s = JSON.CommonHelper.SerializationHelper.Serialize(in_data9101, JSON.CommonHelper.SFormat.JSON);
+            string s = SerializationHelper.Serialize(in_data9101, SFormat.JSON);
             try
             {
                 string s2 = "{\"fsUploadIn\":{\"in\":" +  data.ins + " ,\"fixmedins_code\":\"" + data.fixmedins_code + "\",\"filename\":\"" + data.filename + "\"}}";
                 s = s.Replace("{}", s2);
                 string ret = newHttp.NetHelper.RestClientPost2(Constant.BaseUpUrl, s);
                 AddLog(in_data9101, s, ret);
-                outputmz = JSON.CommonHelper.SerializationHelper.Deserialize<Output<ypmlxzOutput1301>>(ret, JSON.CommonHelper.SFormat.JSON);
+                outputmz = SerializationHelper.Deserialize<Output<ypmlxzOutput1301>>(ret, SFormat.JSON);
                 if (outputmz.infcode == 0)
                 {
                     MessageBoxHelper.ShowInformationMsg(Constant.Desc + "文件上传_9101文件上传成功！", true);
@@ -2659,12 +2659,12 @@ namespace torvaLorApi
             dataT.Data = data;
             inpara.input = dataT;
             if (isGs) inpara.recer_sys_code = "GGS";
-            string s = JSON.CommonHelper.SerializationHelper.Serialize(inpara, JSON.CommonHelper.SFormat.JSON);
+            string s = SerializationHelper.Serialize(inpara, SFormat.JSON);
             try
             {
                 string ret = newHttp.NetHelper.RestClientPost2(Constant.BaseTestUrl, s);
                 AddLog(inpara, s, ret);
-                outputmz = JSON.CommonHelper.SerializationHelper.Deserialize<OutList<fymxQueryOutput5204List_>>(ret, JSON.CommonHelper.SFormat.JSON);
+                outputmz = SerializationHelper.Deserialize<OutList<fymxQueryOutput5204List_>>(ret, SFormat.JSON);
                 if (outputmz.infcode == 0)
                 {
                     Utils.Utils.WriteLog(Constant.Desc + "费用明细查询_5204查询成功！", "");
@@ -2707,12 +2707,12 @@ namespace torvaLorApi
                 inpara.recer_sys_code = "GGS";
             }
             inpara.input = dataT;
-            string s = JSON.CommonHelper.SerializationHelper.Serialize(inpara, JSON.CommonHelper.SFormat.JSON);
+            string s = SerializationHelper.Serialize(inpara, SFormat.JSON);
             try
             {
                 string ret = newHttp.NetHelper.RestClientPost2(Constant.BaseTestUrl, s);
                 AddLog(inpara, s, ret);
-                outputmz = JSON.CommonHelper.SerializationHelper.Deserialize<Output<cyyjs2303>>(ret, JSON.CommonHelper.SFormat.JSON);
+                outputmz = SerializationHelper.Deserialize<Output<cyyjs2303>>(ret, SFormat.JSON);
                 if (outputmz.infcode == 0)
                 {
                     MessageBoxHelper.ShowInformationMsg("住院预结算_2303成功！", true);
@@ -2748,7 +2748,7 @@ namespace torvaLorApi
                 inpara.recer_sys_code = "GGS";
             }
             inpara.input = dataT;
-            string s = JSON.CommonHelper.SerializationHelper.Serialize(inpara, JSON.CommonHelper.SFormat.JSON);
+            string s = SerializationHelper.Serialize(inpara, SFormat.JSON);
             try
             {
                 string jiaoyiInfo = string.Format("冲正交易两个入参：psn_no:{0}  报文ID:{1}  就诊id：{3}  \r\n交易入参:{2}", data.psn_no, inpara.msgid, s, data.mdtrt_id);
@@ -2756,7 +2756,7 @@ namespace torvaLorApi
                 string ret = newHttp.NetHelper.RestClientPost2(Constant.BaseTestUrl, s);
                 Utils.Utils.WriteJSLog("住院结算_2304出参：\r\n" + ret, "2304", "");
                 AddLog(inpara, s, ret);
-                outputmz = JSON.CommonHelper.SerializationHelper.Deserialize<Output<cyjs2304>>(ret, JSON.CommonHelper.SFormat.JSON);
+                outputmz = SerializationHelper.Deserialize<Output<cyjs2304>>(ret, SFormat.JSON);
                 if (outputmz.infcode == 0)
                 {
                     jsMsgid = inpara.msgid;
@@ -2796,12 +2796,12 @@ namespace torvaLorApi
             ObjectReflection.AutoMapping(inh, in_data20001);
             in_data3302.Data = mlc;
             in_data20001.input = in_data3302;
-            string s = JSON.CommonHelper.SerializationHelper.Serialize(in_data20001, JSON.CommonHelper.SFormat.JSON);
+            string s = SerializationHelper.Serialize(in_data20001, SFormat.JSON);
             try
             {
                 string ret = newHttp.NetHelper.RestClientPost2(Constant.BaseTestUrl, s);
                 AddLog(in_data20001, s, ret);
-                outputmz = JSON.CommonHelper.SerializationHelper.Deserialize<outputHead>(ret, JSON.CommonHelper.SFormat.JSON);
+                outputmz = SerializationHelper.Deserialize<outputHead>(ret, SFormat.JSON);
                 AddLog(in_data20001, s, ret);
                 if (outputmz.infcode == 0)
                 {
@@ -2838,11 +2838,11 @@ namespace torvaLorApi
             data1312.Data = input1312;
             ObjectReflection.AutoMapping(inh, inputPara1312);
             inputPara1312.input = data1312;
-            string s = JSON.CommonHelper.SerializationHelper.Serialize(inputPara1312, JSON.CommonHelper.SFormat.JSON);
+            string s = SerializationHelper.Serialize(inputPara1312, SFormat.JSON);
             try
             {
                 string ret = NetHelper.RestClientPost2(Constant.BaseTestUrl, s);
-                outPut = JSON.CommonHelper.SerializationHelper.Deserialize<Output<ListOut<ybmlxxQueryOutput1312>>>(ret, JSON.CommonHelper.SFormat.JSON);
+                outPut = SerializationHelper.Deserialize<Output<ListOut<ybmlxxQueryOutput1312>>>(ret, SFormat.JSON);
                 AddLog(inputPara1312, s, ret);
                 if (outPut.infcode == 0)
                 {
@@ -2878,12 +2878,12 @@ namespace torvaLorApi
             in_Data2201.Data = input2202;
             if (isGs) inputPara2201.recer_sys_code = "GGS";
             inputPara2201.input = in_Data2201;
-            string s = JSON.CommonHelper.SerializationHelper.Serialize(inputPara2201, JSON.CommonHelper.SFormat.JSON);
+            string s = SerializationHelper.Serialize(inputPara2201, SFormat.JSON);
             string ret = NetHelper.RestClientPost2(Constant.BaseTestUrl, s);
             AddLog(inputPara2201, s, ret);
             try
             {
-                outPut = JSON.CommonHelper.SerializationHelper.Deserialize<outputHead>(ret, JSON.CommonHelper.SFormat.JSON);
+                outPut = SerializationHelper.Deserialize<outputHead>(ret, SFormat.JSON);
                 if (outPut.infcode == 0)
                 {
                     MessageBoxHelper.ShowInformationMsg(Constant.Desc + "门诊挂号撤销成功！", true);
@@ -2918,12 +2918,12 @@ namespace torvaLorApi
                 inputPara2405.recer_sys_code = "GGS";
             }
             inputPara2405.input = in_Data2405;
-            string s = JSON.CommonHelper.SerializationHelper.Serialize(inputPara2405, JSON.CommonHelper.SFormat.JSON);
+            string s = SerializationHelper.Serialize(inputPara2405, SFormat.JSON);
             string ret = NetHelper.RestClientPost2(Constant.BaseTestUrl, s);
             AddLog(inputPara2405, s, ret);
             try
             {
-                outputPut = JSON.CommonHelper.SerializationHelper.Deserialize<outputHead>(ret, JSON.CommonHelper.SFormat.JSON);
+                outputPut = SerializationHelper.Deserialize<outputHead>(ret, SFormat.JSON);
                 if (outputPut.infcode == 0)
                 {
                     MessageBoxHelper.ShowInformationMsg(Constant.Desc + "出院撤销_2405撤销成功！", true);
@@ -2958,12 +2958,12 @@ namespace torvaLorApi
             ObjectReflection.AutoMapping(inh, inputPara);
             sigin.signin = input9001;
             inputPara.input = sigin;
-            string s = JSON.CommonHelper.SerializationHelper.Serialize(inputPara, JSON.CommonHelper.SFormat.JSON);
+            string s = SerializationHelper.Serialize(inputPara, SFormat.JSON);
             string resultStr = NetHelper.RestClientPost2(Constant.BaseTestUrl, s);
             AddLog(inputPara, s, resultStr);
             try
             {
-                Output<signinoutb> result = JSON.CommonHelper.SerializationHelper.Deserialize<Output<signinoutb>>(resultStr, JSON.CommonHelper.SFormat.JSON);
+                Output<signinoutb> result = SerializationHelper.Deserialize<Output<signinoutb>>(resultStr, SFormat.JSON);
                 if (result.infcode == 0)
                 {
                     Signno = result.output.output.sign_no;
@@ -2998,13 +2998,13 @@ namespace torvaLorApi
             qt9002.sign_no = Signno;
             signout.input = qt9002;
             inputPara.input = signout;
-            string s = JSON.CommonHelper.SerializationHelper.Serialize(inputPara, JSON.CommonHelper.SFormat.JSON);
+            string s = SerializationHelper.Serialize(inputPara, SFormat.JSON);
             string resultStr = NetHelper.RestClientPost2(Constant.BaseTestUrl, s);
             Utils.Utils.WriteLog("qt返回:" + resultStr, "");
             AddLog(inputPara, s, resultStr);
             try
             {
-                Output<signinoutb> result = JSON.CommonHelper.SerializationHelper.Deserialize<Output<signinoutb>>(resultStr, JSON.CommonHelper.SFormat.JSON);
+                Output<signinoutb> result = SerializationHelper.Deserialize<Output<signinoutb>>(resultStr, SFormat.JSON);
                 if (result.infcode == 0)
                 {
                     MessageBoxHelper.ShowInformationMsg(Constant.Desc + "签退成功！签到编号：" + Signno, true);
@@ -3129,12 +3129,12 @@ namespace torvaLorApi
             in_data20001.insuplc_admdvs = cbylqh;
             inDtat.Data = r;
             in_data20001.input = inDtat;
-            string s = JSON.CommonHelper.SerializationHelper.Serialize(in_data20001, JSON.CommonHelper.SFormat.JSON);
+            string s = SerializationHelper.Serialize(in_data20001, SFormat.JSON);
             string resultStr = NetHelper.RestClientPost2(Constant.BaseTestUrl, s);
             Utils.Utils.WriteLog("qt返回:" + resultStr, "");
             try
             {
-                Output<OutRyxx> result = JSON.CommonHelper.SerializationHelper.Deserialize<Output<OutRyxx>>(resultStr, JSON.CommonHelper.SFormat.JSON);
+                Output<OutRyxx> result = SerializationHelper.Deserialize<Output<OutRyxx>>(resultStr, SFormat.JSON);
                 if (result.infcode == 0)
                 {
                     output = result;
@@ -3177,13 +3177,13 @@ namespace torvaLorApi
             inDtat.Data = r;
             if (isGs) in_data20001.recer_sys_code = "GGS";
             in_data20001.input = inDtat;
-            string s = JSON.CommonHelper.SerializationHelper.Serialize(in_data20001, JSON.CommonHelper.SFormat.JSON);
+            string s = SerializationHelper.Serialize(in_data20001, SFormat.JSON);
             string resultStr = NetHelper.RestClientPost2(Constant.BaseTestUrl, s);
             Utils.Utils.WriteLog("qt返回:" + resultStr, "");
             AddLog(inh, s, resultStr);
             try
             {
-                Output<OutRyxx> result = JSON.CommonHelper.SerializationHelper.Deserialize<Output<OutRyxx>>(resultStr, JSON.CommonHelper.SFormat.JSON);
+                Output<OutRyxx> result = SerializationHelper.Deserialize<Output<OutRyxx>>(resultStr, SFormat.JSON);
                 if (result.infcode == 0)
                 {
                     output = result;
@@ -3227,13 +3227,13 @@ namespace torvaLorApi
             in_data20001.insuplc_admdvs = Constant.YljgQh;
             inDtat.Data = input;
             in_data20001.input = inDtat;
-            string s = JSON.CommonHelper.SerializationHelper.Serialize(in_data20001, JSON.CommonHelper.SFormat.JSON);
+            string s = SerializationHelper.Serialize(in_data20001, SFormat.JSON);
             string resultStr = NetHelper.RestClientPost2(Constant.BaseTestUrl, s);
             Utils.Utils.WriteLog("qt返回:" + resultStr, "");
             AddLog(inh, s, resultStr);
             try
             {
-                Output<OutRyxx> result = JSON.CommonHelper.SerializationHelper.Deserialize<Output<OutRyxx>>(resultStr, JSON.CommonHelper.SFormat.JSON);
+                Output<OutRyxx> result = SerializationHelper.Deserialize<Output<OutRyxx>>(resultStr, SFormat.JSON);
                 if (result.infcode == 0)
                 {
                     output = GetMbyyjl(result.output.insuinfo[0].insuplc_admdvs, "qry", "查询慢病", result.output.baseinfo.psn_no, startTime, false);
@@ -3267,13 +3267,13 @@ namespace torvaLorApi
             ObjectReflection.AutoMapping(inh, in_data20001);
             medinfo.Data = yljgcx1201;
             in_data20001.input = medinfo;
-            string s = JSON.CommonHelper.SerializationHelper.Serialize(in_data20001, JSON.CommonHelper.SFormat.JSON);
+            string s = SerializationHelper.Serialize(in_data20001, SFormat.JSON);
             string resultStr = NetHelper.RestClientPost2(Constant.BaseTestUrl, s);
             Utils.Utils.WriteLog("qt返回:" + resultStr, "");
             AddLog(in_data20001, s, resultStr);
             try
             {
-                output = JSON.CommonHelper.SerializationHelper.Deserialize<Output<outmedinsinfo<yljgxxoutput1201medinsinfo>>>(resultStr, JSON.CommonHelper.SFormat.JSON);
+                output = SerializationHelper.Deserialize<Output<outmedinsinfo<yljgxxoutput1201medinsinfo>>>(resultStr, SFormat.JSON);
                 if (output.infcode == 0)
                 {
                     MessageBoxHelper.ShowInformationMsg(Constant.Desc + "医药机构信息获取_1201成功！签到编号：" + Signno, true);
@@ -3363,12 +3363,12 @@ namespace torvaLorApi
               
                 dataT.Data = data;
             inpara.input = dataT;
-            string s = JSON.CommonHelper.SerializationHelper.Serialize(inpara, JSON.CommonHelper.SFormat.JSON);
+            string s = SerializationHelper.Serialize(inpara, SFormat.JSON);
             string ret = newHttp.NetHelper.RestClientPost2(Constant.BaseTestUrl, s);
             try
             {
                 AddLog(inpara, s, ret);
-                outpout = JSON.CommonHelper.SerializationHelper.Deserialize<Output<OutGsxxQ002>>(ret, JSON.CommonHelper.SFormat.JSON);
+                outpout = SerializationHelper.Deserialize<Output<OutGsxxQ002>>(ret, SFormat.JSON);
                 if (outpout.infcode == 0)
                 {
                     MessageBoxHelper.ShowInformationMsg("获取工伤认定_Q002成功！", true);
@@ -3399,12 +3399,12 @@ namespace torvaLorApi
 
             dataT.Data = data;
             inpara.input = dataT;
-            string s = JSON.CommonHelper.SerializationHelper.Serialize(inpara, JSON.CommonHelper.SFormat.JSON);
+            string s = SerializationHelper.Serialize(inpara, SFormat.JSON);
             string ret = newHttp.NetHelper.RestClientPost2(Constant.BaseTestUrl, s);
             try
             {
                 AddLog(inpara, s, ret);
-                outpout = JSON.CommonHelper.SerializationHelper.Deserialize<Output<OutBaxxQ003>>(ret, JSON.CommonHelper.SFormat.JSON);
+                outpout = SerializationHelper.Deserialize<Output<OutBaxxQ003>>(ret, SFormat.JSON);
                 if (outpout.infcode == 0)
                 {
                     MessageBoxHelper.ShowInformationMsg("旧伤复发备案信息查询_Q003成功！", true);
@@ -3444,7 +3444,7 @@ namespace torvaLorApi
 
             baxxQ003.baxx = lstoutput_Baxx;
             outpout.output = baxxQ003;
-            return JSON.CommonHelper.SerializationHelper.Serialize(outpout, JSON.CommonHelper.SFormat.JSON);
+            return SerializationHelper.Serialize(outpout, SFormat.JSON);
 
         }
     }

@@ -7,13 +7,9 @@ using System.Windows.Forms;
 using ValnoLio;
 using TorvaLorModel;
 using Utils;
-using TorvaLorModel.bst;
 using System.Diagnostics;
-using torvaLorApi.Spire.Pdf.Graphics;
 using DataAccess;
 using System.Globalization;
-using torvaLorApi.Spire.Pdf;
-using torvaLorApi.Spire.PdfViewer.Forms;
 namespace torvaLorApi
 {
     public partial class ybQuery : Form

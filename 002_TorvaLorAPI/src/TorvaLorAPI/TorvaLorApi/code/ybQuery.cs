@@ -7,7 +7,6 @@ using System.Linq;
 using System.Text;
 using System.Windows.Forms;
 using System.IO;
-using torvaLorApi.code;
 using ValnoLio;
 using TorvaLorModel;
 using Utils;

@@ -7,7 +7,6 @@ using System.Windows.Forms;
 using System.Data.Odbc;
 using System.Data.OleDb;
 using System.ComponentModel;
-using TorvaLorModel.Request;
 using System.ComponentModel.DataAnnotations;
 using System.Runtime.Serialization;
 

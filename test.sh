@@ -1,0 +1,8 @@
+#!/usr/bin/env bash
+# Builds everything, starts the stand-ins the tests need, runs the tests under Mono and Xvfb.
+set -euo pipefail
+cd "$(dirname "$0")"
+dotnet build TorvaLio.sln -nologo -v q
+source ./stubs/start.sh
+trap stop_standins EXIT
+xvfb-run -a dotnet test TorvaLio.sln --no-build -nologo "$@"
