@@ -8,6 +8,7 @@ using DataAccess;
 using TorvaLorModel;
 using ValnoLio;
 using Utils;
+using newHttp;
 using System.Diagnostics;
 using System.Windows.Forms;
 using torvaLorApi.readCard;

@@ -125,6 +125,12 @@ namespace torvaLorApi
         /// </summary>
         [DataMember]
         public String sum_Amou { set; get; }
+
+        /// <summary>
+        /// 电子票据代码
+        /// </summary>
+        [DataMember]
+        public string elec_bill_code { set; get; }
     }
 
    

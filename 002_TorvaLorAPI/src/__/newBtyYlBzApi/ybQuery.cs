@@ -4,6 +4,7 @@ using System.Data;
 using System.Linq;
 using System.Windows.Forms;
 using Utils;
+using newHttp;
 using TorvaLorModel;
 using ValnoLio;
 using ValnoLio.Data;

@@ -10,6 +10,7 @@ using System.Runtime.InteropServices;
 using System.Text;
 using System.Windows.Forms;
 using Utils;
+using newHttp;
 
 namespace torvaLorApi
 {
@@ -1804,7 +1805,7 @@ namespace torvaLorApi
             intpara.input = ylbxxjsd;
             string s = SerializationHelper.Serialize(intpara, SFormat.JSON);
             string ret = newHttp.NetHelper.RestClientPost2(Constant.BaseTestUrl, s);
-
+            AddLog(intpara, s, ret);
             try
             {
                 outPut = SerializationHelper.Deserialize<Output<ylbzjjjsUploadOuput4101_data>>(ret, SFormat.JSON);
@@ -2075,6 +2076,7 @@ namespace torvaLorApi
             try
             {
                 string ret = newHttp.NetHelper.RestClientPost2(Constant.BaseTestUrl, s);
+                AddLog(in_inpara, s, ret);
                 outpout = SerializationHelper.Deserialize<outputHead>(ret, SFormat.JSON);
                 if (outpout.infcode == 0)
                 {
@@ -2108,6 +2110,7 @@ namespace torvaLorApi
             try
             {
                 string ret = newHttp.NetHelper.RestClientPost2(Constant.BaseTestUrl, s);
+                AddLog(in_inpara, s, ret);
                 outpout = SerializationHelper.Deserialize<Output<OutSybaQuery>>(ret, SFormat.JSON);
                 if (outpout.infcode == 0)
                 {

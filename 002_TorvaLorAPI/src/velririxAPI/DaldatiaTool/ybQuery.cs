@@ -606,7 +606,6 @@ namespace torvaLorApi
             }
         }
 
-        string inputs = "";
         private void txtDiag_Leave(object sender, EventArgs e)
         {
             if (string.IsNullOrWhiteSpace(lblPerSn.Text))
@@ -624,8 +623,8 @@ namespace torvaLorApi
             if (txtDiag.Text.Trim() != inputs)
             {
                 DataTable dwTable = new DataTable();
-                TorvaLorModel.Input.FrmInput frm =
-                    new TorvaLorModel.Input.FrmInput(dwTable, "1309", txtDiag.Text);
+                FrmInput frm =
+                    new FrmInput(dwTable, "1309", txtDiag.Text);
                 if (frm.ShowDialog() == DialogResult.OK)
                 {
                     txtDiag.Text = frm.diagName;

@@ -415,7 +415,7 @@ namespace torvaLorApi
 
     private void button1_Click_1(object sender, EventArgs e)
     {
-      XML.FeeDetail source = Utils.SerializationXmlHelper.Deserialize<XML.FeeDetail>(this.textBox1.Text, SFormat.xml);
+      XML.FeeDetail source = Utils.SerializationXmlHelper.Deserialize<XML.FeeDetail>(this.textBox1.Text, SFormat.XML);
       List<XML.FeeRow> feeRowList = new List<XML.FeeRow>();
       foreach (XML.FeeRow feeRow1 in source.row)
       {

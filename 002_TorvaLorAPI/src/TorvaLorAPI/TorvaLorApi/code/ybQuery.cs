@@ -396,7 +396,7 @@ namespace torvaLorApi
 
         private void btnYsc_Click(object sender, EventArgs e)
         {
-            YLPT_VS_His opBiz = new YLPT_VS_His();
+            ValnoLio.YLPT_VS_His opBiz = new ValnoLio.YLPT_VS_His();
             this.dgvYlptVsHis.DataSource = opBiz.GetAllbyFLag(Constant.sbj, "1");
             lblCount.Text = "共计：" + this.dgvYlptVsHis.RowCount;
         }
@@ -437,7 +437,7 @@ namespace torvaLorApi
                 this.txtYwh.Focus();
                 return;
             }
-            api.PrintJsd(new object[] { "1", this.txtGrbh.Text, this.txtYwh.Text });
+            api.PrintJsd("1", this.txtGrbh.Text, this.txtYwh.Text);
         }
 
         private void butJSXXCX5203_Click(object sender, EventArgs e)

@@ -123,7 +123,7 @@ namespace torvaLorApi
                         model.MEDINS_FILL_PSN = DataValid.GetNullOrString(outdata.medins_fill_psn);
                         model.VALI_FLAG = "1";
                         model.RID = Guid.NewGuid().ToString();
-                        model.UPDT_TIME = new DateTime?(DateTime.Now);
+                        model.UPDT_TIME = DateTime.Now;
                         model.CRTER_ID = DataValid.GetNullOrString(outdata.hsorg_opter_code);
                         model.CRTER_NAME = DataValid.GetNullOrString(outdata.hsorg_opter_name);
                         model.CRTE_TIME = DateTime.Now;

@@ -1,0 +1,64 @@
+using System;
+using System.Collections.Generic;
+using System.Linq;
+using System.Windows.Forms;
+
+namespace TorvaLio.Tests
+{
+    /// <summary>
+    /// Answers the modal dialogs and message boxes a call opens, the way an operator would, so that no test hangs.
+    /// A WinForms timer on the test's thread ticks inside the dialog's own message loop.
+    /// </summary>
+    public static class Modal
+    {
+        /// <summary>Texts of the message boxes answered during the last Run.</summary>
+        public static List<string> Messages = new List<string>();
+
+        /// <summary>
+        /// Runs action; every form that opens on top is handed to answer (return true once handled).
+        /// Message boxes not handled by answer are answered with boxAnswer.
+        /// </summary>
+        public static T Run<T>(Func<T> action, Func<Form, bool> answer = null, DialogResult boxAnswer = DialogResult.OK)
+        {
+            Messages = new List<string>();
+            var handled = new HashSet<Form>();
+            var timer = new Timer { Interval = 150 };
+            timer.Tick += (s, e) =>
+            {
+                foreach (Form f in Application.OpenForms.Cast<Form>().ToList())
+                {
+                    if (handled.Contains(f) || !f.Visible) continue;
+                    if (answer != null && answer(f)) { handled.Add(f); continue; }
+                    if (f.GetType().Name.Contains("MessageBox"))
+                    {
+                        handled.Add(f);
+                        Messages.Add(string.Join(" ", f.Controls.Cast<Control>().Select(c => c.Text)) + f.Text);
+                        f.DialogResult = boxAnswer;
+                        f.Close();
+                    }
+                }
+            };
+            timer.Start();
+            try { return action(); }
+            finally { timer.Stop(); timer.Dispose(); }
+        }
+
+        public static void Run(Action action, Func<Form, bool> answer = null, DialogResult boxAnswer = DialogResult.OK)
+        {
+            Run<object>(() => { action(); return null; }, answer, boxAnswer);
+        }
+
+        /// <summary>Finds a control of the form by name.</summary>
+        public static T Find<T>(Control form, string name) where T : Control
+        {
+            return (T)form.Controls.Find(name, true).First();
+        }
+
+        /// <summary>Invokes a private event handler of a form, as a click on its control would.</summary>
+        public static void Click(Form form, string handler)
+        {
+            form.GetType().GetMethod(handler, System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Public | System.Reflection.BindingFlags.Instance)
+                .Invoke(form, new object[] { form, EventArgs.Empty });
+        }
+    }
+}
