@@ -3,6 +3,9 @@
 set -euo pipefail
 cd "$(dirname "$0")"
 dotnet build TorvaLio.sln -nologo -v q
+# fresh stand-in state for every test run
+export DB_RESET=--reset
+rm -f "${RUN_DIR:-/tmp/torvalio}/platform-state.json"
 source ./stubs/start.sh
 trap stop_standins EXIT
 xvfb-run -a dotnet test TorvaLio.sln --no-build -nologo "$@"
