@@ -32,7 +32,7 @@ namespace TorvaLio.Tests
                     if (f.GetType().Name.Contains("MessageBox"))
                     {
                         handled.Add(f);
-                        Messages.Add(string.Join(" ", f.Controls.Cast<Control>().Select(c => c.Text)) + f.Text);
+                        Messages.Add(string.Join(" ", f.Controls.Cast<Control>().Select(c => c.Text)) + f.Text + " " + f.GetType().GetField("msgbox_text", System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Instance)?.GetValue(f));   // Mono draws the text: its MessageBoxForm keeps it in msgbox_text
                         f.DialogResult = boxAnswer;
                         f.Close();
                     }
