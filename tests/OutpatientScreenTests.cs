@@ -1,0 +1,197 @@
+using System;
+using System.Collections.Generic;
+using System.Data;
+using System.IO;
+using System.Linq;
+using System.Windows.Forms;
+using torvaLorApi;
+using Xunit;
+
+namespace TorvaLio.Tests
+{
+    /// <summary>
+    /// The outpatient settlement screen FrmMzjs (opened with the HIS's patient and fee XML) and the person screen frmRyxx,
+    /// driven as the operator drives them, on the stand-ins. The person is 张三 (certificate 650102199001011234), typed in the card dialog.
+    /// </summary>
+    public class OutpatientScreenTests
+    {
+        const string CertNo = "650102199001011234";
+
+        /// <summary>What the HIS and the catalog downloads leave in the local tables before the screens open.</summary>
+        static void Seed()
+        {
+            var sh = new DataAccess.sqlHandler();
+            // dictionaries (as ybQuery stores the 1901 answer) and the insurance doctors (5102)
+            sh.ExecuteNonQuery("delete ylpt_dict where sbj='2' and type in ('InsuType','med_type','biz_appy_type')");
+            foreach (var d in new[] { "InsuType|310|职工基本医疗保险", "InsuType|390|城乡居民基本医疗保险", "med_type|11|普通门诊", "med_type|14|门诊慢特病", "biz_appy_type|01|门诊慢特病备案" })
+            {
+                var p = d.Split('|');
+                sh.ExecuteNonQuery(string.Format("INSERT INTO  [ylpt_dict]([type],[label],[Value],[parent_value] ,[sort],sbj) VALUES ('{0}','{1}','{2}','','1',2)", p[0], p[2], p[1]));
+            }
+            sh.ExecuteNonQuery("delete ylpt_yzry where gb_code='D660400001'");
+            sh.ExecuteNonQuery("insert into ylpt_yzry(name,gb_code,zylb,hisName) values('李医生','D660400001','执业医师','李医生')");
+            ValnoLio.CacheHelper.RemoveAll();
+
+            // the HIS items of fee.xml matched to the insurance catalog
+            var map = new ValnoLio.YLPT_VS_His();
+            foreach (var m in new[] { "A0001|0.25g*24|XJ01CAA040A001010101445|阿莫西林胶囊", "C1001||250101001000000|血常规" })
+            {
+                var p = m.Split('|');
+                if (map.GetListByYycodeYYspec("2", p[0], p[1]) == null)
+                    map.Add(new TorvaLorModel.YLPT_VS_His { sbj = 2, DClass = p[0].Substring(0, 1), YYCode = p[0], YYSCCode = p[0], YYName = p[3], YYSpec = p[1], YBCode = p[2], YBName = p[3], StartTime = DateTime.Today, EndTime = DateTime.Today.AddYears(10), XMZUSE = "0" });
+            }
+            // the 1307 diagnosis catalog
+            var diag = new ValnoLio.YLPTDiagBiz();
+            if (diag.GetByInput(2, "J00.x00").Rows.Count == 0)
+                diag.Add(new TorvaLorModel.YLPTDiag { sbj = 2, ZDDM = "J00.x00", ZDMC = "急性鼻咽炎", SYBJ = "1", YXBZ = "1", SJWYJLH = "J00.x00", BBH = "1", ZDML_ID = "J00.x00", type = 1, inputCode = "JXBYY" });
+        }
+
+        static string Sample(string name)
+        {
+            var dir = new DirectoryInfo(AppDomain.CurrentDomain.BaseDirectory);
+            while (!File.Exists(Path.Combine(dir.FullName, "examples", "HisHost", name))) dir = dir.Parent;
+            return File.ReadAllText(Path.Combine(dir.FullName, "examples", "HisHost", name));
+        }
+
+        /// <summary>The operator in the card dialog: types a certificate number (02).</summary>
+        static Func<Form, bool> TypesId(string certno) => f =>
+        {
+            var card = f as FrmReadCard;
+            if (card == null) return false;
+            card.Dkfs = "02";
+            card.sValue = certno;
+            card.AcceptButton.PerformClick();
+            return true;
+        };
+
+        /// <summary>Texts of the message boxes of the last Click (Mono draws them, so they are read from the box itself).</summary>
+        static List<string> Boxes = new List<string>();
+
+        static void Click(Form f, string button, Func<Form, bool> answer = null) => Run(() => Get<Button>(f, button).PerformClick(), answer);
+
+        static void Run(Action action, Func<Form, bool> answer = null)
+        {
+            Boxes = new List<string>();
+            var seen = new HashSet<Form>();
+            Modal.Run(action, d =>
+            {
+                if (d.GetType().Name.Contains("MessageBox") && seen.Add(d))
+                    Boxes.Add(d.GetType().GetField("msgbox_text", System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Instance)?.GetValue(d) as string ?? d.Text);
+                return answer != null && answer(d);
+            });
+        }
+
+        static T Get<T>(Form f, string name) where T : Control =>
+            (T)f.GetType().GetField(name, System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Instance).GetValue(f);
+
+        static FrmMzjs OpenMzjs()
+        {
+            Seed();
+            var f = new FrmMzjs(Sample("patient.xml"), Sample("fee.xml"), "0001", "管理员", "李医生");
+            f.Show();
+            Application.DoEvents();
+            return f;
+        }
+
+        /// <summary>The operator answers FrmInput by taking the first diagnosis it lists.</summary>
+        static bool PicksFirst(Form d)
+        {
+            if (!(d is FrmInput)) return false;
+            Modal.Click(d, "btnOk_Click");
+            return true;
+        }
+
+        /// <summary>Reads the card, registers (2201), enters a diagnosis picked in FrmInput, uploads the visit (2203) and the fees (2204).</summary>
+        static void UpToFees(FrmMzjs f)
+        {
+            Click(f, "butreadcard", TypesId(CertNo));
+            Assert.Equal("66000000000000000001", Get<Label>(f, "lblPerSn").Text);
+            Assert.Equal("660400", Get<Label>(f, "lblCbqh").Text);
+            Assert.Equal("1990-01-01", Get<Label>(f, "lblCsrq").Text);
+            Click(f, "btnRegist");
+            Assert.Contains("门诊挂号成功！", Boxes);
+            Assert.StartsWith("MZ", Get<Label>(f, "lblJzh").Text);
+            var txt = Get<TextBox>(f, "txtDiag");
+            txt.Text = "JXBYY";
+            Run(() => Modal.Click(f, "txtDiag_Leave"), PicksFirst);
+            Assert.Equal("急性鼻咽炎", txt.Text);
+            Assert.Equal("J00.x00", txt.Tag);
+            Click(f, "btnAddDiag");
+            Assert.Equal(1, Get<DataGridView>(f, "dgvDiag").Rows.Count);
+            Click(f, "门诊信息上传");
+            Assert.True(Get<Button>(f, "btnFyUpload").Enabled);
+            Click(f, "btnFyUpload");
+            Assert.True(Get<Button>(f, "btnYjs").Enabled);
+            Assert.Equal("61.80", Get<Label>(f, "lblCosts").Text);
+        }
+
+        [Fact]
+        public void Mzjs_settles_the_his_fees_and_hands_the_amounts_back()
+        {
+            var f = OpenMzjs();
+            try
+            {
+                Assert.Equal("张三", Get<Label>(f, "lblXm").Text);
+                Assert.Equal("MZ20261210001", Get<Label>(f, "lblmzh").Text);
+                Assert.Equal("0301", Get<ComboBox>(f, "cmbDept").SelectedValue);
+                Assert.Equal(2, Get<DataGridView>(f, "DgvDetail").Rows.Cast<DataGridViewRow>().Count(r => r.Cells["med_list_codg"].Value != null));
+                UpToFees(f);
+                Click(f, "btnYjs");
+                // platform rules: prices above the catalog ceiling are self-paid; 70% of the rest from the fund
+                Assert.Equal(61.8m, decimal.Parse(Get<Label>(f, "lblTotalCost").Text));
+                Assert.Equal(17.5m, decimal.Parse(Get<Label>(f, "lblJbzfze").Text));
+                Assert.True(Get<Button>(f, "btnSettle").Enabled);
+                string jzh = Get<Label>(f, "lblJzh").Text;
+                int previews = 0;
+                Click(f, "btnSettle", d => { if (!(d is FrmPrint)) return false; previews++; d.Close(); return true; });
+                Assert.Contains(Boxes, m => m.Contains("保存到中间库成功！"));
+                Assert.Equal(1, previews);
+                Assert.Equal(DialogResult.OK, f.DialogResult);
+                Assert.Equal("2", f.strSbj);
+                Assert.Equal(17.5, f.PAY_FROM_FUND, 2);
+                Assert.Equal(44.3, f.PAY_FROM_ACCT + f.PAY_FROM_INSUR, 2);
+
+                DataTable m = new DataAccess.sqlHandler().GetData("select * from YLPT_MZ_Master where mdtrt_id='" + jzh + "'");
+                Assert.Equal(1, m.Rows.Count);
+                Assert.Equal(61.8m, Convert.ToDecimal(m.Rows[0]["medfee_sumamt"]));
+                Assert.Equal(17.5m, Convert.ToDecimal(m.Rows[0]["fund_pay_sumamt"]));
+                Assert.Equal("J00.x00", m.Rows[0]["dise_codg"]);
+                Assert.Equal("0", m.Rows[0]["SettingFlag"]);
+                Assert.StartsWith("S", m.Rows[0]["setl_id"].ToString());
+                Assert.Equal(2, new DataAccess.sqlHandler().GetData("select * from ylpt_mz_detail where mdtrt_id='" + jzh + "'").Rows.Count);
+            }
+            finally { f.Dispose(); }
+        }
+
+        [Fact]
+        public void Mzjs_fee_cancel_withdraws_the_uploaded_fees()
+        {
+            var f = OpenMzjs();
+            try
+            {
+                UpToFees(f);
+                Click(f, "BtnFyCancel");
+                Assert.Contains("门诊费用撤销成功！", Boxes);
+                // nothing left on the platform to pre-settle
+                Click(f, "btnYjs");
+                Assert.Contains(Boxes, m => m.Contains("没有未结算的费用明细"));
+                Assert.False(Get<Button>(f, "btnSettle").Enabled);
+            }
+            finally { f.Dispose(); }
+        }
+
+        [Fact]
+        public void Mzjs_unknown_certificate_is_refused_and_nothing_can_be_registered()
+        {
+            var f = OpenMzjs();
+            try
+            {
+                Click(f, "butreadcard", TypesId("110101190001010000"));
+                Assert.Contains(Boxes, m => m.Contains("未查询到参保人员信息"));
+                Assert.Equal("", Get<Label>(f, "lblPerSn").Text);
+                Assert.False(Get<Button>(f, "btnRegist").Enabled);
+            }
+            finally { f.Dispose(); }
+        }
+    }
+}
