@@ -23,7 +23,7 @@ namespace TorvaLio.Tests
             var sh = new DataAccess.sqlHandler();
             // dictionaries (as ybQuery stores the 1901 answer) and the insurance doctors (5102)
             sh.ExecuteNonQuery("delete ylpt_dict where sbj='2' and type in ('InsuType','med_type','biz_appy_type')");
-            foreach (var d in new[] { "InsuType|310|职工基本医疗保险", "InsuType|390|城乡居民基本医疗保险", "med_type|11|普通门诊", "med_type|14|门诊慢特病", "biz_appy_type|01|门诊慢特病备案" })
+            foreach (var d in new[] { "InsuType|310|职工基本医疗保险", "InsuType|390|城乡居民基本医疗保险", "InsuType|410|工伤保险", "med_type|11|普通门诊", "med_type|14|门诊慢特病", "biz_appy_type|01|门诊慢特病备案" })
             {
                 var p = d.Split('|');
                 sh.ExecuteNonQuery(string.Format("INSERT INTO  [ylpt_dict]([type],[label],[Value],[parent_value] ,[sort],sbj) VALUES ('{0}','{1}','{2}','','1',2)", p[0], p[2], p[1]));
@@ -159,6 +159,13 @@ namespace TorvaLio.Tests
                 Assert.Equal("0", m.Rows[0]["SettingFlag"]);
                 Assert.StartsWith("S", m.Rows[0]["setl_id"].ToString());
                 Assert.Equal(2, new DataAccess.sqlHandler().GetData("select * from ylpt_mz_detail where mdtrt_id='" + jzh + "'").Rows.Count);
+
+                // the settlement it stored is the one the platform cancels (2208, the refund ybQuery makes from this row); a second cancel is refused
+                string setl = m.Rows[0]["setl_id"].ToString(), psn = m.Rows[0]["psn_no"].ToString();
+                Run(() => Assert.Equal(0, new BtGgsApi().mzjsCancel2208("660400", "0001", "管理员", psn, jzh, setl).infcode));
+                Assert.Contains(Boxes, b => b.Contains("门诊结算撤销_2208成功！"));
+                Run(() => Assert.NotEqual(0, new BtGgsApi().mzjsCancel2208("660400", "0001", "管理员", psn, jzh, setl).infcode));
+                Assert.Contains(Boxes, b => b.Contains("结算已撤销"));
             }
             finally { f.Dispose(); }
         }
@@ -190,6 +197,65 @@ namespace TorvaLio.Tests
                 Assert.Contains(Boxes, m => m.Contains("未查询到参保人员信息"));
                 Assert.Equal("", Get<Label>(f, "lblPerSn").Text);
                 Assert.False(Get<Button>(f, "btnRegist").Enabled);
+            }
+            finally { f.Dispose(); }
+        }
+
+        /// <summary>A grid shows value in some cell (Mono names bound columns by their display names, so cells are searched by value).</summary>
+        static bool Shows(DataGridView g, string value) =>
+            g.Rows.Cast<DataGridViewRow>().Any(r => r.Cells.Cast<DataGridViewCell>().Any(c => value == c.Value?.ToString()));
+
+        static string Dump(DataGridView g) => string.Join(" / ", g.Rows.Cast<DataGridViewRow>().Select(r => string.Join(",", r.Cells.Cast<DataGridViewCell>().Select(c => c.Value)))) + " | " + string.Join(";", Boxes);
+
+        [Fact]
+        public void Ryxx_reads_the_person_and_queries_filings_visits_totals_and_treatment()
+        {
+            Seed();
+            const string psn = "66000000000000000004", cert = "660101197509090035";   // 赵工伤, work-injury insured
+            var api = new DaldatiaApi();
+            string mdtrt = "";
+            Run(() =>
+            {
+                // what earlier work left on the platform: a chronic-disease filing (2503), a relapse filing (3674), a visit with a fee
+                api.MBBA2503Fun("660400", "0001", "管理员", new mtbba2503input_data { psn_no = psn, insutype = "410", opsp_dise_code = "M03900", opsp_dise_name = "高血压", begndate = DateTime.Today.ToString("yyyy-MM-dd") });
+                api.ZybSyba3674Fun("660400", "0001", "管理员", new syba3674Input_data { psn_no = psn, begndate = DateTime.Today.ToString("yyyy-MM-dd"), memo = "旧伤复发" });
+                mdtrt = api.OutpRegist("660400", "0001", "管理员", "", "D660400001", "0301", "内科", "李医生", "MZR" + DateTime.Now.Ticks, "410", psn, cert, "02").output.data.mdtrt_id;
+                api.mzfyUpload("660400", "0001", "管理员", psn, mdtrt, "", "", new List<mzfyUploadInput2204_feedetail> { new mzfyUploadInput2204_feedetail {
+                    feedetl_sn = "1", mdtrt_id = mdtrt, psn_no = psn, chrg_bchno = "R1", fee_ocur_time = DateTime.Now.ToString("yyyy-MM-dd HH:mm:ss"), med_list_codg = "250101001000000",
+                    medins_list_codg = "C1001", det_item_fee_sumamt = "20", cnt = "1", pric = "20", bilg_dept_codg = "0301", bilg_dept_name = "内科", bilg_dr_codg = "D660400001", bilg_dr_name = "李医生", hosp_appr_flag = "1" } });
+            });
+
+            var f = new frmRyxx();
+            try
+            {
+                f.Show();
+                Application.DoEvents();
+                Click(f, "butreadcard", TypesId(cert));                                     // 1101
+                Assert.Equal(psn, Get<Label>(f, "lblPerSn").Text);
+                Assert.Equal("赵工伤", Get<Label>(f, "lblXm").Text);
+                Assert.Equal("男", Get<Label>(f, "lblSex").Text);
+                Assert.Equal("660400", Get<Label>(f, "lblCbqh").Text);
+                Assert.Equal("410", Get<ComboBox>(f, "cmbInsuType").SelectedValue);
+                var insu = Get<DataGridView>(f, "dgvInsurInfo");
+                var other = Get<DataGridView>(f, "dgvOther");
+                Assert.True(Shows(insu, "410"), Dump(insu));
+
+                Click(f, "btnGetMb");                                                       // 5301 chronic-disease filings
+                Assert.True(Shows(insu, "M03900"), Dump(insu));
+                Click(f, "btnMtbYYxx");                                                     // 5205 medication in the last three months
+                Assert.True(Shows(other, "250101001000000"), Dump(other));
+                Click(f, "btnLjxx5206");                                                    // 5206 yearly totals
+                Assert.Equal(3, other.Rows.Count);
+                Assert.True(Shows(other, "C001"), Dump(other));
+                Click(f, "btnDDXX");                                                        // 5302 designated institutions
+                Assert.True(Shows(other, mdtrt), Dump(other));
+                Click(f, "btnRydyxsJc");                                                    // 2001 treatment check
+                Assert.True(Shows(other, "享受待遇"), Dump(other));
+                Click(f, "btnGsxxQ002");                                                    // Q002 work-injury recognition
+                Assert.True(Shows(other, "S82.101"), Dump(other));                             // the injured part
+                Click(f, "btnJsffQ003");                                                    // Q003 relapse filings
+                Assert.True(Shows(other, cert), Dump(other));
+                Assert.Empty(Boxes.Where(b => b.Contains("失败") || b.Contains("错误")));
             }
             finally { f.Dispose(); }
         }
