@@ -98,7 +98,7 @@ CREATE TABLE YLPT_Diag (
   ZDML_ID varchar(40) NULL,
   type int NULL,
   inputCode varchar(50) NULL,
-  YLMLBM varchar(50) NULL
+  YLMLBM AS (ZDML_ID)
 );
 GO
 
