@@ -4,6 +4,7 @@ using System.Data;
 using System.Linq;
 using System.Reflection;
 using TorvaLorModel;
+using TorvaLorModel.Model;
 using ValnoLio;
 using ValnoLio.Data;
 using Xunit;
@@ -65,6 +66,138 @@ namespace TorvaLio.Tests
             var biz = new ValnoLio.ylpt_jj_ext();
             Crud<TorvaLorModel.ylpt_jj_ext>("sbj,psn_no,setl_id", biz.Add, x => biz.Get(x.sbj, x.psn_no, x.setl_id), biz.Update, x => biz.Delete(x.sbj, x.psn_no, x.setl_id), x => x.setl_id = Key("S"));
             Assert.True(biz.GetCount() >= 0);
+        }
+
+        [Fact]
+        public void Mappings_of_items_departments_operations_and_anaesthesia()
+        {
+            var vs = new ValnoLio.YLPT_VS_His();
+            var v = Crud<TorvaLorModel.YLPT_VS_His>("sbj,YYCode,YYSpec", vs.Add, x => vs.Get(x.sbj, x.YYCode, x.YYSpec), vs.Update, null, x => { x.sbj = 1; x.YYCode = Key("A"); x.Upload = null; });
+            Assert.Equal(v.YYName, vs.GetListByYycodeYYspec("1", v.YYCode, v.YYSpec).YYName);
+            Assert.Contains(vs.GetAllbyFLag("1", ""), x => x.YYCode == v.YYCode);
+            Assert.Contains(vs.GetDataTable_Page(1, 0, 10000).Rows.Cast<DataRow>(), r => (string)r["YYCode"] == v.YYCode);
+            v.Upload = "1"; v.YYSCCode = "S" + run;
+            Assert.Equal(1, vs.UpdateFLag(v));
+            Assert.Equal("S" + run, Assert.Single(vs.GetAllbyFLag("1", "1"), x => x.YYCode == v.YYCode).YYSCCode);
+            Assert.Single(vs.GetDataTable_Page(1, 0, 10000, "1").Rows.Cast<DataRow>(), r => (string)r["YYCode"] == v.YYCode);
+            Assert.True(vs.GetCount("1") >= 1);
+            Assert.Contains(vs.GetAllBySbj("1"), x => x.YYCode == v.YYCode);
+            Assert.Equal(1, vs.Delete(1, v.YYCode, v.YYSpec));
+            Assert.Null(vs.Get(1, v.YYCode, v.YYSpec));
+
+            var dept = new Ylpt_dept_vs();
+            var d = Crud<YlptDeptVs>("hosp_dept_codg", dept.Add, x => dept.Get(x.hosp_dept_codg), dept.Update, null, x => x.hosp_dept_codg = Key("D"));
+            Assert.Equal(d.caty, dept.GetCaty(d.hosp_dept_codg));
+            Assert.Equal(1, dept.Delete(d.hosp_dept_codg));
+            Assert.Equal("", dept.GetCaty(d.hosp_dept_codg));
+
+            var op = new YlptOperationVsGBBiz();
+            var o = Crud<ylpt_operation_vs_gb>("yyOpt_code", op.Add, x => op.Get(x.yyOpt_code), op.Update, null, x => x.yyOpt_code = Key("O"));
+            o.GbOpt_Name = "阑尾" + run;
+            Assert.Equal(1, op.Save(o));
+            Assert.Equal("阑尾" + run, Assert.Single(op.GetByName(o.yyOpt_code)).GbOpt_Name);
+            Assert.Equal(1, op.Delete(o.yyOpt_code));
+
+            var an = new YlptANAESTHESIAVSGBBiz();
+            var a = Crud<Ylpt_ANAESTHESIA_VS_GB>("ANAESTHESIA_Name", an.Add, x => an.Get(x.ANAESTHESIA_Name), an.Update, null, x => x.ANAESTHESIA_Name = Key("全麻"));
+            a.GBANAESTHESIA_code = "02";
+            Assert.Equal(1, an.Save(a));
+            Assert.Equal("02", an.Get(a.ANAESTHESIA_Name).GBANAESTHESIA_code);
+            Assert.Equal(1, an.Delete(a.ANAESTHESIA_Name));
+        }
+
+        [Fact]
+        public void Settlement_list_tables_round_trip_and_list_by_settlement()
+        {
+            string setl = Key("SL");
+            var bld = new ValnoLio.ylpt_bldinfo();
+            Crud<TorvaLorModel.ylpt_bldinfo>("sbj,psn_no,setl_id,bld_cat", bld.Add, x => bld.Get(x.sbj, x.psn_no, x.setl_id, x.bld_cat), bld.Update, x => bld.Delete(x.sbj, x.psn_no, x.setl_id, x.bld_cat), x => { x.sbj = "1"; x.psn_no = "P1"; x.setl_id = setl; });
+            var icu = new ValnoLio.ylpt_icuinfo();
+            Crud<TorvaLorModel.ylpt_icuinfo>("sbj,psn_no,setl_id,scs_cutd_ward_type", icu.Add, x => icu.Get(x.sbj, x.psn_no, x.setl_id, x.scs_cutd_ward_type), icu.Update, x => icu.Delete(x.sbj, x.psn_no, x.setl_id, x.scs_cutd_ward_type), x => { x.sbj = "1"; x.psn_no = "P1"; x.setl_id = setl; });
+            var oprn = new ValnoLio.ylpt_oprninfo();
+            Crud<TorvaLorModel.ylpt_oprninfo>("sbj,psn_no,setl_id,oprn_oprt_type,oprn_oprt_code", oprn.Add, x => oprn.Get(x.sbj, x.psn_no, x.setl_id, x.oprn_oprt_type, x.oprn_oprt_code), oprn.Update, x => oprn.Delete(x.sbj, x.psn_no, x.setl_id, x.oprn_oprt_type, x.oprn_oprt_code), x => { x.sbj = "1"; x.psn_no = "P1"; x.setl_id = setl; });
+            var opsp = new ValnoLio.ylpt_opspdiseinfo();
+            Crud<TorvaLorModel.ylpt_opspdiseinfo>("sbj,psn_no,setl_id,oprn_oprt_code", opsp.Add, x => opsp.Get(x.sbj, x.psn_no, x.setl_id, x.oprn_oprt_code), opsp.Update, x => opsp.Delete(x.sbj, x.psn_no, x.setl_id, x.oprn_oprt_code), x => { x.sbj = "1"; x.psn_no = "P1"; x.setl_id = setl; });
+
+            // two rows each, listed and removed by settlement
+            for (int i = 1; i <= 2; i++)
+            {
+                var b = Make<TorvaLorModel.ylpt_bldinfo>(i); b.sbj = "1"; b.psn_no = "P1"; b.setl_id = setl; Assert.Equal(1, bld.Add(b));
+                var c = Make<TorvaLorModel.ylpt_icuinfo>(i); c.sbj = "1"; c.psn_no = "P1"; c.setl_id = setl; Assert.Equal(1, icu.Add(c));
+                var o = Make<TorvaLorModel.ylpt_oprninfo>(i); o.sbj = "1"; o.psn_no = "P1"; o.setl_id = setl; Assert.Equal(1, oprn.Add(o));
+                var q = Make<TorvaLorModel.ylpt_opspdiseinfo>(i); q.sbj = "1"; q.psn_no = "P1"; q.setl_id = setl; Assert.Equal(1, opsp.Add(q));
+            }
+            Assert.Equal(2, bld.GetList("1", "P1", setl).Count);
+            Assert.Equal(2, icu.Get("1", "P1", setl).Count);
+            Assert.Equal(2, oprn.GetList("1", "P1", setl).Count);
+            Assert.Equal(2, opsp.GetList("1", "P1", setl).Count);
+            Assert.Equal(2, bld.DeleteList("1", "P1", setl));
+            Assert.Equal(2, icu.DeleteList("1", "P1", setl));
+            Assert.Equal(2, oprn.DeleteList("1", "P1", setl));
+            Assert.Equal(2, opsp.DeleteList("1", "P1", setl));
+            Assert.Empty(bld.GetList("1", "P1", setl));
+
+            var dise = new ylptzydiseinfoBiz();
+            var z = Crud<ylpt_zy_diseinfo>("rcpt_no,mdtrt_id,psn_no,diag_type,maindiag_flag,diag_srt_no", dise.Add, x => dise.Get(x.rcpt_no, x.mdtrt_id, x.psn_no, x.diag_type, x.maindiag_flag, x.diag_srt_no), dise.Update, null, x => x.rcpt_no = setl);
+            Assert.Equal(1, dise.GetCount(z.rcpt_no, z.diag_type, z.maindiag_flag, z.diag_srt_no, z.mdtrt_id));
+            Assert.Single(dise.Get(z.rcpt_no, z.mdtrt_id, z.psn_no));
+            Assert.Single(dise.GetWithRcpt(setl));
+            Assert.Single(dise.GetWithRcptAndMdtrtid(setl, z.mdtrt_id));
+            Assert.Equal(1, dise.DeleteByPsnJzh(z.mdtrt_id, z.psn_no));
+            Assert.Empty(dise.GetWithRcpt(setl));
+
+            var fund = new mdcs_fund_setl_list_dBiz();
+            var f = Crud<mdcs_fund_setl_list_d>("SETL_ID,PSN_NO", fund.Add, x => fund.Get(x.SETL_ID, x.PSN_NO), fund.Update, null, x => { x.SETL_ID = setl; x.DCLA_TIME = new DateTime(2024, 6, 3); });
+            Assert.Contains(fund.GetListByDCLATIME("2024-06-03", "2024-06-04"), x => x.SETL_ID == setl);
+            Assert.DoesNotContain(fund.GetListByDCLATIME("2024-07-01", "2024-07-02"), x => x.SETL_ID == setl);
+            Assert.Equal(1, fund.Delete(f.SETL_ID, f.PSN_NO));
+
+            var fee = new ybfymxBiz();
+            Crud<ybfymx>("mdtrt_id,setl_id,feedetl_sn,rx_drord_no", fee.Add, x => fee.Get(x.mdtrt_id, x.setl_id, x.feedetl_sn, x.rx_drord_no), fee.Update, x => fee.Delete(x.mdtrt_id, x.setl_id, x.feedetl_sn, x.rx_drord_no), x => x.setl_id = setl);
+            var m = Make<ybfymx>(1); m.setl_id = setl; Assert.Equal(1, fee.Add(m));
+            Assert.Equal(1, fee.Delete(m.mdtrt_id, setl));
+
+            var dsl = new dise_setl_list_Biz();
+            Crud<dise_setl_list_b>("sbj,DISE_SETL_LIST_ID", dsl.Add, x => dsl.Get(x.sbj, x.DISE_SETL_LIST_ID), dsl.Update, x => dsl.Delete(x.sbj, x.DISE_SETL_LIST_ID), x => { x.sbj = 1; x.DISE_SETL_LIST_ID = Key("B"); });
+            var g = Make<dise_setl_list_b>(2); g.sbj = 1; g.DISE_SETL_LIST_ID = Key("C"); g.BYDISE_SETL_DISE_NAME = "肺炎" + run; g.VER_NAME = "9" + run;
+            Assert.Equal(1, dsl.Add(g));
+            Assert.Equal(g.BYDISE_SETL_LIST_CODE, dsl.GetByInput(1, "肺炎" + run).Rows[0]["code"]);
+            Assert.Equal("9" + run, dsl.GetByVerName("1"));
+        }
+
+        [Fact]
+        public void Filings_of_referrals_and_chronic_diseases()
+        {
+            string psn = Key("P");
+            var zyba = new ValnoLio.ylpt_zyba();
+            var r = Crud<TorvaLorModel.ylpt_zyba>("id", x => x.id = zyba.Add(x), x => zyba.Get(x.id), zyba.Update, null, x => { x.sbj = "1"; x.psn_no = psn; });
+            Assert.Equal(r.id, Assert.Single(zyba.Get(psn, "1")).id);
+            Assert.Equal(1, zyba.Delete(r.id));
+            Assert.Empty(zyba.Get(psn, "1"));
+
+            var mtb = new ValnoLio.Data.ylpt_MTBBA();
+            var t = Crud<TorvaLorModel.ylpt_MTBBA>("id", x => x.id = mtb.Add(x), x => mtb.Get(x.id), mtb.Update, null, x => { x.sbj = "7"; x.psn_no = psn; });
+            Assert.Contains(mtb.GetAll("7"), x => x.id == t.id);
+            Assert.DoesNotContain(mtb.GetAll("8"), x => x.id == t.id);
+            Assert.Equal(1, mtb.Delete(t.id));
+            Assert.Null(mtb.Get(t.id));
+        }
+
+        [Fact]
+        public void Outpatient_and_inpatient_fee_and_fund_details()
+        {
+            var det = new ylpt_mz_detailBiz();
+            Crud<TorvaLorModel.ylpt_mz_detail>("sbj,psn_no,mdtrt_id,setl_id,chrg_bchno,Rcpt_no", det.Add, x => det.Get(x.sbj, x.psn_no, x.mdtrt_id, x.setl_id, x.chrg_bchno, x.Rcpt_no), det.Update, x => det.Delete(x.sbj, x.psn_no, x.mdtrt_id, x.setl_id, x.chrg_bchno, x.Rcpt_no), x => x.setl_id = Key("S"));
+
+            var sel = new ylpt_mz_seldetailBiz();
+            Crud<ylpt_mz_seldetail>("sbj,mdtrt_id,setl_id,psn_no,rcpt_no", sel.Add, x => sel.Get(x.sbj, x.mdtrt_id, x.setl_id, x.psn_no, x.rcpt_no), sel.Update, x => sel.Delete(x.sbj, x.mdtrt_id, x.setl_id, x.psn_no, x.rcpt_no), x => x.setl_id = Key("S"));
+
+            var zy = new ValnoLio.ylpt_zy_seldetail();
+            var z = Make<TorvaLorModel.ylpt_zy_seldetail>(run % 7); z.feedetl_sn = Key("F");
+            long before = zy.GetCount();
+            Assert.Equal(1, zy.Add(z));
+            Assert.Equal(before + 1, zy.GetCount());
+            Same(z, zy.GetAll().Single(x => x.feedetl_sn == z.feedetl_sn));
         }
 
         [Fact]
