@@ -68,6 +68,78 @@ namespace TorvaLio.Tests
             Assert.True(biz.GetCount() >= 0);
         }
 
+        static YLPTMZMaster Settled(string sbj, string rcpt, string flag, string insutype, string medType, string clrType, decimal fee, int day)
+        {
+            var m = Make<YLPTMZMaster>(day);
+            m.SBJ = sbj; m.Rcpt_NO = rcpt; m.SettingFlag = flag; m.insutype = insutype; m.med_type = medType; m.clr_type = clrType;
+            m.medfee_sumamt = fee; m.fund_pay_sumamt = fee / 2; m.acct_pay = 1; m.psn_cash_pay = fee / 2 - 1; m.setl_list_id = null;
+            m.setl_time = new DateTime(2024, 5, day, 9, 15, 0);
+            m.Serail_No = new YLPTMZMasterBiz().Add(m);
+            Assert.True(m.Serail_No > 0);
+            return m;
+        }
+
+        [Fact]
+        public void Settlement_master_rows_and_the_management_screen_queries()
+        {
+            var biz = new YLPTMZMasterBiz();
+            Crud<YLPTMZMaster>("Serail_No", x => x.Serail_No = biz.Add(x), x => biz.Get(x.Serail_No.ToString()), biz.Update, x => biz.Delete(x.Serail_No), x => x.SBJ = "1");
+
+            string sbj = "8" + run, r = "R" + run;
+            var h = new DataAccess.sqlHandler();   // platform dictionary (1901) as ybQuery stores it
+            foreach (var d in new[] { "insutype','职工基本医疗保险','310", "insutype','城乡居民基本医疗保险','390", "med_type','普通门诊','11", "med_type','门诊慢特病','14", "clr_type','异地','21" })
+                h.ExecuteSQL(string.Format("INSERT INTO  [ylpt_dict]([type],[label],[Value],[parent_value] ,[sort],sbj) VALUES ('{0}','','1',{1})", d, sbj));
+            var a = Settled(sbj, r + "1", "0", "310", "11", "11", 100.5m, 2);
+            var b = Settled(sbj, r + "2", "0", "390", "14", "21", 60m, 3);
+            var c = Settled(sbj, r + "3", "-1", "310", "11", "11", 7m, 4);
+            var pending = new YLPTMZMaster { SBJ = sbj, Rcpt_NO = r + "4", SettingFlag = "9", med_type = "11", psn_name = "张三", dscg_time = new DateTime(2024, 5, 9) };
+            pending.Serail_No = biz.Save(pending);
+            DateTime from = new DateTime(2024, 5, 1), to = new DateTime(2024, 5, 31, 23, 59, 59);
+
+            var all = biz.Get(sbj, from, to, "", "", false);
+            Assert.Equal(new[] { r + "1", r + "2", "合计：" }, all.Select(x => x.Rcpt_NO));
+            Assert.Equal(160.5m, all.Last().medfee_sumamt);
+            Assert.Equal(r + "2", biz.Get(sbj, from, to, "14,'11'", "390", true).First().Rcpt_NO);
+            Assert.Empty(biz.Get(sbj, from, new DateTime(2024, 5, 1, 23, 0, 0), "", "", false));
+            Assert.Equal(1, biz.UpdateSetllistID("L" + run, a.Serail_No));
+            Assert.Equal(new[] { r + "2", "合计：" }, biz.QryNotUpload(sbj, from, to, "", "", false).Select(x => x.Rcpt_NO));
+            Assert.Equal("L" + run, biz.Get(a.Serail_No.ToString()).setl_list_id);
+
+            Assert.Equal(a.Serail_No, biz.Get(sbj, r + "1").Serail_No);
+            Assert.Equal("张三", biz.Get(sbj, r + "4").psn_name);
+            Assert.Null(biz.Get(sbj, r + "3"));
+            Assert.Equal(c.Serail_No, Assert.Single(biz.GetByFlag(sbj, "-1")).Serail_No);
+            Assert.Equal(b.Serail_No, Assert.Single(biz.GetByFlag(sbj, "0", r + "2")).Serail_No);
+            Assert.Equal(1, biz.UpdateFlag("2", "OM" + run, c.Serail_No));
+            Assert.Equal("OM" + run, Assert.Single(biz.GetByFlag(sbj, "2")).refunded_omsgid);
+            a.dise_codg = "J06.900"; a.dise_name = "上感"; a.dscg_way = "1";
+            Assert.Equal(1, biz.UpdatePart(a));
+            Assert.Equal("上感", biz.Get(a.Serail_No.ToString()).dise_name);
+
+            var kc21 = biz.GetKC21(sbj, "11", "", "0", "2024-05-01", "2024-06-01");
+            Assert.Equal(r + "1", kc21.Rows.Cast<DataRow>().Single()["AKC190"]);
+            Assert.Equal("J06.900", kc21.Rows[0]["AKC185"]);
+            var kc24 = biz.GetKC24(sbj, "", "310,390", "0", "2024-05-01", "2024-06-01");
+            Assert.Equal(new[] { 100.5m, 60m }, kc24.Rows.Cast<DataRow>().Select(x => Convert.ToDecimal(x["AAE031"])));
+
+            // summary: flag 2 (refunded c) counts, 9 (pending) does not
+            var hz = biz.GetHzsj(sbj, "2024-05-01", "2024-05-31 23:59:59").Rows.Cast<DataRow>().ToList();
+            Assert.Equal(2, hz.Count);
+            var emp = hz.Single(x => (string)x["医疗类别"] == "普通门诊" && Convert.ToInt32(x["人次"]) == 2);
+            Assert.Equal("职工基本医疗保险", emp["人员类别"]);
+            Assert.Equal(107.5m, Convert.ToDecimal(emp["总费用"]));
+            Assert.Equal(53.75m, Convert.ToDecimal(emp["人均费用"]));
+            var remote = biz.GetHzsj(sbj, "2024-05-01", "2024-05-31 23:59:59", "", "", "").Rows.Cast<DataRow>().Single();
+            Assert.Equal("390", remote["insutype"]);
+            Assert.Equal(60m, Convert.ToDecimal(remote["medfee_sumamt"]));
+            var zz = xiBiz.GetZZsj(sbj, "", "2024-05-01", "2024-05-31 23:59:59", "660400");
+            Assert.Equal(3, zz.Rows.Cast<DataRow>().Sum(x => Convert.ToInt32(x["Amount"])));
+            Assert.Equal("660400", zz.Rows[0]["clr_optins"]);
+            Assert.Equal(3, mzfyBiz.GetMXZ(sbj, "2024-05-01", "2024-05-31 23:59:59").Rows.Count);
+            Assert.Equal(167.5m, Convert.ToDecimal(mzfyBiz.GetSumAmount(sbj, "2024-05-01", "2024-05-31 23:59:59").Rows[0]["medfee_sumamt"]));
+            foreach (var m in new[] { a, b, c, pending }) Assert.Equal(1, biz.Delete(m.Serail_No));
+        }
+
         [Fact]
         public void Mappings_of_items_departments_operations_and_anaesthesia()
         {
