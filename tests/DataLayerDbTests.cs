@@ -141,6 +141,89 @@ namespace TorvaLio.Tests
         }
 
         [Fact]
+        public void Drug_catalog_bulk_copy_into_T_MI_1301_reads_back()
+        {
+            var dt = new DataTable();
+            for (int i = 0; i < 92; i++) dt.Columns.Add("c" + i);
+            string code = Key("XA");
+            for (int n = 1; n <= 2; n++)
+            {
+                var row = dt.NewRow();
+                for (int i = 0; i < 92; i++) row[i] = "v" + i;
+                row[0] = code + n; row[3] = "阿莫西林" + n; row[80] = "2024-05-0" + n + " 08:00:00"; row[83] = "9" + run;
+                dt.Rows.Add(row);
+            }
+            Assert.True(torvaLorApi.DgvInit.AddTable(dt, "T_MI_1301"));
+            Assert.Equal("9" + run, new ValnoLio.ylpt_xy().GetVerName());
+            var back = new DataAccess.sqlHandler().GetData("select * from T_MI_1301 where 医疗目录编码 like '" + code + "%' order by 医疗目录编码");
+            Assert.Equal(new[] { "阿莫西林1", "阿莫西林2" }, back.Rows.Cast<DataRow>().Select(r => r["药品通用名"]));
+            Assert.Equal("v91", back.Rows[1]["国家医保药品目录甲乙类标识"]);
+        }
+
+        [Fact]
+        public void His_reads_of_inpatients_fees_dictionaries_and_stock()
+        {
+            var pat = zyBiz.GetPatInHos("P0001", "0").Rows[0];   // latest visit
+            Assert.Equal(new object[] { 1, "张三", "内科" }, new[] { pat["Visit_Id"], pat["Name"], pat["Dept_Name"] });
+            Assert.Equal(new DateTime(2024, 3, 18, 10, 0, 0), zyBiz.GetPatInHos("P0002", "1").Rows[0]["discharge_date_time"]);
+            var fees = zyBiz.GetPatFeeDetail("P0001", "1").Rows.Cast<DataRow>().ToDictionary(r => (string)r["yycode"]);
+            Assert.Equal(6, fees.Count);
+            Assert.Equal(new object[] { 29m, 101.5m, 3.5m }, new[] { fees["I50001"]["amount"], fees["I50001"]["costs"], fees["I50001"]["price"] });
+            Assert.Equal(new object[] { 12.5m, "医保", "西药" }, new[] { fees["A10001"]["price"], fees["A10001"]["limit_drug"], fees["A10001"]["className"] });
+            Assert.Equal("自费", fees["A10002"]["limit_drug"]);
+            Assert.Equal(new DateTime(2024, 5, 4, 9, 0, 0), zyBiz.GetPatFeeDetail("P0001", "1", 1).Rows.Cast<DataRow>().Single(r => (string)r["yycode"] == "I50001")["billtime"]);
+            Assert.Equal(8, zyBiz.GetPatFeeDetail("P0001", "1", 2).Rows.Count);
+            Assert.Equal(8, zyBiz.GetPatFeeDetailMx("P0001", "1").Rows.Count);
+            Assert.Equal(3, Convert.ToInt32(zyBiz.GetHlts("P0001", "1").Rows[0]["first_level_nurs_days"]));
+
+            Assert.Equal("10001", TalnevanBiz.Get_price_list("A", "amxl").Rows.Cast<DataRow>().Single()["item_code"]);
+            Assert.Equal(7, TalnevanBiz.GetPriceClass().Rows.Count);
+            Assert.Equal(2, TalnevanBiz.GetOperation("").Rows.Count);
+            Assert.Equal(2, TalnevanBiz.GetANAESTHESIA().Rows.Count);
+            Assert.Equal("47.0901", TalnevanBiz.GetOperationById("P0002", "1").Rows[0]["operation_code"]);
+            Assert.Equal("J06.900", TalnevanBiz.GetOutDoctorDiag("2024-05-10 09:30:00", "101").Rows[0]["diagnosis_code"]);
+            Assert.Equal("内科", TalnevanBiz.GetDeptName("0301"));
+            Assert.Equal(5, TalnevanBiz.GetDept().Rows.Count);
+            var stock = TalnevanBiz.GetStock("Y501").Rows.Cast<DataRow>().ToDictionary(r => (string)r["item_code"]);
+            Assert.Equal(new object[] { 120m, 10.5m, new DateTime(2025, 4, 5, 10, 0, 0) }, new[] { stock["A10001"]["inv_cnt"], stock["A10001"]["pric"], stock["A10003"]["expy_end"] });
+            Assert.Equal("C14010100100100000001", TalnevanBiz.GetMtrlStock().Rows[0]["med_list_codg"]);
+            Assert.Equal(3, TalnevanBiz.GetImp(2, "2024-04-01", "2024-04-30").Rows.Count);
+            Assert.StartsWith("RK2024040001", (string)TalnevanBiz.GetImp(1, "2024-04-01", "2024-04-30").Rows[0]["fixmedins_bchno"]);
+            Assert.Equal(2, TalnevanBiz.GetMtrlImp(2, "2024-03-01", "2024-03-31").Rows.Count);
+            Assert.Equal(-10m, TalnevanBiz.GetMtrlImp(1, "2024-04-01", "2024-04-30").Rows[0]["purc_retn_cnt"]);
+            Assert.Equal(2, TalnevanBiz.GetMtrlExp(2, "2024-05-01", "2024-05-31").Rows.Count);
+            Assert.Equal("P000116", TalnevanBiz.GetMtrlExp(1, "2024-05-01", "2024-05-31").Rows[0]["fixmedins_bchno"]);
+            Assert.Equal(new object[] { 12.5m, 8.35m }, TalnevanBiz.GetExp(2, "2024-05-01", "2024-05-31").Rows.Cast<DataRow>().Select(r => r["finl_trns_pric"]));
+            Assert.Equal("50011", TalnevanBiz.GetExp(1, "2024-05-01", "2024-05-31").Rows[0]["fixmedins_bchno"]);
+        }
+
+        [Fact]
+        public void Local_staff_and_platform_dictionaries_read_through_the_cache()
+        {
+            var h = new DataAccess.sqlHandler();
+            string sbj = "7" + run, gb = "D" + run;
+            h.ExecuteSQL("INSERT INTO ylpt_yzry (name, gb_code, zylb, hisName) VALUES ('医甲" + run + "', '" + gb + "', '临床医师', 'H" + run + "'), ('护乙', 'N" + run + "', '护士', NULL)");
+            foreach (var d in new[] { "med_type','普通门诊','11','','2", "med_type','急诊','13','','1", "insutype','职工基本医疗保险','310','','1" })
+                h.ExecuteSQL(string.Format("INSERT INTO  [ylpt_dict]([type],[label],[Value],[parent_value] ,[sort],sbj) VALUES ('{0}',{1})", d, sbj));
+            h.ExecuteSQL("INSERT INTO ylpt_dictMaster (dicttype, dictName) VALUES ('med_type" + run + "', '医疗类别')");
+            foreach (var k in new[] { "talnevanDoctorCache", "talnevanStaffCache", "talnevanStaffHisNameCache", "talnevanStaffhisnameCache", "ylpt_dict", "ylpt_dictMaster" }) CacheHelper.Remove(k);
+
+            Assert.Contains(TalnevanBiz.GetDoctor().Rows.Cast<DataRow>(), r => (string)r["emp_no"] == gb);
+            Assert.DoesNotContain(TalnevanBiz.GetDoctor().Rows.Cast<DataRow>(), r => (string)r["emp_no"] == "N" + run);
+            Assert.Equal(gb, TalnevanBiz.GetDoctorID("医甲" + run));
+            Assert.Equal(gb, TalnevanBiz.GetDoctorIDByHisName("H" + run));
+            Assert.Equal("医甲" + run, TalnevanBiz.GetDoctorName(gb));
+            Assert.Equal("医甲" + run, TalnevanBiz.GetDoctorNamebyHis("H" + run));
+
+            Assert.Equal(new[] { "急诊", "普通门诊" }, xiBiz.GetZd(sbj, "med_type").Rows.Cast<DataRow>().Select(r => r["label"]));
+            Assert.Equal(3, xiBiz.GetZd(sbj, "").Rows.Count);
+            Assert.Equal("职工基本医疗保险", xiBiz.GetZd(sbj, "INSUTYPE", "310"));
+            Assert.Equal("", xiBiz.GetZd(sbj, "insutype", "999"));
+            Assert.Equal("医疗类别", xiBiz.GetZdMaster("type" + run).Rows.Cast<DataRow>().Single()["dictName"]);
+            Assert.True(xiBiz.GetHisDept().Columns.Contains("dept_name"));
+        }
+
+        [Fact]
         public void Mappings_of_items_departments_operations_and_anaesthesia()
         {
             var vs = new ValnoLio.YLPT_VS_His();
@@ -305,6 +388,9 @@ namespace TorvaLio.Tests
 
             var xy = new ValnoLio.ylpt_xy();
             Crud<TorvaLorModel.Model.ylpt_xy>("SBJ,YLMLBM", xy.Add, x => xy.Get(x.SBJ, x.YLMLBM), xy.Update, x => xy.Delete(x.SBJ, x.YLMLBM), x => { x.SBJ = 1; x.YLMLBM = Key("X"); }, "XMZUSE");
+            var drug = Make<TorvaLorModel.Model.ylpt_xy>(8); drug.SBJ = 1; drug.YLMLBM = Key("W"); drug.ZCMC = "阿司匹林" + run;
+            Assert.Equal(1, xy.Add(drug));
+            Assert.Equal(drug.YLMLBM, xy.GetXyView("1", "阿司匹林" + run).Rows.Cast<DataRow>().Single()["医疗目录编码"]);
 
             var fw = new ValnoLio.ylpt_fwml();
             Crud<TorvaLorModel.Model.ylpt_fwml>("SBJ,YLMLBM", fw.Add, x => fw.Get(x.SBJ, x.YLMLBM), fw.Update, x => fw.Delete(x.SBJ, x.YLMLBM), x => { x.SBJ = 1; x.YLMLBM = Key("F"); });

@@ -225,6 +225,7 @@ class Db
         var m = Regex.Match(decl.ToLowerInvariant(), @"^\s*([a-z0-9_ ]+?)\s*(?:\(\s*(-?\d+|max)\s*(?:,\s*(\d+)\s*)?\))?\s*$");
         if (!m.Success) return null;
         string t = m.Groups[1].Value; string a = m.Groups[2].Value, b = m.Groups[3].Value;
+        if (t.EndsWith(" real")) t = t[..^5];  // decimal REAL: see Sql.CreateTable
         int n = a == "" ? 0 : a == "max" ? -1 : int.Parse(a);
         if (t.Contains("char") || t.Contains("text") || t.Contains("clob") || t is "xml" or "sysname" or "uniqueidentifier" or "string")
             return new Col { Kind = 'S', Size = t.Contains("text") || t.Contains("clob") || t == "xml" || n < 0 ? -1 : n == 0 ? (t == "sysname" ? 128 : t == "uniqueidentifier" ? 36 : 4000) : n };

@@ -249,7 +249,12 @@ static class Sql
                 }
                 outSegs.Add(ns);
             }
-            else outSegs.Add(s);
+            else
+            {
+                // exact numerics keep their name (answered as decimal) but get REAL affinity: whole values stay REAL, so costs/amount divides as decimal
+                if (s.Count > 1 && s[1].K == K.Ident && s[1].Low is "decimal" or "numeric" or "number" or "money" or "smallmoney") s[1] = new(K.Ident, s[1].T + " REAL");
+                outSegs.Add(s);
+            }
         }
         var r = o.Take(open + 1).ToList();
         for (int i = 0; i < outSegs.Count; i++) { if (i > 0) r.Add(new(K.Op, ",")); r.AddRange(outSegs[i]); }
