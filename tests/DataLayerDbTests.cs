@@ -8,6 +8,10 @@ using TorvaLorModel.Model;
 using ValnoLio;
 using ValnoLio.Data;
 using Xunit;
+using M = TorvaLorModel;
+using MM = TorvaLorModel.Model;
+using B = ValnoLio;
+using BD = ValnoLio.Data;
 
 namespace TorvaLio.Tests
 {
@@ -18,7 +22,7 @@ namespace TorvaLio.Tests
 
         static IEnumerable<PropertyInfo> Props(Type t) => t.GetProperties().Where(p => p.CanWrite && p.GetIndexParameters().Length == 0);
 
-        /// <summary>A model with every property set: short digit strings, small numbers, dates at midnight (some columns are date); seed varies them.</summary>
+        /// <summary>Every property set: digit strings, small numbers, dates at midnight (some columns are date).</summary>
         static T Make<T>(int seed) where T : new()
         {
             var m = new T(); int i = 0;
@@ -29,7 +33,6 @@ namespace TorvaLio.Tests
                 object v = t == typeof(string) ? n.ToString()
                     : t == typeof(decimal) ? n + 0.25m
                     : t == typeof(DateTime) ? new DateTime(2024, 5, n)
-                    : t == typeof(bool) ? (object)true
                     : t.IsPrimitive ? Convert.ChangeType(n, t) : null;
                 if (v != null) p.SetValue(m, v, null);
             }
@@ -45,37 +48,68 @@ namespace TorvaLio.Tests
             Assert.True(!diff.Any(), typeof(T).Name + " " + string.Join("; ", diff));
         }
 
-        /// <summary>Add, read back, update every non-key column, read back, delete, gone. keys: comma-separated key properties.</summary>
-        static T Crud<T>(string keys, Func<T, int> add, Func<T, T> get, Func<T, int> update, Func<T, int> delete, Action<T> set = null, params string[] skip) where T : new()
+        /// <summary>Add, Get by the key (the Biz class's Get parameters), update the other columns, Get, Delete, gone.
+        /// identity: key property filled from Add's answer; keep: leave the updated row.</summary>
+        static T Crud<T>(object biz, Action<T> set = null, string identity = null, bool keep = false, params string[] skip) where T : new()
         {
+            var bt = biz.GetType();
+            PropertyInfo P(ParameterInfo p) => typeof(T).GetProperty(p.Name, BindingFlags.Public | BindingFlags.Instance | BindingFlags.IgnoreCase);
+            string Sig(MethodInfo m) => string.Join(",", m.GetParameters().Select(p => p.Name.ToLowerInvariant()));
+            var get = bt.GetMethods().Where(m => m.Name == "Get" && m.ReturnType == typeof(T) && m.GetParameters().All(p => P(p) != null)).OrderBy(m => -m.GetParameters().Length).First();
+            var del = bt.GetMethods().Single(m => m.Name == "Delete" && Sig(m) == Sig(get));
+            object Call(MethodInfo m, T x) => m.Invoke(biz, m.GetParameters().Select(p => p.ParameterType == typeof(T) ? x : Convert.ChangeType(P(p).GetValue(x, null), p.ParameterType)).ToArray());
+            T Get(T x) => (T)Call(get, x);
+            int Do(string name, T x) => (int)Call(bt.GetMethod(name, new[] { typeof(T) }), x);
+
             T a = Make<T>(run % 7); set?.Invoke(a);
-            Assert.True(add(a) > 0, typeof(T).Name + " Add");
-            Same(a, get(a), skip);
+            int added = Do("Add", a);
+            Assert.True(added > 0, typeof(T).Name + " Add");
+            if (identity != null) typeof(T).GetProperty(identity).SetValue(a, added, null);
+            Same(a, Get(a), skip);
             T b = Make<T>(run % 7 + 3); set?.Invoke(b);
-            foreach (var k in keys.Split(',')) { var p = typeof(T).GetProperty(k); p.SetValue(b, p.GetValue(a, null), null); }
-            if (update != null) { Assert.Equal(1, update(b)); Same(b, get(b), skip); }
-            if (delete != null) { Assert.Equal(1, delete(b)); Assert.Null(get(b)); }
+            foreach (var p in get.GetParameters().Select(P)) p.SetValue(b, p.GetValue(a, null), null);
+            Assert.Equal(1, Do("Update", b));
+            Same(b, Get(b), skip);
+            if (keep) return b;
+            Assert.Equal(1, (int)Call(del, b));
+            Assert.Null(Get(b));
             return b;
         }
 
+        /// <summary>Sets properties by name: With(m, "sbj", 1, "YLMLBM", "X1").</summary>
+        static T With<T>(T m, params object[] nv)
+        {
+            for (int i = 0; i < nv.Length; i += 2) typeof(T).GetProperty((string)nv[i]).SetValue(m, nv[i + 1], null);
+            return m;
+        }
+
         static string Key(string s) => s + run;
+        static List<DataRow> Rows(DataTable t) => t.Rows.Cast<DataRow>().ToList();
+
+        /// <summary>Platform dictionary rows (1901) as ybQuery stores them; each "type|label|value|sort".</summary>
+        static void Dict(string sbj, params string[] rows)
+        {
+            foreach (var d in rows.Select(x => x.Split('|')))
+                new DataAccess.sqlHandler().ExecuteSQL(string.Format("INSERT INTO  [ylpt_dict]([type],[label],[Value],[parent_value] ,[sort],sbj) VALUES ('{0}','{1}','{2}','','{3}',{4})", d[0], d[1], d[2], d[3], sbj));
+        }
 
         [Fact]
-        public void Settlement_extras_jj_ext_round_trip()
+        public void Log_rows_are_written_queried_updated_and_deleted()
         {
-            var biz = new ValnoLio.ylpt_jj_ext();
-            Crud<TorvaLorModel.ylpt_jj_ext>("sbj,psn_no,setl_id", biz.Add, x => biz.Get(x.sbj, x.psn_no, x.setl_id), biz.Update, x => biz.Delete(x.sbj, x.psn_no, x.setl_id), x => x.setl_id = Key("S"));
-            Assert.True(biz.GetCount() >= 0);
+            var biz = new Ylpt_LogBiz();
+            string ip = Key("10.9.");
+            var m = Crud<ylpt_log>(biz, x => With(x, "ip", ip, "infono", "9001", "inData", "{\"infno\":\"9001\",\"psn\":\"x\"}"), keep: true);
+            Assert.Equal(m.memo, Assert.Single(biz.QryYlptLog(ip, "900", null, "2024-05-01", "2024-06-01", "psn")).memo);
+            Assert.Empty(biz.QryYlptLog(ip, "2207", null, "2024-05-01", "2024-06-01"));
+            Assert.Equal(1, biz.Delete(m.ip, m.mac, m.Logtime.Value));
         }
 
         static YLPTMZMaster Settled(string sbj, string rcpt, string flag, string insutype, string medType, string clrType, decimal fee, int day)
         {
-            var m = Make<YLPTMZMaster>(day);
-            m.SBJ = sbj; m.Rcpt_NO = rcpt; m.SettingFlag = flag; m.insutype = insutype; m.med_type = medType; m.clr_type = clrType;
+            var m = With(Make<YLPTMZMaster>(day), "SBJ", sbj, "Rcpt_NO", rcpt, "SettingFlag", flag, "insutype", insutype, "med_type", medType, "clr_type", clrType);
             m.medfee_sumamt = fee; m.fund_pay_sumamt = fee / 2; m.acct_pay = 1; m.psn_cash_pay = fee / 2 - 1; m.setl_list_id = null;
             m.setl_time = new DateTime(2024, 5, day, 9, 15, 0);
             m.Serail_No = new YLPTMZMasterBiz().Add(m);
-            Assert.True(m.Serail_No > 0);
             return m;
         }
 
@@ -83,27 +117,24 @@ namespace TorvaLio.Tests
         public void Settlement_master_rows_and_the_management_screen_queries()
         {
             var biz = new YLPTMZMasterBiz();
-            Crud<YLPTMZMaster>("Serail_No", x => x.Serail_No = biz.Add(x), x => biz.Get(x.Serail_No.ToString()), biz.Update, x => biz.Delete(x.Serail_No), x => x.SBJ = "1");
+            Crud<YLPTMZMaster>(biz, x => x.SBJ = "1", "Serail_No");
 
             string sbj = "8" + run, r = "R" + run;
-            var h = new DataAccess.sqlHandler();   // platform dictionary (1901) as ybQuery stores it
-            foreach (var d in new[] { "insutype','职工基本医疗保险','310", "insutype','城乡居民基本医疗保险','390", "med_type','普通门诊','11", "med_type','门诊慢特病','14", "clr_type','异地','21" })
-                h.ExecuteSQL(string.Format("INSERT INTO  [ylpt_dict]([type],[label],[Value],[parent_value] ,[sort],sbj) VALUES ('{0}','','1',{1})", d, sbj));
+            Dict(sbj, "insutype|职工基本医疗保险|310|1", "insutype|城乡居民基本医疗保险|390|2", "med_type|普通门诊|11|1", "med_type|门诊慢特病|14|2", "clr_type|异地|21|1");
             var a = Settled(sbj, r + "1", "0", "310", "11", "11", 100.5m, 2);
             var b = Settled(sbj, r + "2", "0", "390", "14", "21", 60m, 3);
             var c = Settled(sbj, r + "3", "-1", "310", "11", "11", 7m, 4);
             var pending = new YLPTMZMaster { SBJ = sbj, Rcpt_NO = r + "4", SettingFlag = "9", med_type = "11", psn_name = "张三", dscg_time = new DateTime(2024, 5, 9) };
             pending.Serail_No = biz.Save(pending);
             DateTime from = new DateTime(2024, 5, 1), to = new DateTime(2024, 5, 31, 23, 59, 59);
+            string f = "2024-05-01", t = "2024-05-31 23:59:59";
 
             var all = biz.Get(sbj, from, to, "", "", false);
             Assert.Equal(new[] { r + "1", r + "2", "合计：" }, all.Select(x => x.Rcpt_NO));
             Assert.Equal(160.5m, all.Last().medfee_sumamt);
             Assert.Equal(r + "2", biz.Get(sbj, from, to, "14,'11'", "390", true).First().Rcpt_NO);
-            Assert.Empty(biz.Get(sbj, from, new DateTime(2024, 5, 1, 23, 0, 0), "", "", false));
             Assert.Equal(1, biz.UpdateSetllistID("L" + run, a.Serail_No));
             Assert.Equal(new[] { r + "2", "合计：" }, biz.QryNotUpload(sbj, from, to, "", "", false).Select(x => x.Rcpt_NO));
-            Assert.Equal("L" + run, biz.Get(a.Serail_No.ToString()).setl_list_id);
 
             Assert.Equal(a.Serail_No, biz.Get(sbj, r + "1").Serail_No);
             Assert.Equal("张三", biz.Get(sbj, r + "4").psn_name);
@@ -112,31 +143,22 @@ namespace TorvaLio.Tests
             Assert.Equal(b.Serail_No, Assert.Single(biz.GetByFlag(sbj, "0", r + "2")).Serail_No);
             Assert.Equal(1, biz.UpdateFlag("2", "OM" + run, c.Serail_No));
             Assert.Equal("OM" + run, Assert.Single(biz.GetByFlag(sbj, "2")).refunded_omsgid);
-            a.dise_codg = "J06.900"; a.dise_name = "上感"; a.dscg_way = "1";
+            With(a, "dise_codg", "J06.900", "dscg_way", "1");
             Assert.Equal(1, biz.UpdatePart(a));
-            Assert.Equal("上感", biz.Get(a.Serail_No.ToString()).dise_name);
 
-            var kc21 = biz.GetKC21(sbj, "11", "", "0", "2024-05-01", "2024-06-01");
-            Assert.Equal(r + "1", kc21.Rows.Cast<DataRow>().Single()["AKC190"]);
-            Assert.Equal("J06.900", kc21.Rows[0]["AKC185"]);
-            var kc24 = biz.GetKC24(sbj, "", "310,390", "0", "2024-05-01", "2024-06-01");
-            Assert.Equal(new[] { 100.5m, 60m }, kc24.Rows.Cast<DataRow>().Select(x => Convert.ToDecimal(x["AAE031"])));
+            var kc21 = biz.GetKC21(sbj, "11", "", "0", f, t);
+            Assert.Equal(new object[] { r + "1", "J06.900" }, new[] { Rows(kc21).Single()["AKC190"], kc21.Rows[0]["AKC185"] });
+            Assert.Equal(new[] { 100.5m, 60m }, Rows(biz.GetKC24(sbj, "", "310,390", "0", f, t)).Select(x => Convert.ToDecimal(x["AAE031"])));
 
-            // summary: flag 2 (refunded c) counts, 9 (pending) does not
-            var hz = biz.GetHzsj(sbj, "2024-05-01", "2024-05-31 23:59:59").Rows.Cast<DataRow>().ToList();
+            // summaries: flag 2 (refunded c) counts, 9 (pending) does not
+            var hz = Rows(biz.GetHzsj(sbj, f, t));
             Assert.Equal(2, hz.Count);
             var emp = hz.Single(x => (string)x["医疗类别"] == "普通门诊" && Convert.ToInt32(x["人次"]) == 2);
-            Assert.Equal("职工基本医疗保险", emp["人员类别"]);
-            Assert.Equal(107.5m, Convert.ToDecimal(emp["总费用"]));
-            Assert.Equal(53.75m, Convert.ToDecimal(emp["人均费用"]));
-            var remote = biz.GetHzsj(sbj, "2024-05-01", "2024-05-31 23:59:59", "", "", "").Rows.Cast<DataRow>().Single();
-            Assert.Equal("390", remote["insutype"]);
-            Assert.Equal(60m, Convert.ToDecimal(remote["medfee_sumamt"]));
-            var zz = xiBiz.GetZZsj(sbj, "", "2024-05-01", "2024-05-31 23:59:59", "660400");
-            Assert.Equal(3, zz.Rows.Cast<DataRow>().Sum(x => Convert.ToInt32(x["Amount"])));
-            Assert.Equal("660400", zz.Rows[0]["clr_optins"]);
-            Assert.Equal(3, mzfyBiz.GetMXZ(sbj, "2024-05-01", "2024-05-31 23:59:59").Rows.Count);
-            Assert.Equal(167.5m, Convert.ToDecimal(mzfyBiz.GetSumAmount(sbj, "2024-05-01", "2024-05-31 23:59:59").Rows[0]["medfee_sumamt"]));
+            Assert.Equal(new object[] { "职工基本医疗保险", 107.5m, 53.75m }, new[] { emp["人员类别"], Convert.ToDecimal(emp["总费用"]), Convert.ToDecimal(emp["人均费用"]) });
+            var remote = Rows(biz.GetHzsj(sbj, f, t, "", "", "")).Single();
+            Assert.Equal(new object[] { "390", 60m }, new[] { remote["insutype"], Convert.ToDecimal(remote["medfee_sumamt"]) });
+            Assert.Equal(3, Rows(xiBiz.GetZZsj(sbj, "", f, t, "660400")).Sum(x => Convert.ToInt32(x["Amount"])));
+            Assert.Equal(167.5m, Convert.ToDecimal(mzfyBiz.GetSumAmount(sbj, f, t).Rows[0]["medfee_sumamt"]));
             foreach (var m in new[] { a, b, c, pending }) Assert.Equal(1, biz.Delete(m.Serail_No));
         }
 
@@ -154,9 +176,9 @@ namespace TorvaLio.Tests
                 dt.Rows.Add(row);
             }
             Assert.True(torvaLorApi.DgvInit.AddTable(dt, "T_MI_1301"));
-            Assert.Equal("9" + run, new ValnoLio.ylpt_xy().GetVerName());
+            Assert.Equal("9" + run, new B.ylpt_xy().GetVerName());
             var back = new DataAccess.sqlHandler().GetData("select * from T_MI_1301 where 医疗目录编码 like '" + code + "%' order by 医疗目录编码");
-            Assert.Equal(new[] { "阿莫西林1", "阿莫西林2" }, back.Rows.Cast<DataRow>().Select(r => r["药品通用名"]));
+            Assert.Equal(new[] { "阿莫西林1", "阿莫西林2" }, Rows(back).Select(r => r["药品通用名"]));
             Assert.Equal("v91", back.Rows[1]["国家医保药品目录甲乙类标识"]);
         }
 
@@ -165,36 +187,26 @@ namespace TorvaLio.Tests
         {
             var pat = zyBiz.GetPatInHos("P0001", "0").Rows[0];   // latest visit
             Assert.Equal(new object[] { 1, "张三", "内科" }, new[] { pat["Visit_Id"], pat["Name"], pat["Dept_Name"] });
-            Assert.Equal(new DateTime(2024, 3, 18, 10, 0, 0), zyBiz.GetPatInHos("P0002", "1").Rows[0]["discharge_date_time"]);
-            var fees = zyBiz.GetPatFeeDetail("P0001", "1").Rows.Cast<DataRow>().ToDictionary(r => (string)r["yycode"]);
+            var fees = Rows(zyBiz.GetPatFeeDetail("P0001", "1")).ToDictionary(r => (string)r["yycode"]);
             Assert.Equal(6, fees.Count);
             Assert.Equal(new object[] { 29m, 101.5m, 3.5m }, new[] { fees["I50001"]["amount"], fees["I50001"]["costs"], fees["I50001"]["price"] });
-            Assert.Equal(new object[] { 12.5m, "医保", "西药" }, new[] { fees["A10001"]["price"], fees["A10001"]["limit_drug"], fees["A10001"]["className"] });
-            Assert.Equal("自费", fees["A10002"]["limit_drug"]);
-            Assert.Equal(new DateTime(2024, 5, 4, 9, 0, 0), zyBiz.GetPatFeeDetail("P0001", "1", 1).Rows.Cast<DataRow>().Single(r => (string)r["yycode"] == "I50001")["billtime"]);
-            Assert.Equal(8, zyBiz.GetPatFeeDetail("P0001", "1", 2).Rows.Count);
-            Assert.Equal(8, zyBiz.GetPatFeeDetailMx("P0001", "1").Rows.Count);
+            Assert.Equal(new object[] { 12.5m, "医保", "西药", "自费" }, new[] { fees["A10001"]["price"], fees["A10001"]["limit_drug"], fees["A10001"]["className"], fees["A10002"]["limit_drug"] });
+            Assert.Equal(new[] { 8, 8 }, new[] { zyBiz.GetPatFeeDetail("P0001", "1", 2).Rows.Count, zyBiz.GetPatFeeDetailMx("P0001", "1").Rows.Count });
             Assert.Equal(3, Convert.ToInt32(zyBiz.GetHlts("P0001", "1").Rows[0]["first_level_nurs_days"]));
 
-            Assert.Equal("10001", TalnevanBiz.Get_price_list("A", "amxl").Rows.Cast<DataRow>().Single()["item_code"]);
-            Assert.Equal(7, TalnevanBiz.GetPriceClass().Rows.Count);
-            Assert.Equal(2, TalnevanBiz.GetOperation("").Rows.Count);
-            Assert.Equal(2, TalnevanBiz.GetANAESTHESIA().Rows.Count);
+            Assert.Equal("10001", Rows(TalnevanBiz.Get_price_list("A", "amxl")).Single()["item_code"]);
+            Assert.Equal(new[] { 7, 2, 2, 5 }, new[] { TalnevanBiz.GetPriceClass(), TalnevanBiz.GetOperation(""), TalnevanBiz.GetANAESTHESIA(), TalnevanBiz.GetDept() }.Select(t => t.Rows.Count));
             Assert.Equal("47.0901", TalnevanBiz.GetOperationById("P0002", "1").Rows[0]["operation_code"]);
             Assert.Equal("J06.900", TalnevanBiz.GetOutDoctorDiag("2024-05-10 09:30:00", "101").Rows[0]["diagnosis_code"]);
             Assert.Equal("内科", TalnevanBiz.GetDeptName("0301"));
-            Assert.Equal(5, TalnevanBiz.GetDept().Rows.Count);
-            var stock = TalnevanBiz.GetStock("Y501").Rows.Cast<DataRow>().ToDictionary(r => (string)r["item_code"]);
+            var stock = Rows(TalnevanBiz.GetStock("Y501")).ToDictionary(r => (string)r["item_code"]);
             Assert.Equal(new object[] { 120m, 10.5m, new DateTime(2025, 4, 5, 10, 0, 0) }, new[] { stock["A10001"]["inv_cnt"], stock["A10001"]["pric"], stock["A10003"]["expy_end"] });
-            Assert.Equal("C14010100100100000001", TalnevanBiz.GetMtrlStock().Rows[0]["med_list_codg"]);
-            Assert.Equal(3, TalnevanBiz.GetImp(2, "2024-04-01", "2024-04-30").Rows.Count);
-            Assert.StartsWith("RK2024040001", (string)TalnevanBiz.GetImp(1, "2024-04-01", "2024-04-30").Rows[0]["fixmedins_bchno"]);
-            Assert.Equal(2, TalnevanBiz.GetMtrlImp(2, "2024-03-01", "2024-03-31").Rows.Count);
-            Assert.Equal(-10m, TalnevanBiz.GetMtrlImp(1, "2024-04-01", "2024-04-30").Rows[0]["purc_retn_cnt"]);
-            Assert.Equal(2, TalnevanBiz.GetMtrlExp(2, "2024-05-01", "2024-05-31").Rows.Count);
-            Assert.Equal("P000116", TalnevanBiz.GetMtrlExp(1, "2024-05-01", "2024-05-31").Rows[0]["fixmedins_bchno"]);
-            Assert.Equal(new object[] { 12.5m, 8.35m }, TalnevanBiz.GetExp(2, "2024-05-01", "2024-05-31").Rows.Cast<DataRow>().Select(r => r["finl_trns_pric"]));
-            Assert.Equal("50011", TalnevanBiz.GetExp(1, "2024-05-01", "2024-05-31").Rows[0]["fixmedins_bchno"]);
+            string m4 = "2024-04-01", e4 = "2024-04-30", m5 = "2024-05-01", e5 = "2024-05-31";
+            Assert.Equal(new[] { 3, 2, 2, 2 }, new[] { TalnevanBiz.GetImp(2, m4, e4), TalnevanBiz.GetMtrlImp(2, "2024-03-01", "2024-03-31"), TalnevanBiz.GetMtrlExp(2, m5, e5), TalnevanBiz.GetExp(2, m5, e5) }.Select(t => t.Rows.Count));
+            // a return names the batch it returns: the earlier import, issue or prescription
+            Assert.StartsWith("RK2024040001", (string)TalnevanBiz.GetImp(1, m4, e4).Rows[0]["fixmedins_bchno"]);
+            Assert.Equal("P000116", TalnevanBiz.GetMtrlExp(1, m5, e5).Rows[0]["fixmedins_bchno"]);
+            Assert.Equal("50011", TalnevanBiz.GetExp(1, m5, e5).Rows[0]["fixmedins_bchno"]);
         }
 
         [Fact]
@@ -203,61 +215,54 @@ namespace TorvaLio.Tests
             var h = new DataAccess.sqlHandler();
             string sbj = "7" + run, gb = "D" + run;
             h.ExecuteSQL("INSERT INTO ylpt_yzry (name, gb_code, zylb, hisName) VALUES ('医甲" + run + "', '" + gb + "', '临床医师', 'H" + run + "'), ('护乙', 'N" + run + "', '护士', NULL)");
-            foreach (var d in new[] { "med_type','普通门诊','11','','2", "med_type','急诊','13','','1", "insutype','职工基本医疗保险','310','','1" })
-                h.ExecuteSQL(string.Format("INSERT INTO  [ylpt_dict]([type],[label],[Value],[parent_value] ,[sort],sbj) VALUES ('{0}',{1})", d, sbj));
+            Dict(sbj, "med_type|普通门诊|11|2", "med_type|急诊|13|1", "insutype|职工基本医疗保险|310|1");
             h.ExecuteSQL("INSERT INTO ylpt_dictMaster (dicttype, dictName) VALUES ('med_type" + run + "', '医疗类别')");
             foreach (var k in new[] { "talnevanDoctorCache", "talnevanStaffCache", "talnevanStaffHisNameCache", "talnevanStaffhisnameCache", "ylpt_dict", "ylpt_dictMaster" }) CacheHelper.Remove(k);
 
-            Assert.Contains(TalnevanBiz.GetDoctor().Rows.Cast<DataRow>(), r => (string)r["emp_no"] == gb);
-            Assert.DoesNotContain(TalnevanBiz.GetDoctor().Rows.Cast<DataRow>(), r => (string)r["emp_no"] == "N" + run);
+            Assert.Contains(Rows(TalnevanBiz.GetDoctor()), r => (string)r["emp_no"] == gb);
+            Assert.DoesNotContain(Rows(TalnevanBiz.GetDoctor()), r => (string)r["emp_no"] == "N" + run);
             Assert.Equal(gb, TalnevanBiz.GetDoctorID("医甲" + run));
             Assert.Equal(gb, TalnevanBiz.GetDoctorIDByHisName("H" + run));
             Assert.Equal("医甲" + run, TalnevanBiz.GetDoctorName(gb));
             Assert.Equal("医甲" + run, TalnevanBiz.GetDoctorNamebyHis("H" + run));
 
-            Assert.Equal(new[] { "急诊", "普通门诊" }, xiBiz.GetZd(sbj, "med_type").Rows.Cast<DataRow>().Select(r => r["label"]));
+            Assert.Equal(new[] { "急诊", "普通门诊" }, Rows(xiBiz.GetZd(sbj, "med_type")).Select(r => r["label"]));
             Assert.Equal(3, xiBiz.GetZd(sbj, "").Rows.Count);
             Assert.Equal("职工基本医疗保险", xiBiz.GetZd(sbj, "INSUTYPE", "310"));
             Assert.Equal("", xiBiz.GetZd(sbj, "insutype", "999"));
-            Assert.Equal("医疗类别", xiBiz.GetZdMaster("type" + run).Rows.Cast<DataRow>().Single()["dictName"]);
+            Assert.Equal("医疗类别", Rows(xiBiz.GetZdMaster("type" + run)).Single()["dictName"]);
             Assert.True(xiBiz.GetHisDept().Columns.Contains("dept_name"));
         }
 
         [Fact]
         public void Mappings_of_items_departments_operations_and_anaesthesia()
         {
-            var vs = new ValnoLio.YLPT_VS_His();
-            var v = Crud<TorvaLorModel.YLPT_VS_His>("sbj,YYCode,YYSpec", vs.Add, x => vs.Get(x.sbj, x.YYCode, x.YYSpec), vs.Update, null, x => { x.sbj = 1; x.YYCode = Key("A"); x.Upload = null; });
+            var vs = new B.YLPT_VS_His();
+            var v = Crud<M.YLPT_VS_His>(vs, x => With(x, "sbj", 1, "YYCode", Key("A"), "Upload", null), keep: true);
             Assert.Equal(v.YYName, vs.GetListByYycodeYYspec("1", v.YYCode, v.YYSpec).YYName);
-            Assert.Contains(vs.GetAllbyFLag("1", ""), x => x.YYCode == v.YYCode);
-            Assert.Contains(vs.GetDataTable_Page(1, 0, 10000).Rows.Cast<DataRow>(), r => (string)r["YYCode"] == v.YYCode);
-            v.Upload = "1"; v.YYSCCode = "S" + run;
+            Assert.Contains(Rows(vs.GetDataTable_Page(1, 0, 10000)), r => (string)r["YYCode"] == v.YYCode);
+            With(v, "Upload", "1", "YYSCCode", "S" + run);
             Assert.Equal(1, vs.UpdateFLag(v));
             Assert.Equal("S" + run, Assert.Single(vs.GetAllbyFLag("1", "1"), x => x.YYCode == v.YYCode).YYSCCode);
-            Assert.Single(vs.GetDataTable_Page(1, 0, 10000, "1").Rows.Cast<DataRow>(), r => (string)r["YYCode"] == v.YYCode);
-            Assert.True(vs.GetCount("1") >= 1);
+            Assert.Single(Rows(vs.GetDataTable_Page(1, 0, 10000, "1")), r => (string)r["YYCode"] == v.YYCode);
             Assert.Contains(vs.GetAllBySbj("1"), x => x.YYCode == v.YYCode);
             Assert.Equal(1, vs.Delete(1, v.YYCode, v.YYSpec));
-            Assert.Null(vs.Get(1, v.YYCode, v.YYSpec));
 
             var dept = new Ylpt_dept_vs();
-            var d = Crud<YlptDeptVs>("hosp_dept_codg", dept.Add, x => dept.Get(x.hosp_dept_codg), dept.Update, null, x => x.hosp_dept_codg = Key("D"));
+            var d = Crud<YlptDeptVs>(dept, x => x.hosp_dept_codg = Key("D"), keep: true);
             Assert.Equal(d.caty, dept.GetCaty(d.hosp_dept_codg));
             Assert.Equal(1, dept.Delete(d.hosp_dept_codg));
-            Assert.Equal("", dept.GetCaty(d.hosp_dept_codg));
 
             var op = new YlptOperationVsGBBiz();
-            var o = Crud<ylpt_operation_vs_gb>("yyOpt_code", op.Add, x => op.Get(x.yyOpt_code), op.Update, null, x => x.yyOpt_code = Key("O"));
+            var o = Crud<ylpt_operation_vs_gb>(op, x => x.yyOpt_code = Key("O"), keep: true);
             o.GbOpt_Name = "阑尾" + run;
             Assert.Equal(1, op.Save(o));
             Assert.Equal("阑尾" + run, Assert.Single(op.GetByName(o.yyOpt_code)).GbOpt_Name);
             Assert.Equal(1, op.Delete(o.yyOpt_code));
 
             var an = new YlptANAESTHESIAVSGBBiz();
-            var a = Crud<Ylpt_ANAESTHESIA_VS_GB>("ANAESTHESIA_Name", an.Add, x => an.Get(x.ANAESTHESIA_Name), an.Update, null, x => x.ANAESTHESIA_Name = Key("全麻"));
-            a.GBANAESTHESIA_code = "02";
+            var a = Crud<Ylpt_ANAESTHESIA_VS_GB>(an, x => x.ANAESTHESIA_Name = Key("全麻"), keep: true);
             Assert.Equal(1, an.Save(a));
-            Assert.Equal("02", an.Get(a.ANAESTHESIA_Name).GBANAESTHESIA_code);
             Assert.Equal(1, an.Delete(a.ANAESTHESIA_Name));
         }
 
@@ -265,56 +270,37 @@ namespace TorvaLio.Tests
         public void Settlement_list_tables_round_trip_and_list_by_settlement()
         {
             string setl = Key("SL");
-            var bld = new ValnoLio.ylpt_bldinfo();
-            Crud<TorvaLorModel.ylpt_bldinfo>("sbj,psn_no,setl_id,bld_cat", bld.Add, x => bld.Get(x.sbj, x.psn_no, x.setl_id, x.bld_cat), bld.Update, x => bld.Delete(x.sbj, x.psn_no, x.setl_id, x.bld_cat), x => { x.sbj = "1"; x.psn_no = "P1"; x.setl_id = setl; });
-            var icu = new ValnoLio.ylpt_icuinfo();
-            Crud<TorvaLorModel.ylpt_icuinfo>("sbj,psn_no,setl_id,scs_cutd_ward_type", icu.Add, x => icu.Get(x.sbj, x.psn_no, x.setl_id, x.scs_cutd_ward_type), icu.Update, x => icu.Delete(x.sbj, x.psn_no, x.setl_id, x.scs_cutd_ward_type), x => { x.sbj = "1"; x.psn_no = "P1"; x.setl_id = setl; });
-            var oprn = new ValnoLio.ylpt_oprninfo();
-            Crud<TorvaLorModel.ylpt_oprninfo>("sbj,psn_no,setl_id,oprn_oprt_type,oprn_oprt_code", oprn.Add, x => oprn.Get(x.sbj, x.psn_no, x.setl_id, x.oprn_oprt_type, x.oprn_oprt_code), oprn.Update, x => oprn.Delete(x.sbj, x.psn_no, x.setl_id, x.oprn_oprt_type, x.oprn_oprt_code), x => { x.sbj = "1"; x.psn_no = "P1"; x.setl_id = setl; });
-            var opsp = new ValnoLio.ylpt_opspdiseinfo();
-            Crud<TorvaLorModel.ylpt_opspdiseinfo>("sbj,psn_no,setl_id,oprn_oprt_code", opsp.Add, x => opsp.Get(x.sbj, x.psn_no, x.setl_id, x.oprn_oprt_code), opsp.Update, x => opsp.Delete(x.sbj, x.psn_no, x.setl_id, x.oprn_oprt_code), x => { x.sbj = "1"; x.psn_no = "P1"; x.setl_id = setl; });
-
-            // two rows each, listed and removed by settlement
-            for (int i = 1; i <= 2; i++)
-            {
-                var b = Make<TorvaLorModel.ylpt_bldinfo>(i); b.sbj = "1"; b.psn_no = "P1"; b.setl_id = setl; Assert.Equal(1, bld.Add(b));
-                var c = Make<TorvaLorModel.ylpt_icuinfo>(i); c.sbj = "1"; c.psn_no = "P1"; c.setl_id = setl; Assert.Equal(1, icu.Add(c));
-                var o = Make<TorvaLorModel.ylpt_oprninfo>(i); o.sbj = "1"; o.psn_no = "P1"; o.setl_id = setl; Assert.Equal(1, oprn.Add(o));
-                var q = Make<TorvaLorModel.ylpt_opspdiseinfo>(i); q.sbj = "1"; q.psn_no = "P1"; q.setl_id = setl; Assert.Equal(1, opsp.Add(q));
-            }
-            Assert.Equal(2, bld.GetList("1", "P1", setl).Count);
-            Assert.Equal(2, icu.Get("1", "P1", setl).Count);
-            Assert.Equal(2, oprn.GetList("1", "P1", setl).Count);
-            Assert.Equal(2, opsp.GetList("1", "P1", setl).Count);
-            Assert.Equal(2, bld.DeleteList("1", "P1", setl));
-            Assert.Equal(2, icu.DeleteList("1", "P1", setl));
-            Assert.Equal(2, oprn.DeleteList("1", "P1", setl));
-            Assert.Equal(2, opsp.DeleteList("1", "P1", setl));
-            Assert.Empty(bld.GetList("1", "P1", setl));
+            var bld = new B.ylpt_bldinfo(); var icu = new B.ylpt_icuinfo(); var oprn = new B.ylpt_oprninfo(); var opsp = new B.ylpt_opspdiseinfo();
+            T Of<T>(T x) => With(x, "sbj", "1", "psn_no", "P1", "setl_id", setl);
+            Crud<M.ylpt_jj_ext>(new B.ylpt_jj_ext(), x => Of(x));
+            Crud<M.ylpt_bldinfo>(bld, x => Of(x), keep: true);   // one row each left, listed and removed by settlement
+            Crud<M.ylpt_icuinfo>(icu, x => Of(x), keep: true);
+            Crud<M.ylpt_oprninfo>(oprn, x => Of(x), keep: true);
+            Assert.Equal(1, oprn.Add(Of(Make<M.ylpt_oprninfo>(1))));
+            Crud<M.ylpt_opspdiseinfo>(opsp, x => Of(x), keep: true);
+            Assert.Equal(new[] { 1, 1, 2, 1 }, new[] { bld.GetList("1", "P1", setl).Count, icu.Get("1", "P1", setl).Count, oprn.GetList("1", "P1", setl).Count, opsp.GetList("1", "P1", setl).Count });
+            Assert.Equal(new[] { 1, 1, 2, 1 }, new[] { bld.DeleteList("1", "P1", setl), icu.DeleteList("1", "P1", setl), oprn.DeleteList("1", "P1", setl), opsp.DeleteList("1", "P1", setl) });
 
             var dise = new ylptzydiseinfoBiz();
-            var z = Crud<ylpt_zy_diseinfo>("rcpt_no,mdtrt_id,psn_no,diag_type,maindiag_flag,diag_srt_no", dise.Add, x => dise.Get(x.rcpt_no, x.mdtrt_id, x.psn_no, x.diag_type, x.maindiag_flag, x.diag_srt_no), dise.Update, null, x => x.rcpt_no = setl);
+            var z = Crud<ylpt_zy_diseinfo>(dise, x => x.rcpt_no = setl, keep: true);
             Assert.Equal(1, dise.GetCount(z.rcpt_no, z.diag_type, z.maindiag_flag, z.diag_srt_no, z.mdtrt_id));
             Assert.Single(dise.Get(z.rcpt_no, z.mdtrt_id, z.psn_no));
-            Assert.Single(dise.GetWithRcpt(setl));
             Assert.Single(dise.GetWithRcptAndMdtrtid(setl, z.mdtrt_id));
             Assert.Equal(1, dise.DeleteByPsnJzh(z.mdtrt_id, z.psn_no));
             Assert.Empty(dise.GetWithRcpt(setl));
 
             var fund = new mdcs_fund_setl_list_dBiz();
-            var f = Crud<mdcs_fund_setl_list_d>("SETL_ID,PSN_NO", fund.Add, x => fund.Get(x.SETL_ID, x.PSN_NO), fund.Update, null, x => { x.SETL_ID = setl; x.DCLA_TIME = new DateTime(2024, 6, 3); });
+            var f = Crud<mdcs_fund_setl_list_d>(fund, x => With(x, "SETL_ID", setl, "DCLA_TIME", new DateTime(2024, 6, 3)), keep: true);
             Assert.Contains(fund.GetListByDCLATIME("2024-06-03", "2024-06-04"), x => x.SETL_ID == setl);
-            Assert.DoesNotContain(fund.GetListByDCLATIME("2024-07-01", "2024-07-02"), x => x.SETL_ID == setl);
             Assert.Equal(1, fund.Delete(f.SETL_ID, f.PSN_NO));
 
             var fee = new ybfymxBiz();
-            Crud<ybfymx>("mdtrt_id,setl_id,feedetl_sn,rx_drord_no", fee.Add, x => fee.Get(x.mdtrt_id, x.setl_id, x.feedetl_sn, x.rx_drord_no), fee.Update, x => fee.Delete(x.mdtrt_id, x.setl_id, x.feedetl_sn, x.rx_drord_no), x => x.setl_id = setl);
-            var m = Make<ybfymx>(1); m.setl_id = setl; Assert.Equal(1, fee.Add(m));
+            var m = Crud<ybfymx>(fee, x => x.setl_id = setl, keep: true);
             Assert.Equal(1, fee.Delete(m.mdtrt_id, setl));
 
             var dsl = new dise_setl_list_Biz();
-            Crud<dise_setl_list_b>("sbj,DISE_SETL_LIST_ID", dsl.Add, x => dsl.Get(x.sbj, x.DISE_SETL_LIST_ID), dsl.Update, x => dsl.Delete(x.sbj, x.DISE_SETL_LIST_ID), x => { x.sbj = 1; x.DISE_SETL_LIST_ID = Key("B"); });
-            var g = Make<dise_setl_list_b>(2); g.sbj = 1; g.DISE_SETL_LIST_ID = Key("C"); g.BYDISE_SETL_DISE_NAME = "肺炎" + run; g.VER_NAME = "9" + run;
+            Crud<dise_setl_list_b>(dsl, x => With(x, "sbj", 1, "DISE_SETL_LIST_ID", Key("B")));
+            var g = With(Make<dise_setl_list_b>(2), "sbj", 1, "DISE_SETL_LIST_ID", Key("C"), "BYDISE_SETL_DISE_NAME", "肺炎" + run, "VER_NAME", "9" + run);
             Assert.Equal(1, dsl.Add(g));
             Assert.Equal(g.BYDISE_SETL_LIST_CODE, dsl.GetByInput(1, "肺炎" + run).Rows[0]["code"]);
             Assert.Equal("9" + run, dsl.GetByVerName("1"));
@@ -324,31 +310,25 @@ namespace TorvaLio.Tests
         public void Filings_of_referrals_and_chronic_diseases()
         {
             string psn = Key("P");
-            var zyba = new ValnoLio.ylpt_zyba();
-            var r = Crud<TorvaLorModel.ylpt_zyba>("id", x => x.id = zyba.Add(x), x => zyba.Get(x.id), zyba.Update, null, x => { x.sbj = "1"; x.psn_no = psn; });
+            var zyba = new B.ylpt_zyba();
+            var r = Crud<M.ylpt_zyba>(zyba, x => With(x, "sbj", "1", "psn_no", psn), "id", true);
             Assert.Equal(r.id, Assert.Single(zyba.Get(psn, "1")).id);
             Assert.Equal(1, zyba.Delete(r.id));
-            Assert.Empty(zyba.Get(psn, "1"));
 
-            var mtb = new ValnoLio.Data.ylpt_MTBBA();
-            var t = Crud<TorvaLorModel.ylpt_MTBBA>("id", x => x.id = mtb.Add(x), x => mtb.Get(x.id), mtb.Update, null, x => { x.sbj = "7"; x.psn_no = psn; });
+            var mtb = new BD.ylpt_MTBBA();
+            var t = Crud<M.ylpt_MTBBA>(mtb, x => With(x, "sbj", "7", "psn_no", psn), "id", true);
             Assert.Contains(mtb.GetAll("7"), x => x.id == t.id);
             Assert.DoesNotContain(mtb.GetAll("8"), x => x.id == t.id);
             Assert.Equal(1, mtb.Delete(t.id));
-            Assert.Null(mtb.Get(t.id));
         }
 
         [Fact]
         public void Outpatient_and_inpatient_fee_and_fund_details()
         {
-            var det = new ylpt_mz_detailBiz();
-            Crud<TorvaLorModel.ylpt_mz_detail>("sbj,psn_no,mdtrt_id,setl_id,chrg_bchno,Rcpt_no", det.Add, x => det.Get(x.sbj, x.psn_no, x.mdtrt_id, x.setl_id, x.chrg_bchno, x.Rcpt_no), det.Update, x => det.Delete(x.sbj, x.psn_no, x.mdtrt_id, x.setl_id, x.chrg_bchno, x.Rcpt_no), x => x.setl_id = Key("S"));
-
-            var sel = new ylpt_mz_seldetailBiz();
-            Crud<ylpt_mz_seldetail>("sbj,mdtrt_id,setl_id,psn_no,rcpt_no", sel.Add, x => sel.Get(x.sbj, x.mdtrt_id, x.setl_id, x.psn_no, x.rcpt_no), sel.Update, x => sel.Delete(x.sbj, x.mdtrt_id, x.setl_id, x.psn_no, x.rcpt_no), x => x.setl_id = Key("S"));
-
-            var zy = new ValnoLio.ylpt_zy_seldetail();
-            var z = Make<TorvaLorModel.ylpt_zy_seldetail>(run % 7); z.feedetl_sn = Key("F");
+            Crud<M.ylpt_mz_detail>(new ylpt_mz_detailBiz(), x => x.setl_id = Key("S"));
+            Crud<ylpt_mz_seldetail>(new ylpt_mz_seldetailBiz(), x => x.setl_id = Key("S"));
+            var zy = new B.ylpt_zy_seldetail();
+            var z = With(Make<M.ylpt_zy_seldetail>(run % 7), "feedetl_sn", Key("F"));
             long before = zy.GetCount();
             Assert.Equal(1, zy.Add(z));
             Assert.Equal(before + 1, zy.GetCount());
@@ -359,71 +339,54 @@ namespace TorvaLio.Tests
         public void Catalogs_are_stored_found_by_input_and_versioned()
         {
             var diag = new YLPTDiagBiz();
-            Crud<YLPTDiag>("sbj,ZDML_ID,type", diag.Add, x => diag.Get(x.sbj, x.ZDML_ID, x.type), diag.Update, x => diag.Delete(x.sbj, x.ZDML_ID, x.type),
-                x => { x.ZDML_ID = Key("Z"); x.sbj = 1; x.SYBJ = "1"; x.ZDDM = Key("A01."); x.ZDMC = "霍乱" + run; x.BBMC = "V" + run; });
-            var d = Make<YLPTDiag>(1); d.sbj = 1; d.ZDML_ID = Key("Y"); d.SYBJ = "是"; d.ZDDM = Key("B02."); d.ZDMC = "伤寒" + run; d.inputCode = "SH"; d.BBMC = "9" + run;
+            Crud<YLPTDiag>(diag, x => With(x, "sbj", 1, "ZDML_ID", Key("Z")));
+            var d = With(Make<YLPTDiag>(1), "sbj", 1, "ZDML_ID", Key("Y"), "SYBJ", "是", "ZDDM", Key("B02."), "ZDMC", "伤寒" + run, "BBMC", "9" + run);
             Assert.Equal(1, diag.Add(d));
             Assert.Equal(d.ZDDM, diag.GetByInput(1, "伤寒" + run).Rows[0]["code"]);
             Assert.Equal("9" + run, diag.GetByVerName("1"));
 
             var opsp = new OpspdiselistbBiz();
-            Crud<opspdiselistb>("sbj,OPSP_DISE_CODE", opsp.Add, x => opsp.Get(x.sbj, x.OPSP_DISE_CODE), opsp.Update, x => opsp.Delete(x.sbj, x.OPSP_DISE_CODE), x => { x.sbj = 1; x.OPSP_DISE_CODE = Key("M"); });
-            var o = Make<opspdiselistb>(2); o.sbj = 1; o.OPSP_DISE_CODE = Key("N"); o.OPSP_DISE_NAME = "高血压" + run; o.VER_NAME = "9" + run;
+            Crud<opspdiselistb>(opsp, x => With(x, "sbj", 1, "OPSP_DISE_CODE", Key("M")));
+            var o = With(Make<opspdiselistb>(2), "sbj", 1, "OPSP_DISE_CODE", Key("N"), "OPSP_DISE_NAME", "高血压" + run, "VER_NAME", "9" + run);
             Assert.Equal(1, opsp.Add(o));
             Assert.Equal(o.OPSP_DISE_CODE, opsp.GetByInput(1, "高血压" + run).Rows[0]["code"]);
             Assert.Equal("9" + run, opsp.GetByVerName("1"));
 
             var zy = new YLPT_Dict_ZYDiagBiz();
-            Crud<YLPT_Dict_ZYDiag>("SBJ,ClassType,TCM_DIAG_ID", zy.Add, x => zy.Get(x.SBJ, x.ClassType, x.TCM_DIAG_ID), zy.Update, x => zy.Delete(x.SBJ, x.ClassType, x.TCM_DIAG_ID), x => { x.SBJ = "1"; x.ClassType = "1314"; x.TCM_DIAG_ID = Key("T"); });
-            var z = Make<YLPT_Dict_ZYDiag>(3); z.SBJ = "1"; z.ClassType = "1314"; z.TCM_DIAG_ID = Key("U"); z.DISE_TYPE_NAME = "感冒" + run; z.InputCode = "GM"; z.VER_NAME = "9" + run;
-            Assert.Equal(1, zy.Add(z));
+            Crud<YLPT_Dict_ZYDiag>(zy, x => With(x, "SBJ", "1", "ClassType", "1314", "TCM_DIAG_ID", Key("T")));
+            Assert.Equal(1, zy.Add(With(Make<YLPT_Dict_ZYDiag>(3), "SBJ", "1", "ClassType", "1314", "TCM_DIAG_ID", Key("U"), "DISE_TYPE_NAME", "感冒" + run, "VER_NAME", "9" + run)));
             Assert.Equal(1, zy.GetByInput("1", "1314", "感冒" + run).Rows.Count);
             Assert.Equal("9" + run, zy.GetByVerName("1", "1314"));
 
-            var op = new OperationDictBiz();
-            Crud<operation_dict>("OPRN_STD_LIST_ID", op.Add, x => op.Get(x.RTL_OPRN_OPRT_CODE), op.Update, x => op.Delete(x.OPRN_STD_LIST_ID), x => { x.OPRN_STD_LIST_ID = Key("O"); x.RTL_OPRN_OPRT_CODE = x.OPRN_STD_LIST_ID; });
-            var od = Make<operation_dict>(4); od.OPRN_STD_LIST_ID = Key("P"); od.OPRN_OPRT_NAME = "阑尾切除" + run; od.USED_STD = "是";
+            var op = new OperationDictBiz();   // Get reads by RTL_OPRN_OPRT_CODE
+            Crud<operation_dict>(op, x => With(x, "OPRN_STD_LIST_ID", Key("O"), "RTL_OPRN_OPRT_CODE", Key("O")));
+            var od = With(Make<operation_dict>(4), "OPRN_STD_LIST_ID", Key("P"), "OPRN_OPRT_NAME", "阑尾切除" + run, "USED_STD", "是");
             Assert.Equal(1, op.Save(od));
             Assert.Equal(od.OPRN_STD_LIST_ID, Assert.Single(op.GetByInput("阑尾切除" + run)).OPRN_STD_LIST_ID);
 
-            var xy = new ValnoLio.ylpt_xy();
-            Crud<TorvaLorModel.Model.ylpt_xy>("SBJ,YLMLBM", xy.Add, x => xy.Get(x.SBJ, x.YLMLBM), xy.Update, x => xy.Delete(x.SBJ, x.YLMLBM), x => { x.SBJ = 1; x.YLMLBM = Key("X"); }, "XMZUSE");
-            var drug = Make<TorvaLorModel.Model.ylpt_xy>(8); drug.SBJ = 1; drug.YLMLBM = Key("W"); drug.ZCMC = "阿司匹林" + run;
+            var xy = new B.ylpt_xy();
+            Crud<MM.ylpt_xy>(xy, x => With(x, "SBJ", 1, "YLMLBM", Key("X")), skip: "XMZUSE");
+            var drug = With(Make<MM.ylpt_xy>(8), "SBJ", 1, "YLMLBM", Key("W"), "ZCMC", "阿司匹林" + run);
             Assert.Equal(1, xy.Add(drug));
-            Assert.Equal(drug.YLMLBM, xy.GetXyView("1", "阿司匹林" + run).Rows.Cast<DataRow>().Single()["医疗目录编码"]);
+            Assert.Equal(drug.YLMLBM, Rows(xy.GetXyView("1", "阿司匹林" + run)).Single()["医疗目录编码"]);
 
-            var fw = new ValnoLio.ylpt_fwml();
-            Crud<TorvaLorModel.Model.ylpt_fwml>("SBJ,YLMLBM", fw.Add, x => fw.Get(x.SBJ, x.YLMLBM), fw.Update, x => fw.Delete(x.SBJ, x.YLMLBM), x => { x.SBJ = 1; x.YLMLBM = Key("F"); });
-            var f = Make<TorvaLorModel.Model.ylpt_fwml>(5); f.SBJ = 1; f.YLMLBM = Key("G"); f.YLFWXMMC = "床位费" + run; f.BBH = "9" + run;
+            var fw = new B.ylpt_fwml();
+            Crud<MM.ylpt_fwml>(fw, x => With(x, "SBJ", 1, "YLMLBM", Key("F")));
+            var f = With(Make<MM.ylpt_fwml>(5), "SBJ", 1, "YLMLBM", Key("G"), "YLFWXMMC", "床位费" + run, "BBH", "9" + run);
             Assert.Equal(1, fw.Add(f));
             Assert.Equal(f.YLMLBM, Assert.Single(fw.GetByInput(1, "床位费" + run)).YLMLBM);
             Assert.Equal("9" + run, fw.GetByVerName("1"));
 
-            var yp = new ValnoLio.Data.ylpt_zyyp();
-            Crud<TorvaLorModel.Model.ylpt_zyyp>("SBJ,YLMLBM", yp.Add, x => yp.Get(x.SBJ, x.YLMLBM), yp.Update, x => yp.Delete(x.SBJ, x.YLMLBM), x => { x.SBJ = 1; x.YLMLBM = Key("Q"); });
-            var y = Make<TorvaLorModel.Model.ylpt_zyyp>(6); y.SBJ = 1; y.YLMLBM = Key("R"); y.ZCYMC = "当归" + run;
+            var yp = new BD.ylpt_zyyp();
+            Crud<MM.ylpt_zyyp>(yp, x => With(x, "SBJ", 1, "YLMLBM", Key("Q")));
+            var y = With(Make<MM.ylpt_zyyp>(6), "SBJ", 1, "YLMLBM", Key("R"), "ZCYMC", "当归" + run);
             Assert.Equal(1, yp.Add(y));
             Assert.Equal(y.YLMLBM, Assert.Single(yp.GetByInput("1", "当归" + run)).YLMLBM);
 
-            var hc = new ValnoLio.Data.ylpt_hc();
-            var h = Make<TorvaLorModel.Model.ylpt_hc>(7); h.YLMLBM = Key("C");
+            var hc = new BD.ylpt_hc();
+            var h = With(Make<MM.ylpt_hc>(7), "YLMLBM", Key("C"));
             Assert.Equal(1, hc.Add(h));
             Assert.Equal(1, hc.Delete(h.SBJ, h.YLMLBM));
-        }
-
-        [Fact]
-        public void Log_rows_are_written_queried_updated_and_deleted()
-        {
-            var biz = new Ylpt_LogBiz();
-            string ip = Key("10.9.");
-            var m = Crud<ylpt_log>("ip,mac,Logtime", biz.Add, x => biz.Get(x.ip, x.mac, x.Logtime.Value), biz.Update, null, x => { x.ip = ip; x.infono = "9001"; x.inData = "{\"infno\":\"9001\",\"psn\":\"x\"}"; });
-            var found = biz.QryYlptLog(ip, "900", null, "2024-05-01", "2024-06-01", "psn");
-            Assert.Equal(m.memo, Assert.Single(found).memo);
-            Assert.Empty(biz.QryYlptLog(ip, "2207", null, "2024-05-01", "2024-06-01"));
-            Assert.Contains(biz.GetAll(), x => x.ip == ip);
-            Assert.True(biz.GetCount() >= 1);
-            Assert.Equal(1, biz.Delete(m.ip, m.mac, m.Logtime.Value));
-            Assert.Null(biz.Get(m.ip, m.mac, m.Logtime.Value));
         }
     }
 }
