@@ -691,7 +691,7 @@ CREATE TABLE ylpt_zy_diseinfo (
   psn_no varchar(30) NULL,
   diag_type varchar(3) NULL,
   maindiag_flag varchar(3) NULL,
-  diag_srt_no decimal(18,4) NULL,
+  diag_srt_no decimal(5,0) NULL,
   diag_code varchar(50) NULL,
   diag_name varchar(200) NULL,
   adm_cond varchar(500) NULL,

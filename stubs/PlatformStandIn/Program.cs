@@ -463,9 +463,11 @@ class Platform
         var (cols, dates, ints, vc, vn) = Layout.TryGetValue(jybh, out var l) ? l : (20, new[] { 10, 11 }, new int[0], 12, 13);
         var newVer = (long.TryParse(new string(ver.Where(char.IsDigit).ToArray()), out var v) ? v : 0) + 1;
         var sb = new StringBuilder();
+        // 1307: the import also reads the diagnosis code (10), its use flag (12) and valid flag (18)
+        var extra = jybh == "1307" ? new Dictionary<int, string> { [10] = null, [12] = "1", [18] = "1" } : new();
         foreach (var i in Arr("catalog").Where(i => Is(i, "list", jybh)).DefaultIfEmpty(new JsonObject { ["code"] = jybh + "0001", ["name"] = "目录" + jybh + "示例", ["spec"] = "" }))
         {
-            var f = Enumerable.Range(0, cols).Select(k => k == 0 ? i["code"].ToString() : k == 1 || k == 5 || k == 11 && !dates.Contains(11) ? i["name"].ToString() : dates.Contains(k) ? "2021-01-01 00:00:00" : ints.Contains(k) ? "2021"
+            var f = Enumerable.Range(0, cols).Select(k => extra.TryGetValue(k, out var x) ? x ?? i["code"].ToString() : k == 0 ? i["code"].ToString() : k == 1 || k == 5 || k == 11 && !dates.Contains(11) ? i["name"].ToString() : dates.Contains(k) ? "2021-01-01 00:00:00" : ints.Contains(k) ? "2021"
                 : k == vc ? newVer.ToString() : k == vn ? $"V{newVer}" : k == 2 ? i["spec"]?.ToString() ?? "" : k == cols - 2 || k == 4 ? "1" : $"{jybh}-{k}").ToArray();
             sb.Append(string.Join('\t', f)).Append("\t\r\n");
         }

@@ -707,6 +707,7 @@ namespace torvaLorApi
         {
             System.Reflection.BindingFlags flag = System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.NonPublic;
             DgvInit dgvinit = new torvaLorApi.DgvInit();
+            dgv.DataSource = null;
             try
             {
                 Type mytype = typeof(DgvInit);

@@ -1,0 +1,236 @@
+using System;
+using System.Data;
+using System.Linq;
+using System.Windows.Forms;
+using torvaLorApi;
+using Xunit;
+
+namespace TorvaLio.Tests
+{
+    /// <summary>
+    /// The screens the HIS opens with a parameterless constructor, driven as an operator drives them on the stand-ins:
+    /// FrmZySettle (inpatient settlement), frmDown (catalog download and import), FrmJxc (drug purchase, sales, stock).
+    /// </summary>
+    public class HostScreenTests
+    {
+        const string PsnNo = "66000000000000000001";
+
+        static T C<T>(Control f, string name) where T : Control => Modal.Find<T>(f, name);
+
+        /// <summary>Shows the form as the HIS does (its Load runs), answering whatever its start opens.</summary>
+        static T Open<T>(T f) where T : Form
+        {
+            Modal.Run(() => { f.Show(); Application.DoEvents(); });
+            return f;
+        }
+
+        static readonly System.Reflection.FieldInfo BoxText = typeof(Form).Assembly.GetType("System.Windows.Forms.MessageBox+MessageBoxForm")
+            ?.GetField("msgbox_text", System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Instance);
+
+        /// <summary>Presses a button (invokes the handler the designer wires) and returns the texts of the message boxes it showed, each answered with OK.</summary>
+        static string Press(Form f, string handler, Func<Form, bool> answer = null, DialogResult box = DialogResult.OK)
+        {
+            var texts = new System.Collections.Generic.List<string>();
+            Modal.Run(() => Modal.Click(f, handler), x =>
+            {
+                if (answer != null && answer(x)) return true;
+                if (x.GetType().Name.Contains("MessageBox")) texts.Add(x.Text + ":" + BoxText?.GetValue(x));
+                return false;
+            }, box);
+            return string.Join(" | ", texts);
+        }
+
+        /// <summary>The operator in FrmReadCard: social-security card (03), 确定.</summary>
+        static bool CardOperator(Form f)
+        {
+            var card = f as FrmReadCard;
+            if (card == null) return false;
+            card.Dkfs = "03";
+            card.AcceptButton.PerformClick();
+            return true;
+        }
+
+        /// <summary>The operator in FrmInput: takes the first diagnosis the search found.</summary>
+        static bool PickFirst(Form f)
+        {
+            if (!(f is FrmInput)) return false;
+            Modal.Click(f, "btnOk_Click");
+            return true;
+        }
+
+        /// <summary>The operator in the open-file dialog: types the path and presses 打开.</summary>
+        static Func<Form, bool> OpenFile(Func<string> path)
+        {
+            return f =>
+            {
+                var owner = f.GetType().GetField("owner", System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Instance)?.GetValue(f) as FileDialog;
+                if (owner == null) return false;
+                var flags = System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Instance;
+                ((ComboBox)typeof(FileDialog).GetField("fileNameComboBox", flags).GetValue(owner)).Text = path();
+                typeof(FileDialog).GetMethod("OnClickOpenSaveButton", flags).Invoke(owner, new object[] { owner, EventArgs.Empty });
+                return true;
+            };
+        }
+
+        /// <summary>Local tables the inpatient screen reads (normally filled by the dictionary/catalog downloads and the matching screen).</summary>
+        static void SeedInpatient()
+        {
+            var sh = new DataAccess.sqlHandler();
+            sh.ExecuteNonQuery("delete from ylpt_dict where sbj='2' and type in ('InsuType','med_type','Dscg_Way')");
+            foreach (var d in new[] { "InsuType|310|职工基本医疗保险", "med_type|21|普通住院", "med_type|11|普通门诊", "Dscg_Way|1|医嘱离院" })
+            {
+                var p = d.Split('|');
+                sh.ExecuteNonQuery(string.Format("INSERT INTO  [ylpt_dict]([type],[label],[Value],[parent_value] ,[sort],sbj) VALUES ('{0}','{1}','{2}','','1',2)", p[0], p[2], p[1]));
+            }
+            sh.ExecuteNonQuery("delete from ylpt_yzry where gb_code='D660400001001'");
+            sh.ExecuteNonQuery("insert into ylpt_yzry(name,gb_code,zylb,hisName) values('赵医生','D660400001001','临床医师','赵医生')");
+            ValnoLio.CacheHelper.RemoveAll();
+            var diag = new ValnoLio.YLPTDiagBiz();
+            if (diag.Get(2, "I10.x00", 0) == null)
+                diag.Add(new TorvaLorModel.YLPTDiag { sbj = 2, ZDDM = "I10.x00", ZDMC = "高血压", SYBJ = "1", ZDML_ID = "I10.x00", type = 0, inputCode = "GXY" });
+            Match("A10001|0.25g*24粒|XJ01CAA040A001010101445|阿莫西林胶囊", "A10002|100片|XJ01CAA040A001010101445|复方甘草片", "C20001|次|250101001000000|胸部X线摄影",
+                "D30001|次|250101001000000|血常规", "H40001|日|110200001000000|床位费", "I50001|普通型|C14020111501002001340002|一次性输液器");
+        }
+
+        /// <summary>HIS items matched to insurance codes (as the matching screen stores them): yycode|spec|ybcode|ybname.</summary>
+        static void Match(params string[] items)
+        {
+            var vs = new ValnoLio.YLPT_VS_His();
+            foreach (var m in items)
+            {
+                var p = m.Split('|');
+                vs.Delete(2, p[0], p[1]);
+                vs.Add(new TorvaLorModel.YLPT_VS_His { sbj = 2, DClass = p[0].Substring(0, 1), YYCode = p[0], YYSpec = p[1], YYSCCode = p[0], YBCode = p[2], YBName = p[3], YYName = p[3], XMZUSE = "0" });
+            }
+        }
+
+        static decimal Dec(string s) => decimal.Parse(s, System.Globalization.CultureInfo.InvariantCulture);
+
+        [Fact]
+        public void ZySettle_admission_fees_discharge_presettle_settle_and_cancel_with_the_platform_refusing_early_presettle()
+        {
+            SeedInpatient();
+            var f = Open(new FrmZySettle());
+            try
+            {
+                // the HIS patient in hospital, then the card
+                C<TextBox>(f, "txtPatID").Text = "P0001";
+                Press(f, "txtPatID_Leave");
+                Assert.Equal("张三", C<Label>(f, "lblXm").Text);
+                Assert.Equal("1", C<TextBox>(f, "txtVisitID").Text);
+                Press(f, "butreadcard_Click", CardOperator);
+                Assert.Equal(PsnNo, C<Label>(f, "lblPerSn").Text);
+                Assert.Equal("660400", C<Label>(f, "lblCbqh").Text);
+
+                // diagnosis from the local 1307 catalog, admission 2401
+                C<ComboBox>(f, "cmbMedType").SelectedValue = "21";
+                C<TextBox>(f, "txtDiag").Text = "高血压";
+                Press(f, "txtDiag_Leave", PickFirst);
+                Assert.Equal("I10.x00", C<TextBox>(f, "txtDiag").Tag);
+                Press(f, "btnAddDiag_Click");
+                Assert.Contains("中间库保存成功", Press(f, "btnRegist_Click"));
+                string mdtrtId = C<Label>(f, "lblJzh").Text;
+                Assert.StartsWith("ZY", mdtrtId);
+                var master = new ValnoLio.YLPTMZMasterBiz().Get("2", "P00010001");
+                Assert.Equal(mdtrtId, master.mdtrt_id);
+                Assert.Equal("I10.x00", new ValnoLio.ylptzydiseinfoBiz().GetWithRcpt("P00010001").Single().diag_code);
+
+                // pre-settlement before any fee: the platform refuses, the amounts stay empty
+                Assert.Contains("没有未结算的费用明细", Press(f, "btnYjs_Click"));
+                Assert.Equal("", C<Label>(f, "lblJbzfze").Text);
+
+                // HIS fees (matched), upload 2301, cancel 2302, upload again
+                Press(f, "btnQryFee_Click");
+                var grid = C<DataGridView>(f, "DgvDetail");
+                var fees = (DataTable)grid.DataSource;
+                Assert.Equal(6, fees.Rows.Count);   // the returned infusion set nets out with its own item
+                decimal total = fees.Rows.Cast<DataRow>().Sum(r => Convert.ToDecimal(r["costs"]));
+                // the operator ticks each fee row (Mono hands the bound "true" text back unformatted; a tick makes it a bool)
+                foreach (DataGridViewRow r in grid.Rows) if (!r.IsNewRow) r.Cells["cb_check"].Value = true;
+                Assert.Contains("2301成功", Press(f, "btnFyUpload_Click"));
+                Assert.Contains("2302成功", Press(f, "btnDelFy_Click"));
+                Assert.Contains("2301成功", Press(f, "btnFyUpload_Click"));
+
+                // discharge 2402, pre-settle 2303, settle 2304 (the sheet is previewed)
+                Assert.Contains("2402成功", Press(f, "btnCybl2402_Click"));
+                Assert.Contains("2303成功", Press(f, "btnYjs_Click"));
+                Assert.Equal(total, Dec(C<Label>(f, "lblTotalCost").Text));
+                string fund = C<Label>(f, "lblJbzfze").Text;
+                int previews = 0;
+                Assert.Contains("保存到中间库成功", Press(f, "btnSettle_Click", x => { if (!(x is FrmPrint)) return false; previews++; x.Close(); return true; }));
+                Assert.Equal(1, previews);
+                Assert.Equal(fund, C<Label>(f, "lblJbzfze").Text);
+                master = new ValnoLio.YLPTMZMasterBiz().Get("2", "P00010001");
+                Assert.Equal("0", master.SettingFlag);
+                Assert.Equal(total, master.medfee_sumamt);
+                Assert.Equal(Dec(fund), master.fund_pay_sumamt);
+                Assert.False(string.IsNullOrEmpty(master.setl_id));
+
+                // settled fees can't be cancelled; after the settlement is cancelled (2305, the management screen's call) they can
+                Assert.Contains("没有可撤销的费用明细", Press(f, "btnDelFy_Click"));
+                var cancel = Modal.Run(() => new DaldatiaApi().zyjsCancel2305Fun("660400", "test01", "测试员", PsnNo, mdtrtId, master.setl_id));
+                Assert.Equal(0, cancel.infcode);
+                Assert.Contains("2302成功", Press(f, "btnDelFy_Click"));
+            }
+            finally { f.Close(); }
+        }
+
+        [Fact]
+        public void Down_catalogs_1307_and_1301_download_unzip_show_and_save()
+        {
+            var f = Open(new frmDown());
+            try
+            {
+                var list = C<CheckedListBox>(f, "chkList");
+                var grid = C<DataGridView>(f, "dataGridView1");
+                foreach (var jybh in new[] { "1307", "1301" })
+                {
+                    list.SelectedIndex = list.Items.Cast<string>().ToList().FindIndex(i => i.StartsWith(jybh + "|"));
+                    string zip = null;
+                    string down = Press(f, "btnDown_Click", x => { if (x.GetType().Name.Contains("MessageBox")) zip = (BoxText.GetValue(x) + "").Split('：').Last(); return false; });
+                    Assert.Contains("下载成功", down);
+                    Assert.True(System.IO.File.Exists(zip), zip);
+                    Assert.Contains("解压成功", Press(f, "btnBrower_Click", OpenFile(() => zip)));
+                    Assert.Equal(jybh == "1307" ? 2 : 3, ((DataTable)grid.DataSource).Rows.Count);
+                    // saved; the offer to fetch the next version is declined
+                    Assert.Contains("失败：0条", Press(f, "btnSave_Click", null, DialogResult.Cancel));
+                }
+                var diag = new ValnoLio.YLPTDiagBiz().GetByInput(2, "急性鼻咽炎");
+                Assert.Equal("J00.x00", diag.Rows.Cast<DataRow>().Single()["code"]);
+                var drugs = new DataAccess.sqlHandler().GetData("select * from T_MI_1301");
+                Assert.Contains(drugs.Rows.Cast<DataRow>(), r => r[0].ToString() == "XJ01CAA040A001010101445" && r[1].ToString() == "阿莫西林胶囊");
+            }
+            finally { f.Close(); }
+        }
+
+        static int Logged(string infno) => Convert.ToInt32(new DataAccess.sqlHandler().GetData("select count(*) from ylpt_log where infono='" + infno + "' and outData like '%\"infcode\":0%'").Rows[0][0]);
+
+        [Fact]
+        public void Jxc_HIS_stock_purchases_and_sales_go_up_as_3501_3503_3505()
+        {
+            Match("A10001|0.25g*24粒示例制药|XJ01CAA040A001010101445|阿莫西林胶囊", "A10002|100片示例药业|XJ01CAA040A001010101445|复方甘草片");
+            int[] before = { Logged("3501"), Logged("3503"), Logged("3505") };
+            var f = Open(new FrmJxc());
+            try
+            {
+                var grid = C<DataGridView>(f, "dgvDrug");
+                var all = C<CheckBox>(f, "chkAll");
+                C<DateTimePicker>(f, "dtpYpStart").Value = new DateTime(2024, 1, 1);
+                foreach (var (query, upload, what) in new[] { ("btnQryKc_Click", "btnKc3501_Click", "库存"), ("btnQryRk_Click", "btnRk3503_Click", "采购"), ("btnQryCk_Click", "btnCK3505_Click", "销售") })
+                {
+                    Press(f, query);
+                    Assert.True(((DataTable)grid.DataSource).Rows.Count >= 2);
+                    // 全选 ticks the matched rows only
+                    all.CheckState = CheckState.Unchecked;
+                    all.CheckState = CheckState.Checked;
+                    Assert.Equal(2, grid.Rows.Cast<DataGridViewRow>().Count(r => !r.IsNewRow && true.Equals(r.Cells["isselect"].Value)));
+                    string msg = Press(f, upload);
+                    Assert.Contains(what, msg);
+                    Assert.Contains("成功【2】条，失败【0】条", msg);
+                }
+                Assert.Equal(new[] { before[0] + 2, before[1] + 2, before[2] + 2 }, new[] { Logged("3501"), Logged("3503"), Logged("3505") });
+            }
+            finally { f.Close(); }
+        }
+    }
+}
