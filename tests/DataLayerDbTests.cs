@@ -282,7 +282,7 @@ namespace TorvaLio.Tests
             Assert.Equal(new[] { 1, 1, 2, 1 }, new[] { bld.DeleteList("1", "P1", setl), icu.DeleteList("1", "P1", setl), oprn.DeleteList("1", "P1", setl), opsp.DeleteList("1", "P1", setl) });
 
             var dise = new ylptzydiseinfoBiz();
-            var z = Crud<ylpt_zy_diseinfo>(dise, x => x.rcpt_no = setl, keep: true);
+            var z = Crud<ylpt_zy_diseinfo>(dise, x => { x.rcpt_no = setl; x.diag_srt_no = 1; }, keep: true);
             Assert.Equal(1, dise.GetCount(z.rcpt_no, z.diag_type, z.maindiag_flag, z.diag_srt_no, z.mdtrt_id));
             Assert.Single(dise.Get(z.rcpt_no, z.mdtrt_id, z.psn_no));
             Assert.Single(dise.GetWithRcptAndMdtrtid(setl, z.mdtrt_id));
