@@ -1088,3 +1088,8 @@ SELECT SBJ, YLMLBM AS 医疗目录编码, YPSPM AS 药品商品名, YPTYM AS 药
   YPJXMC AS 药品剂型名称, PZWH AS 批准文号, SCQYMC AS 生产企业名称, ZXJJCW AS 最小计价单位, YXBZ AS 有效标志, INPUTCODE AS 助记码
 FROM ylpt_xy;
 GO
+
+-- Sample rows: the hospital's catalog matching (YLPT_VS_His is read, never filled, by the product) for the items of examples/HisHost/fee.xml.
+INSERT INTO YLPT_VS_His (sbj, DClass, YYCode, YYSCCode, YYName, YYSpec, YBCode, YBName, StartTime, XMZUSE) VALUES (2, 'A', 'A0001', 'A0001', '阿莫西林胶囊', '0.25g*24', 'XJ01CAA040A001010101445', '阿莫西林胶囊', '2024-01-01 00:00:00', '0');
+INSERT INTO YLPT_VS_His (sbj, DClass, YYCode, YYSCCode, YYName, YYSpec, YBCode, YBName, StartTime, XMZUSE) VALUES (2, 'C', 'C1001', 'C1001', '血常规', '', '250101001000000', '血常规', '2024-01-01 00:00:00', '0');
+GO

@@ -58,7 +58,7 @@ namespace TorvaLio
         /// <returns></returns>
         public int mldzCancel(string cbylqh, string listtype, string oper, string operName, string fixmedins_hilist_id, string med_list_codg)
         {
-            return api.mldzCancel(cbryqh, listtype, oper, operName, fixmedins_hilist_id, med_list_codg);
+            return api.mldzCancel(cbylqh, listtype, oper, operName, fixmedins_hilist_id, med_list_codg);
         }
 
         /// <summary>
@@ -197,7 +197,7 @@ namespace TorvaLio
         {
             try
             {
-                Output<OutRyxx> output = api.ryxxhq(oper, OperName);
+                Output<OutRyxx> output = api.ryxxhq(oper, operName);
                 if (output.infcode == 0)
                 {
                     brxx = output.output.baseinfo.psn_no + ";;"

@@ -3135,6 +3135,7 @@ namespace torvaLorApi
             string s = SerializationHelper.Serialize(in_data20001, SFormat.JSON);
             string resultStr = NetHelper.RestClientPost2(Constant.BaseTestUrl, s);
             Utils.Utils.WriteLog("qt返回:" + resultStr, "");
+            AddLog(inh, s, resultStr);
             try
             {
                 Output<OutRyxx> result = SerializationHelper.Deserialize<Output<OutRyxx>>(resultStr, SFormat.JSON);
@@ -3210,7 +3211,7 @@ namespace torvaLorApi
         {
             Output<OutRyxx> r = new Output<OutRyxx>();
             Output<OutFeeDetail<List<mtbQry5205outList_feedetail>>> output = new Output<OutFeeDetail<List<mtbQry5205outList_feedetail>>>();
-            r.infcode = -1;
+            output.infcode = -1;
             ryxxinput1101 input = new ryxxinput1101();
             string DevSafeString = "";
             if (string.IsNullOrWhiteSpace(sfzh))
