@@ -1089,7 +1089,9 @@ SELECT SBJ, YLMLBM AS 医疗目录编码, YPSPM AS 药品商品名, YPTYM AS 药
 FROM ylpt_xy;
 GO
 
--- Sample rows: the hospital's catalog matching (YLPT_VS_His is read, never filled, by the product) for the items of examples/HisHost/fee.xml.
+-- Sample rows of the tables the product reads but never fills: the hospital's catalog matching (YLPT_VS_His) for the items
+-- of examples/HisHost/fee.xml, and the doctor the example names (ylpt_yzry).
 INSERT INTO YLPT_VS_His (sbj, DClass, YYCode, YYSCCode, YYName, YYSpec, YBCode, YBName, StartTime, XMZUSE) VALUES (2, 'A', 'A0001', 'A0001', '阿莫西林胶囊', '0.25g*24', 'XJ01CAA040A001010101445', '阿莫西林胶囊', '2024-01-01 00:00:00', '0');
 INSERT INTO YLPT_VS_His (sbj, DClass, YYCode, YYSCCode, YYName, YYSpec, YBCode, YBName, StartTime, XMZUSE) VALUES (2, 'C', 'C1001', 'C1001', '血常规', '', '250101001000000', '血常规', '2024-01-01 00:00:00', '0');
+INSERT INTO ylpt_yzry (name, gb_code, zylb, hisName) VALUES ('李医生', 'D660400001', '执业医师', '李医生');
 GO

@@ -59,7 +59,7 @@ static class Program
                 Application.Run(Application.OpenForms[0]);
                 break;
             case "mldzCancel":
-                Console.WriteLine("code=" + api.mldzCancel(api.cbryqh, Arg(1, "101"), api.Oper, api.OperName, Arg(2, "H0001"), Arg(3, "XA01AAA0001")));
+                Console.WriteLine("code=" + api.mldzCancel(api.cbryqh, Arg(1, "101"), api.Oper, api.OperName, Arg(2, "A0001"), Arg(3, "XJ01CAA040A001010101445")));
                 break;
             case "test":
                 api.test(Arg(1, "name"), Arg(2, "value"));
