@@ -302,7 +302,7 @@ namespace torvaLorApi
                 DgvDetail.Refresh();
                 DgvDetail.DataSource = null;
                 DgvDetail.DataSource = rows;
-                foreach (DataGridViewColumn c in DgvDetail.Columns) c.Name = c.DataPropertyName; // Mono names bound columns by DisplayName
+                foreach (DataGridViewColumn c in DgvDetail.Columns) { c.HeaderText = c.HeaderText; c.Name = c.DataPropertyName; } // Mono names bound columns by DisplayName
 
                 DataGridViewCheckBoxColumn chk = new DataGridViewCheckBoxColumn();
                 chk.HeaderText = "限制用药";
