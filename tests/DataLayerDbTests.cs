@@ -172,11 +172,11 @@ namespace TorvaLio.Tests
             {
                 var row = dt.NewRow();
                 for (int i = 0; i < 92; i++) row[i] = "v" + i;
-                row[0] = code + n; row[3] = "阿莫西林" + n; row[80] = "2024-05-0" + n + " 08:00:00"; row[83] = "9" + run;
+                row[0] = code + n; row[3] = "阿莫西林" + n; row[80] = "2024-05-0" + n + " 08:00:00"; row[83] = "ZZ" + run;
                 dt.Rows.Add(row);
             }
             Assert.True(torvaLorApi.DgvInit.AddTable(dt, "T_MI_1301"));
-            Assert.Equal("9" + run, new B.ylpt_xy().GetVerName());
+            Assert.Equal("ZZ" + run, new B.ylpt_xy().GetVerName());
             var back = new DataAccess.sqlHandler().GetData("select * from T_MI_1301 where 医疗目录编码 like '" + code + "%' order by 医疗目录编码");
             Assert.Equal(new[] { "阿莫西林1", "阿莫西林2" }, Rows(back).Select(r => r["药品通用名"]));
             Assert.Equal("v91", back.Rows[1]["国家医保药品目录甲乙类标识"]);
