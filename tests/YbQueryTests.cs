@@ -1,0 +1,154 @@
+using System;
+using System.Collections;
+using System.Collections.Generic;
+using System.Data;
+using System.Linq;
+using System.Windows.Forms;
+using torvaLorApi;
+using Xunit;
+
+namespace TorvaLio.Tests
+{
+    /// <summary>The management screen ybQuery (TorvaLioAPI.jsxxQuery) driven tab by tab on the stand-ins.</summary>
+    public class YbQueryTests
+    {
+        static ybQuery Open()
+        {
+            var f = Modal.Run(() =>
+            {
+                var q = new ybQuery();
+                // Mono names auto-generated columns after [DisplayName]; .NET names them after the property, as the form's code reads them.
+                foreach (var fi in typeof(ybQuery).GetFields(System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Instance).Where(x => x.FieldType == typeof(DataGridView)))
+                    ((DataGridView)fi.GetValue(q)).DataBindingComplete += (s, e) =>
+                    {
+                        foreach (DataGridViewColumn c in ((DataGridView)s).Columns)
+                            if (!string.IsNullOrEmpty(c.DataPropertyName)) c.Name = c.DataPropertyName;
+                    };
+                q.Show(); Application.DoEvents(); return q;
+            });
+            return f;
+        }
+
+        /// <summary>A control of the form by its field name (the designer sets no Name).</summary>
+        static T C<T>(Form f, string name) where T : Control
+        {
+            return (T)typeof(ybQuery).GetField(name, System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Instance).GetValue(f);
+        }
+        static void Press(Form f, string button, Func<Form, bool> answer = null, DialogResult box = DialogResult.OK)
+        {
+            var b = C<Button>(f, button);
+            Control page = b;
+            while (!(page is TabPage)) page = page.Parent;
+            C<TabControl>(f, "tabControl1").SelectedTab = (TabPage)page;
+            Application.DoEvents();
+            Modal.Run(() => b.PerformClick(), answer, box);
+        }
+        static int Rows(Form f, string grid) { return C<DataGridView>(f, grid).Rows.Count; }
+
+        const string PsnNo = "66000000000000000001";
+        const string CertNo = "650102199001011234";
+
+        /// <summary>An outpatient visit settled on the platform (2201, 2204, 2207 through DaldatiaApi) and stored in YLPT_MZ_Master as FrmMzjs stores it.</summary>
+        static TorvaLorModel.YLPTMZMaster Settled()
+        {
+            var api = new DaldatiaApi();
+            string mzh = "MZ" + DateTime.Now.ToString("yyyyMMddHHmmssfff");
+            var reg = Modal.Run(() => api.OutpRegist("660400", "test01", "测试员", CertNo, "D660400001", "A03", "内科", "刘医生", mzh, "310", PsnNo, CertNo, "02"));
+            string mdtrt = reg.output.data.mdtrt_id;
+            var fee = new mzfyUploadInput2204_feedetail
+            {
+                feedetl_sn = mzh + "01", mdtrt_id = mdtrt, psn_no = PsnNo, chrg_bchno = mzh, rxno = mzh, rx_circ_flag = "0",
+                fee_ocur_time = DateTime.Now.ToString("yyyy-MM-dd HH:mm:ss"), medins_list_codg = "H0001", det_item_fee_sumamt = "20.00", cnt = "1", pric = "20.00",
+                bilg_dept_codg = "A03", bilg_dept_name = "内科", bilg_dr_codg = "D660400001", bilg_dr_name = "刘医生", hosp_appr_flag = "1"
+            };
+            Assert.Equal(0, Modal.Run(() => api.mzfyUpload("660400", "test01", "测试员", PsnNo, mdtrt, mzh, "", new List<mzfyUploadInput2204_feedetail> { fee })).infcode);
+            var data = new mzjsInput2207_data
+            {
+                psn_no = PsnNo, mdtrt_cert_type = "02", mdtrt_cert_no = CertNo, med_type = "11", medfee_sumamt = "20.00", psn_setlway = "01",
+                mdtrt_id = mdtrt, chrg_bchno = mzh, insutype = "310", acct_used_flag = "1", fulamt_ownpay_amt = "20.00", overlmt_selfpay = "0", preselfpay_amt = "0", inscp_scp_amt = "0"
+            };
+            string msgid = "";
+            var setl = Modal.Run(() => api.Mzjs2207("660400", "test01", "测试员", PsnNo, mdtrt, mzh, data, ref msgid)).output.setlinfo;
+            var m = new TorvaLorModel.YLPTMZMaster
+            {
+                SBJ = Constant.sbj, Rcpt_NO = mzh, psn_no = PsnNo, psn_name = "张三", certno = CertNo, mdtrt_id = mdtrt, setl_id = setl.setl_id, med_type = "11", insutype = "310",
+                medfee_sumamt = 20m, psn_cash_pay = 20m, setl_time = DateTime.Now, SettingFlag = "0", clr_type = "11", clr_optins = "660400", insuplc_admdvs = "660400", Setting_omsgid = msgid
+            };
+            Assert.True(new ValnoLio.YLPTMZMasterBiz().Add(m) > 0);
+            return m;
+        }
+
+        /// <summary>The dictionary tab: 下载1901 with 全部 checked, confirmed; the program's dictionary cache starts afresh (as on its next start).</summary>
+        static void DownloadDicts()
+        {
+            using (var f = Open())
+            {
+                C<CheckBox>(f, "ChkDictAll").Checked = true;
+                Press(f, "btnDict1901");
+                Assert.True(Rows(f, "dgvDict") > 0);
+            }
+            ValnoLio.CacheHelper.Remove("ylpt_dict");
+        }
+
+        /// <summary>The operator at the card dialog: types the holder's certificate number.</summary>
+        static bool TypedId(Form f)
+        {
+            var card = f as FrmReadCard;
+            if (card == null) return false;
+            card.Dkfs = "02"; card.sValue = CertNo;
+            card.AcceptButton.PerformClick();
+            return true;
+        }
+
+        /// <summary>Local query (本地查询), then a double click on the row of the settlement, as the operator picks it.</summary>
+        static void PickLocal(ybQuery f, string rcptNo)
+        {
+            Press(f, "btnQueryLocal");
+            var g = C<DataGridView>(f, "dgvJsMaster");
+            var row = g.Rows.Cast<DataGridViewRow>().First(r => ((TorvaLorModel.YLPTMZMaster)r.DataBoundItem).Rcpt_NO == rcptNo);
+            g.ClearSelection(); row.Selected = true;
+            Modal.Run(() => Invoke(f, "dgvJsMaster_CellDoubleClick", new DataGridViewCellEventArgs(0, row.Index)));
+        }
+
+        static void Invoke(Form f, string handler, EventArgs e)
+        {
+            typeof(ybQuery).GetMethod(handler, System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Instance).Invoke(f, new object[] { f, e });
+        }
+
+        [Fact]
+        public void Opens_with_all_tabs()
+        {
+            using (var f = Open())
+            {
+                var tabs = C<TabControl>(f, "tabControl1");
+                Assert.Equal(14, tabs.TabPages.Count);
+                Assert.Contains("结算查询", tabs.TabPages.Cast<TabPage>().Select(t => t.Text));
+            }
+        }
+    
+        [Fact]
+        public void Settlement_local_query_5203_print_and_refund_2208()
+        {
+            DownloadDicts();
+            var m = Settled();
+            using (var f = Open())
+            {
+                PickLocal(f, m.Rcpt_NO);
+                Assert.Equal(PsnNo, C<TextBox>(f, "txtGrbh").Text);
+                Assert.Equal(m.setl_id, C<Label>(f, "lblYjsh").Text);
+                Assert.Equal("0", C<Label>(f, "lblStatus").Text);
+
+                Press(f, "butJSXXCX5203");
+                Assert.Equal(m.setl_id, ((IList)C<DataGridView>(f, "dgvJsMaster").DataSource).Cast<jsxxQueryOutput_5203_setlinfo>().Single().setl_id);
+
+                PickLocal(f, m.Rcpt_NO);
+                Press(f, "butMZTF", TypedId);
+                var biz = new ValnoLio.YLPTMZMasterBiz();
+                Assert.Equal(m.setl_id, biz.GetByFlag(Constant.sbj, "2", m.Rcpt_NO).Single().setl_id);
+                var refund = biz.GetByFlag(Constant.sbj, "1", m.Rcpt_NO).Single();
+                Assert.Equal(m.mdtrt_id, refund.mdtrt_id);
+                Assert.NotEqual(m.setl_id, refund.setl_id);
+            }
+        }
+    }
+}
