@@ -22,7 +22,7 @@ namespace TorvaLio.Tests
                     ((DataGridView)fi.GetValue(q)).DataBindingComplete += (s, e) =>
                     {
                         foreach (DataGridViewColumn c in ((DataGridView)s).Columns)
-                            if (!string.IsNullOrEmpty(c.DataPropertyName)) c.Name = c.DataPropertyName;
+                            if (!string.IsNullOrEmpty(c.DataPropertyName) && c.Name == c.HeaderText) c.Name = c.DataPropertyName;
                     };
                 q.Show(); Application.DoEvents(); return q;
             });
@@ -148,6 +148,64 @@ namespace TorvaLio.Tests
                 var refund = biz.GetByFlag(Constant.sbj, "1", m.Rcpt_NO).Single();
                 Assert.Equal(m.mdtrt_id, refund.mdtrt_id);
                 Assert.NotEqual(m.setl_id, refund.setl_id);
+            }
+        }
+    
+        static List<T> Shown<T>(Form f, string grid) { return ((IEnumerable)C<DataGridView>(f, grid).DataSource).Cast<T>().ToList(); }
+
+        [Fact]
+        public void Institutions_1201_and_dictionaries_1901_then_local()
+        {
+            DownloadDicts();
+            using (var f = Open())
+            {
+                C<TextBox>(f, "txtJgmc").Text = "人民医院";
+                C<ComboBox>(f, "cobJblx").SelectedValue = "1";
+                Press(f, "btn1201");
+                Assert.Equal("H66040000002", Shown<yljgxxoutput1201medinsinfo>(f, "dgvJgIfno").Single().fixmedins_code);
+
+                C<CheckBox>(f, "ChkDictAll").Checked = false;
+                C<Label>(f, "lblDictType").Tag = "med_type";
+                Press(f, "btnQryLocalDict");
+                var local = (DataTable)C<DataGridView>(f, "dgvDict").DataSource;
+                Assert.Contains(local.Rows.Cast<DataRow>(), r => r["value"].ToString() == "11" && r["label"].ToString() == "普通门诊");
+                Assert.All(local.Rows.Cast<DataRow>(), r => Assert.Equal("med_type", r["type"].ToString()));
+            }
+        }
+
+        [Fact]
+        public void Departments_from_the_HIS_uploaded_3401_listed_5101_and_revoked_3403()
+        {
+            DownloadDicts();
+            using (var f = Open())
+            {
+                var his = C<DataGridView>(f, "dgvHisDept");
+                var row = his.Rows.Cast<DataGridViewRow>().First(r => ((DataRowView)r.DataBoundItem)["dept_code"].ToString() == "0401");
+                his.ClearSelection(); row.Selected = true;
+                Invoke(f, "dgvHisDept_CellDoubleClick", new DataGridViewCellEventArgs(0, row.Index));
+                Assert.Equal("外科", C<TextBox>(f, "txtDeptName").Text);
+                C<ComboBox>(f, "comCaty").SelectedValue = "A03";
+                C<TextBox>(f, "txtReperName").Text = "王主任";
+                C<TextBox>(f, "txtAprv_bed_cnt").Text = "30";
+                Press(f, "btn3401");
+                Assert.Contains(new ValnoLio.Ylpt_dept_vs().GetAll(), d => d.hosp_dept_codg == "0401" && d.hosp_dept_name == "外科" && d.caty == "A03");
+
+                Press(f, "btnQryDept");
+                Assert.Contains(Shown<deptQry5101output_feedetail>(f, "dgvYlptDeptVs"), d => d.hosp_dept_codg == "0401");
+                Press(f, "btnQryDept5101");
+                Assert.Contains(Shown<deptQry5101output_feedetail>(f, "dgvYzyrDetail"), d => d.hosp_dept_codg == "0401");
+            }
+        }
+
+        [Fact]
+        public void Doctors_5102_by_practitioner_type()
+        {
+            DownloadDicts();
+            using (var f = Open())
+            {
+                C<ComboBox>(f, "comYzryfl").SelectedValue = "1";
+                Press(f, "btnQryDoctor");
+                Assert.Equal(2, C<DataGridView>(f, "dgvYzyrDetail").Rows.Count);
             }
         }
     }
