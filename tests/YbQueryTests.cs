@@ -151,6 +151,16 @@ namespace TorvaLio.Tests
             }
         }
     
+        /// <summary>Opens with [兵团设置] sbj set in the shipped settings file, then puts the file back.</summary>
+        static T WithSbj<T>(string sbj, Func<T> body)
+        {
+            string ini = System.IO.Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "tlzyconfig.ini");
+            byte[] original = System.IO.File.ReadAllBytes(ini);
+            System.IO.File.WriteAllText(ini, string.Join("\n", System.Text.Encoding.UTF8.GetString(original).Split('\n').Select(l => l.StartsWith("sbj=") ? "sbj=" + sbj : l)), new System.Text.UTF8Encoding(false));
+            try { return body(); }
+            finally { System.IO.File.WriteAllBytes(ini, original); Constant.GetConfig("兵团设置"); }
+        }
+
         static List<T> Shown<T>(Form f, string grid) { return ((IEnumerable)C<DataGridView>(f, grid).DataSource).Cast<T>().ToList(); }
 
         [Fact]
@@ -206,6 +216,95 @@ namespace TorvaLio.Tests
                 C<ComboBox>(f, "comYzryfl").SelectedValue = "1";
                 Press(f, "btnQryDoctor");
                 Assert.Equal(2, C<DataGridView>(f, "dgvYzyrDetail").Rows.Count);
+            }
+        }
+    
+        [Fact]
+        public void Reconciliation_3201_by_medical_type_and_settlements_5262()
+        {
+            DownloadDicts();
+            var m = Settled();
+            using (var f = Open())
+            {
+                C<ComboBox>(f, "cobYLLB").SelectedValue = "11";
+                Press(f, "btnDzz3201");
+                Assert.NotEmpty(Shown<yljgdzzOutput3201_stmtinfo>(f, "dgvJsDetail"));
+                Assert.False(C<Button>(f, "btnDzz3201").Enabled);
+                Assert.False(C<Button>(f, "btnYbjsxx5262").Enabled); // clearing is the insured-side (sbj=0) route
+            }
+            using (var f = WithSbj("0", () => { DownloadDicts(); return Open(); }))
+            {
+                C<ComboBox>(f, "comClrType").SelectedValue = "11";
+                C<ComboBox>(f, "cobRYLB").SelectedValue = "310";
+                Press(f, "btnYbjsxx5262");
+                Assert.Contains(Shown<jsxxQuery5262Output_result>(f, "dgvJsMaster"), r => r.setl_id == m.setl_id);
+            }
+        }
+
+        [Fact]
+        public void Filings_referral_2501_and_chronic_2503_are_stored_and_listed()
+        {
+            DownloadDicts();
+            // the hospital's practitioners with their national codes (kept by the hospital in ylpt_yzry)
+            new DataAccess.sqlHandler().ExecuteNonQuery("insert into ylpt_yzry (name, gb_code, zylb, hisName) values ('刘医生', 'D660400001', '执业医师', '刘医生')");
+            ValnoLio.CacheHelper.Remove("talnevanDoctorCache");
+            using (var f = Open())
+            {
+                Press(f, "BtnZybaReadCard", TypedId);
+                Assert.Equal(PsnNo, C<Label>(f, "lblZybaPersonNo").Text);
+                var diag = C<TextBox>(f, "txtRefDiag");
+                diag.Text = "高血压"; diag.Tag = "I10.x00";
+                C<TextBox>(f, "txtRefHosCode").Text = "H65010000001";
+                C<TextBox>(f, "txtRefHos").Text = "自治区人民医院";
+                C<TextBox>(f, "txtRefYljgqh").Text = "650100";
+                C<TextBox>(f, "txtRefyy").Text = "病情需要";
+                Press(f, "btnZyba");
+                Press(f, "btnQryRef");
+                Assert.Equal("H65010000001", Shown<TorvaLorModel.ylpt_zyba>(f, "dgvRefData").Single().reflin_medins_no);
+
+                Press(f, "btnReadCardMb", TypedId);
+                Assert.Equal(PsnNo, C<Label>(f, "lblPerSn").Text);
+                var mb = C<TextBox>(f, "txtDiag");
+                mb.Text = "高血压"; mb.Tag = "M03900";
+                C<TextBox>(f, "txtHosId").Text = "H66040000001";
+                C<TextBox>(f, "txtHospitalName").Text = "示例医院";
+                Press(f, "btnMBBA");
+                Press(f, "btnQueryMb");
+                Assert.Contains(Shown<TorvaLorModel.ylpt_MTBBA>(f, "dgvMBInfo"), b => b.psn_no == PsnNo && b.opsp_dise_code == "M03900" && !string.IsNullOrEmpty(b.trt_dcla_detl_sn));
+            }
+        }
+
+        [Fact]
+        public void Operation_mapping_of_a_HIS_operation_is_saved_and_shown_again()
+        {
+            using (var f = Open())
+            {
+                C<TextBox>(f, "txtPatid").Text = "P0002";
+                C<TextBox>(f, "txtVisitID").Text = "1";
+                Press(f, "btnQryOperation");
+                var g = C<DataGridView>(f, "dgvLocalOperation");
+                Assert.Equal("阑尾切除术", ((DataTable)g.DataSource).Rows.Cast<DataRow>().Single()["operation_desc"]);
+                g.ClearSelection(); g.Rows[0].Selected = true;
+                Invoke(f, "dgvLocalOperation_CellContentClick", new DataGridViewCellEventArgs(0, 0));
+                Assert.Equal("47.0901", C<TextBox>(f, "txtYybm").Text);
+                C<TextBox>(f, "txtYbCode").Text = "47.0901x001";
+                C<TextBox>(f, "txtYbmc").Text = "腹腔镜阑尾切除术";
+                Press(f, "BtnSaveOperationVs");
+                C<TextBox>(f, "txtYbCode").Text = "";
+                Invoke(f, "dgvLocalOperation_CellContentClick", new DataGridViewCellEventArgs(0, 0));
+                Assert.Equal("47.0901x001", C<TextBox>(f, "txtYbCode").Text);
+            }
+        }
+
+        [Fact]
+        public void Transaction_log_lists_the_calls_of_the_day_by_infno()
+        {
+            DownloadDicts();
+            using (var f = Open())
+            {
+                C<TextBox>(f, "txtYlptLogJybh").Text = "1901";
+                Press(f, "btnQryYlptLog");
+                Assert.NotEmpty(Shown<TorvaLorModel.ylpt_log>(f, "dgvYlptLog"));
             }
         }
     }

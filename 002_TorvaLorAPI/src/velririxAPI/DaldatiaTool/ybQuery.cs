@@ -497,6 +497,7 @@ namespace torvaLorApi
             if (output.infcode == 0)
             {
                 ylpt_MTBBA model = new ylpt_MTBBA();
+                model.sbj = Constant.sbj;
                 model.addr = inData.addr;
                 model.begndate = Convert.ToDateTime(inData.begndate);
                 model.diag_dr_codg = inData.diag_dr_codg;
