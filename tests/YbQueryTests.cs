@@ -142,6 +142,15 @@ namespace TorvaLio.Tests
                 Assert.Equal(m.setl_id, ((IList)C<DataGridView>(f, "dgvJsMaster").DataSource).Cast<jsxxQueryOutput_5203_setlinfo>().Single().setl_id);
 
                 PickLocal(f, m.Rcpt_NO);
+                int previews = 0;
+                Press(f, "butDYYBJSD", w => { if (!(w is FrmPrint)) return false; previews++; w.Close(); return true; });
+                Assert.Equal(1, previews);
+
+                Press(f, "btnYlbzjjjsqdsc", w => { if (!(w is FrmPrint)) return false; previews++; w.Close(); return true; });
+                Assert.Equal(2, previews); // 4101A, then the list's sheet is printed
+                Assert.False(string.IsNullOrEmpty(new ValnoLio.YLPTMZMasterBiz().GetByFlag(Constant.sbj, "0", m.Rcpt_NO).Single().setl_list_id), string.Join("/", Modal.Messages));
+
+                PickLocal(f, m.Rcpt_NO);
                 Press(f, "butMZTF", TypedId);
                 var biz = new ValnoLio.YLPTMZMasterBiz();
                 Assert.Equal(m.setl_id, biz.GetByFlag(Constant.sbj, "2", m.Rcpt_NO).Single().setl_id);
