@@ -1,0 +1,320 @@
+using System;
+using System.Collections;
+using System.Collections.Generic;
+using System.Data;
+using System.Linq;
+using System.Windows.Forms;
+using torvaLorApi;
+using Xunit;
+
+namespace TorvaLio.Tests
+{
+    /// <summary>The management screen ybQuery (TorvaLioAPI.jsxxQuery) driven tab by tab on the stand-ins.</summary>
+    public class YbQueryTests
+    {
+        static ybQuery Open()
+        {
+            var f = Modal.Run(() =>
+            {
+                var q = new ybQuery();
+                // Mono names auto-generated columns after [DisplayName]; .NET names them after the property, as the form's code reads them.
+                foreach (var fi in typeof(ybQuery).GetFields(System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Instance).Where(x => x.FieldType == typeof(DataGridView)))
+                    ((DataGridView)fi.GetValue(q)).DataBindingComplete += (s, e) =>
+                    {
+                        foreach (DataGridViewColumn c in ((DataGridView)s).Columns)
+                            if (!string.IsNullOrEmpty(c.DataPropertyName) && c.Name == c.HeaderText) c.Name = c.DataPropertyName;
+                    };
+                q.Show(); Application.DoEvents(); return q;
+            });
+            return f;
+        }
+
+        /// <summary>A control of the form by its field name (the designer sets no Name).</summary>
+        static T C<T>(Form f, string name) where T : Control
+        {
+            return (T)typeof(ybQuery).GetField(name, System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Instance).GetValue(f);
+        }
+        static void Press(Form f, string button, Func<Form, bool> answer = null, DialogResult box = DialogResult.OK)
+        {
+            var b = C<Button>(f, button);
+            Control page = b;
+            while (!(page is TabPage)) page = page.Parent;
+            C<TabControl>(f, "tabControl1").SelectedTab = (TabPage)page;
+            Application.DoEvents();
+            Modal.Run(() => b.PerformClick(), answer, box);
+        }
+        static int Rows(Form f, string grid) { return C<DataGridView>(f, grid).Rows.Count; }
+
+        const string PsnNo = "66000000000000000001";
+        const string CertNo = "650102199001011234";
+
+        /// <summary>An outpatient visit settled on the platform (2201, 2204, 2207 through DaldatiaApi) and stored in YLPT_MZ_Master as FrmMzjs stores it.</summary>
+        static TorvaLorModel.YLPTMZMaster Settled()
+        {
+            var api = new DaldatiaApi();
+            string mzh = "MZ" + DateTime.Now.ToString("yyyyMMddHHmmssfff");
+            var reg = Modal.Run(() => api.OutpRegist("660400", "test01", "测试员", CertNo, "D660400001", "A03", "内科", "刘医生", mzh, "310", PsnNo, CertNo, "02"));
+            string mdtrt = reg.output.data.mdtrt_id;
+            var fee = new mzfyUploadInput2204_feedetail
+            {
+                feedetl_sn = mzh + "01", mdtrt_id = mdtrt, psn_no = PsnNo, chrg_bchno = mzh, rxno = mzh, rx_circ_flag = "0",
+                fee_ocur_time = DateTime.Now.ToString("yyyy-MM-dd HH:mm:ss"), medins_list_codg = "H0001", det_item_fee_sumamt = "20.00", cnt = "1", pric = "20.00",
+                bilg_dept_codg = "A03", bilg_dept_name = "内科", bilg_dr_codg = "D660400001", bilg_dr_name = "刘医生", hosp_appr_flag = "1"
+            };
+            Assert.Equal(0, Modal.Run(() => api.mzfyUpload("660400", "test01", "测试员", PsnNo, mdtrt, mzh, "", new List<mzfyUploadInput2204_feedetail> { fee })).infcode);
+            var data = new mzjsInput2207_data
+            {
+                psn_no = PsnNo, mdtrt_cert_type = "02", mdtrt_cert_no = CertNo, med_type = "11", medfee_sumamt = "20.00", psn_setlway = "01",
+                mdtrt_id = mdtrt, chrg_bchno = mzh, insutype = "310", acct_used_flag = "1", fulamt_ownpay_amt = "20.00", overlmt_selfpay = "0", preselfpay_amt = "0", inscp_scp_amt = "0"
+            };
+            string msgid = "";
+            var setl = Modal.Run(() => api.Mzjs2207("660400", "test01", "测试员", PsnNo, mdtrt, mzh, data, ref msgid)).output.setlinfo;
+            var m = new TorvaLorModel.YLPTMZMaster
+            {
+                SBJ = Constant.sbj, Rcpt_NO = mzh, psn_no = PsnNo, psn_name = "张三", certno = CertNo, mdtrt_id = mdtrt, setl_id = setl.setl_id, med_type = "11", insutype = "310",
+                medfee_sumamt = 20m, psn_cash_pay = 20m, setl_time = DateTime.Now, SettingFlag = "0", clr_type = "11", clr_optins = "660400", insuplc_admdvs = "660400", Setting_omsgid = msgid
+            };
+            Assert.True(new ValnoLio.YLPTMZMasterBiz().Add(m) > 0);
+            return m;
+        }
+
+        /// <summary>The dictionary tab: 下载1901 with 全部 checked, confirmed; the program's dictionary cache starts afresh (as on its next start).</summary>
+        static void DownloadDicts()
+        {
+            using (var f = Open())
+            {
+                C<CheckBox>(f, "ChkDictAll").Checked = true;
+                Press(f, "btnDict1901");
+                Assert.True(Rows(f, "dgvDict") > 0);
+            }
+            ValnoLio.CacheHelper.Remove("ylpt_dict");
+        }
+
+        /// <summary>The operator at the card dialog: types the holder's certificate number.</summary>
+        static bool TypedId(Form f)
+        {
+            var card = f as FrmReadCard;
+            if (card == null) return false;
+            card.Dkfs = "02"; card.sValue = CertNo;
+            card.AcceptButton.PerformClick();
+            return true;
+        }
+
+        /// <summary>Local query (本地查询), then a double click on the row of the settlement, as the operator picks it.</summary>
+        static void PickLocal(ybQuery f, string rcptNo)
+        {
+            Press(f, "btnQueryLocal");
+            var g = C<DataGridView>(f, "dgvJsMaster");
+            var row = g.Rows.Cast<DataGridViewRow>().First(r => ((TorvaLorModel.YLPTMZMaster)r.DataBoundItem).Rcpt_NO == rcptNo);
+            g.ClearSelection(); row.Selected = true;
+            Modal.Run(() => Invoke(f, "dgvJsMaster_CellDoubleClick", new DataGridViewCellEventArgs(0, row.Index)));
+        }
+
+        static void Invoke(Form f, string handler, EventArgs e)
+        {
+            typeof(ybQuery).GetMethod(handler, System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Instance).Invoke(f, new object[] { f, e });
+        }
+
+        [Fact]
+        public void Opens_with_all_tabs()
+        {
+            using (var f = Open())
+            {
+                var tabs = C<TabControl>(f, "tabControl1");
+                Assert.Equal(14, tabs.TabPages.Count);
+                Assert.Contains("结算查询", tabs.TabPages.Cast<TabPage>().Select(t => t.Text));
+            }
+        }
+    
+        [Fact]
+        public void Settlement_local_query_5203_print_and_refund_2208()
+        {
+            DownloadDicts();
+            var m = Settled();
+            using (var f = Open())
+            {
+                PickLocal(f, m.Rcpt_NO);
+                Assert.Equal(PsnNo, C<TextBox>(f, "txtGrbh").Text);
+                Assert.Equal(m.setl_id, C<Label>(f, "lblYjsh").Text);
+                Assert.Equal("0", C<Label>(f, "lblStatus").Text);
+
+                Press(f, "butJSXXCX5203");
+                Assert.Equal(m.setl_id, ((IList)C<DataGridView>(f, "dgvJsMaster").DataSource).Cast<jsxxQueryOutput_5203_setlinfo>().Single().setl_id);
+
+                PickLocal(f, m.Rcpt_NO);
+                int previews = 0;
+                Press(f, "butDYYBJSD", w => { if (!(w is FrmPrint)) return false; previews++; w.Close(); return true; });
+                Assert.Equal(1, previews);
+
+                Press(f, "btnYlbzjjjsqdsc", w => { if (!(w is FrmPrint)) return false; previews++; w.Close(); return true; });
+                Assert.Equal(2, previews); // 4101A, then the list's sheet is printed
+                Assert.False(string.IsNullOrEmpty(new ValnoLio.YLPTMZMasterBiz().GetByFlag(Constant.sbj, "0", m.Rcpt_NO).Single().setl_list_id), string.Join("/", Modal.Messages));
+
+                PickLocal(f, m.Rcpt_NO);
+                Press(f, "butMZTF", TypedId);
+                var biz = new ValnoLio.YLPTMZMasterBiz();
+                Assert.Equal(m.setl_id, biz.GetByFlag(Constant.sbj, "2", m.Rcpt_NO).Single().setl_id);
+                var refund = biz.GetByFlag(Constant.sbj, "1", m.Rcpt_NO).Single();
+                Assert.Equal(m.mdtrt_id, refund.mdtrt_id);
+                Assert.NotEqual(m.setl_id, refund.setl_id);
+            }
+        }
+    
+        /// <summary>Opens with [兵团设置] sbj set in the shipped settings file, then puts the file back.</summary>
+        static T WithSbj<T>(string sbj, Func<T> body)
+        {
+            string ini = System.IO.Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "tlzyconfig.ini");
+            byte[] original = System.IO.File.ReadAllBytes(ini);
+            System.IO.File.WriteAllText(ini, string.Join("\n", System.Text.Encoding.UTF8.GetString(original).Split('\n').Select(l => l.StartsWith("sbj=") ? "sbj=" + sbj : l)), new System.Text.UTF8Encoding(false));
+            try { return body(); }
+            finally { System.IO.File.WriteAllBytes(ini, original); Constant.GetConfig("兵团设置"); }
+        }
+
+        static List<T> Shown<T>(Form f, string grid) { return ((IEnumerable)C<DataGridView>(f, grid).DataSource).Cast<T>().ToList(); }
+
+        [Fact]
+        public void Institutions_1201_and_dictionaries_1901_then_local()
+        {
+            DownloadDicts();
+            using (var f = Open())
+            {
+                C<TextBox>(f, "txtJgmc").Text = "人民医院";
+                C<ComboBox>(f, "cobJblx").SelectedValue = "1";
+                Press(f, "btn1201");
+                Assert.Equal("H66040000002", Shown<yljgxxoutput1201medinsinfo>(f, "dgvJgIfno").Single().fixmedins_code);
+
+                C<CheckBox>(f, "ChkDictAll").Checked = false;
+                C<Label>(f, "lblDictType").Tag = "med_type";
+                Press(f, "btnQryLocalDict");
+                var local = (DataTable)C<DataGridView>(f, "dgvDict").DataSource;
+                Assert.Contains(local.Rows.Cast<DataRow>(), r => r["value"].ToString() == "11" && r["label"].ToString() == "普通门诊");
+                Assert.All(local.Rows.Cast<DataRow>(), r => Assert.Equal("med_type", r["type"].ToString()));
+            }
+        }
+
+        [Fact]
+        public void Departments_from_the_HIS_uploaded_3401_listed_5101_and_revoked_3403()
+        {
+            DownloadDicts();
+            using (var f = Open())
+            {
+                var his = C<DataGridView>(f, "dgvHisDept");
+                var row = his.Rows.Cast<DataGridViewRow>().First(r => ((DataRowView)r.DataBoundItem)["dept_code"].ToString() == "0401");
+                his.ClearSelection(); row.Selected = true;
+                Invoke(f, "dgvHisDept_CellDoubleClick", new DataGridViewCellEventArgs(0, row.Index));
+                Assert.Equal("外科", C<TextBox>(f, "txtDeptName").Text);
+                C<ComboBox>(f, "comCaty").SelectedValue = "A03";
+                C<TextBox>(f, "txtReperName").Text = "王主任";
+                C<TextBox>(f, "txtAprv_bed_cnt").Text = "30";
+                Press(f, "btn3401");
+                Assert.Contains(new ValnoLio.Ylpt_dept_vs().GetAll(), d => d.hosp_dept_codg == "0401" && d.hosp_dept_name == "外科" && d.caty == "A03");
+
+                Press(f, "btnQryDept");
+                Assert.Contains(Shown<deptQry5101output_feedetail>(f, "dgvYlptDeptVs"), d => d.hosp_dept_codg == "0401");
+                Press(f, "btnQryDept5101");
+                Assert.Contains(Shown<deptQry5101output_feedetail>(f, "dgvYzyrDetail"), d => d.hosp_dept_codg == "0401");
+            }
+        }
+
+        [Fact]
+        public void Doctors_5102_by_practitioner_type()
+        {
+            DownloadDicts();
+            using (var f = Open())
+            {
+                C<ComboBox>(f, "comYzryfl").SelectedValue = "1";
+                Press(f, "btnQryDoctor");
+                Assert.Equal(2, C<DataGridView>(f, "dgvYzyrDetail").Rows.Count);
+            }
+        }
+    
+        [Fact]
+        public void Reconciliation_3201_by_medical_type_and_settlements_5262()
+        {
+            DownloadDicts();
+            var m = Settled();
+            using (var f = Open())
+            {
+                C<ComboBox>(f, "cobYLLB").SelectedValue = "11";
+                Press(f, "btnDzz3201");
+                Assert.NotEmpty(Shown<yljgdzzOutput3201_stmtinfo>(f, "dgvJsDetail"));
+                Assert.False(C<Button>(f, "btnDzz3201").Enabled);
+                Assert.False(C<Button>(f, "btnYbjsxx5262").Enabled); // clearing is the insured-side (sbj=0) route
+            }
+            using (var f = WithSbj("0", () => { DownloadDicts(); return Open(); }))
+            {
+                C<ComboBox>(f, "comClrType").SelectedValue = "11";
+                C<ComboBox>(f, "cobRYLB").SelectedValue = "310";
+                Press(f, "btnYbjsxx5262");
+                Assert.Contains(Shown<jsxxQuery5262Output_result>(f, "dgvJsMaster"), r => r.setl_id == m.setl_id);
+            }
+        }
+
+        [Fact]
+        public void Filings_referral_2501_and_chronic_2503_are_stored_and_listed()
+        {
+            DownloadDicts();
+            // the hospital's practitioners with their national codes (kept by the hospital in ylpt_yzry)
+            new DataAccess.sqlHandler().ExecuteNonQuery("insert into ylpt_yzry (name, gb_code, zylb, hisName) values ('刘医生', 'D660400001', '执业医师', '刘医生')");
+            ValnoLio.CacheHelper.Remove("talnevanDoctorCache");
+            using (var f = Open())
+            {
+                Press(f, "BtnZybaReadCard", TypedId);
+                Assert.Equal(PsnNo, C<Label>(f, "lblZybaPersonNo").Text);
+                var diag = C<TextBox>(f, "txtRefDiag");
+                diag.Text = "高血压"; diag.Tag = "I10.x00";
+                C<TextBox>(f, "txtRefHosCode").Text = "H65010000001";
+                C<TextBox>(f, "txtRefHos").Text = "自治区人民医院";
+                C<TextBox>(f, "txtRefYljgqh").Text = "650100";
+                C<TextBox>(f, "txtRefyy").Text = "病情需要";
+                Press(f, "btnZyba");
+                Press(f, "btnQryRef");
+                Assert.Equal("H65010000001", Shown<TorvaLorModel.ylpt_zyba>(f, "dgvRefData").Single().reflin_medins_no);
+
+                Press(f, "btnReadCardMb", TypedId);
+                Assert.Equal(PsnNo, C<Label>(f, "lblPerSn").Text);
+                var mb = C<TextBox>(f, "txtDiag");
+                mb.Text = "高血压"; mb.Tag = "M03900";
+                C<TextBox>(f, "txtHosId").Text = "H66040000001";
+                C<TextBox>(f, "txtHospitalName").Text = "示例医院";
+                Press(f, "btnMBBA");
+                Press(f, "btnQueryMb");
+                Assert.Contains(Shown<TorvaLorModel.ylpt_MTBBA>(f, "dgvMBInfo"), b => b.psn_no == PsnNo && b.opsp_dise_code == "M03900" && !string.IsNullOrEmpty(b.trt_dcla_detl_sn));
+            }
+        }
+
+        [Fact]
+        public void Operation_mapping_of_a_HIS_operation_is_saved_and_shown_again()
+        {
+            using (var f = Open())
+            {
+                C<TextBox>(f, "txtPatid").Text = "P0002";
+                C<TextBox>(f, "txtVisitID").Text = "1";
+                Press(f, "btnQryOperation");
+                var g = C<DataGridView>(f, "dgvLocalOperation");
+                Assert.Equal("阑尾切除术", ((DataTable)g.DataSource).Rows.Cast<DataRow>().Single()["operation_desc"]);
+                g.ClearSelection(); g.Rows[0].Selected = true;
+                Invoke(f, "dgvLocalOperation_CellContentClick", new DataGridViewCellEventArgs(0, 0));
+                Assert.Equal("47.0901", C<TextBox>(f, "txtYybm").Text);
+                C<TextBox>(f, "txtYbCode").Text = "47.0901x001";
+                C<TextBox>(f, "txtYbmc").Text = "腹腔镜阑尾切除术";
+                Press(f, "BtnSaveOperationVs");
+                C<TextBox>(f, "txtYbCode").Text = "";
+                Invoke(f, "dgvLocalOperation_CellContentClick", new DataGridViewCellEventArgs(0, 0));
+                Assert.Equal("47.0901x001", C<TextBox>(f, "txtYbCode").Text);
+            }
+        }
+
+        [Fact]
+        public void Transaction_log_lists_the_calls_of_the_day_by_infno()
+        {
+            DownloadDicts();
+            using (var f = Open())
+            {
+                C<TextBox>(f, "txtYlptLogJybh").Text = "1901";
+                Press(f, "btnQryYlptLog");
+                Assert.NotEmpty(Shown<TorvaLorModel.ylpt_log>(f, "dgvYlptLog"));
+            }
+        }
+    }
+}
