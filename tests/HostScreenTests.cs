@@ -203,6 +203,75 @@ namespace TorvaLio.Tests
             finally { f.Close(); }
         }
 
+        [Theory]   // the other catalogs: 9102 file unzipped into the grid and saved (target table), or shown page by page (no table)
+        [InlineData("1302", "ylpt_zyyp", "YLMLBM", "T000100081")]
+        [InlineData("1305", "ylpt_fwml", "YLMLBM", "250101001000000")]
+        [InlineData("1306", "ylpt_hc", "YLMLBM", "C14020111501002001340002")]
+        [InlineData("1308", "operation_dict", "OPRN_STD_LIST_ID", "47.0901")]
+        [InlineData("1309", "opsp_dise_list_b", "OPSP_DISE_CODE", "M03900")]
+        [InlineData("1310", "dise_setl_list_b", "DISE_SETL_LIST_ID", "13100001")]
+        [InlineData("1314", "YLPT_Dict_ZYDiag", "TCM_DIAG_ID", "A01.01.01")]
+        [InlineData("1315", "YLPT_Dict_ZYDiag", "TCM_DIAG_ID", "B01.01.01")]
+        [InlineData("1303", null, null, "13030001")]
+        [InlineData("1311", null, null, "13110001")]
+        [InlineData("1313", null, null, "13130001")]
+        [InlineData("1304", null, null, null)]
+        [InlineData("1312", null, null, null)]
+        [InlineData("1316", null, null, null)]
+        [InlineData("1317", null, null, null)]
+        [InlineData("1318", null, null, null)]
+        [InlineData("1319", null, null, null)]
+        public void Down_other_catalogs_show_and_save_into_their_tables(string jybh, string table, string key, string code)
+        {
+            var sh = new DataAccess.sqlHandler();
+            if (table != null) sh.ExecuteNonQuery($"delete from {table} where {key}='{code}'");
+            var f = Open(new frmDown());
+            try
+            {
+                var list = C<CheckedListBox>(f, "chkList");
+                var grid = C<DataGridView>(f, "dataGridView1");
+                list.SelectedIndex = list.Items.Cast<string>().ToList().FindIndex(i => i.StartsWith(jybh + "|"));
+                C<TextBox>(f, "txtYbml").Text = "XJ01CAA040A001010101445";   // 1316/1317 look one catalog code up
+                string zip = null;
+                Press(f, "btnDown_Click", x => { if (x.GetType().Name.Contains("MessageBox")) zip = (BoxText.GetValue(x) + "").Split('：').Last(); return false; });
+                if (code == null) { Assert.NotEmpty((System.Collections.IList)grid.DataSource); return; }
+                Assert.Contains("解压成功", Press(f, "btnBrower_Click", OpenFile(() => zip)));
+                Assert.Contains(((DataTable)grid.DataSource).Rows.Cast<DataRow>(), r => r[0].ToString() == code);
+                if (table == null) return;
+                string saved = Press(f, "btnSave_Click", null, DialogResult.Cancel);
+                Assert.Contains("失败：0条", saved);
+                Assert.DoesNotContain("下一个版本：0？", saved);   // the version just saved is offered as the next one's base
+                Assert.Equal(1, Convert.ToInt32(sh.GetData($"select count(*) from {table} where {key}='{code}' and sbj=2").Rows[0][0]));
+            }
+            finally { f.Close(); }
+        }
+
+        [Fact]
+        public void Jxc_stock_change_returns_and_their_deletion_go_up_as_3502_3504_3506_3507()
+        {
+            Match("A10001|0.25g*24粒示例制药|XJ01CAA040A001010101445|阿莫西林胶囊", "A10002|100片示例药业|XJ01CAA040A001010101445|复方甘草片");
+            var f = Open(new FrmJxc());
+            try
+            {
+                var all = C<CheckBox>(f, "chkAll");
+                C<DateTimePicker>(f, "dtpYpStart").Value = new DateTime(2024, 1, 1);
+                Action tickAll = () => { all.CheckState = CheckState.Unchecked; all.CheckState = CheckState.Checked; };
+                foreach (var (query, upload, what, n) in new[] { ("btnQryKc_Click", "btnKc3502_Click", "库存变更", 2), ("btnQryRkth_Click", "btnRk3504_Click", "采购退货", 1), ("btnCkQry_Click", "btnCk3506_Click", "销售退货", 1) })
+                {
+                    Press(f, query);
+                    if (n == 2) C<ComboBox>(f, "ComInv_Data_Type").SelectedValue = 2;   // deletion of stock changes: the operator picks 2-库存变更信息
+                    tickAll();
+                    Assert.Contains($"{what}共传输【{n}】条 ,成功【{n}】条，失败【0】条", Press(f, upload));
+                    tickAll();
+                    Assert.Contains($"成功【{n}】条，失败【0】条", Press(f, "BtnDel3507_Click"));
+                    // deleted on the platform: a second deletion finds nothing
+                    tickAll();
+                    Assert.Contains($"成功【0】条，失败【{n}】条", Press(f, "BtnDel3507_Click"));
+                }
+            }
+            finally { f.Close(); }
+        }
+
         static int Logged(string infno) => Convert.ToInt32(new DataAccess.sqlHandler().GetData("select count(*) from ylpt_log where infono='" + infno + "' and outData like '%\"infcode\":0%'").Rows[0][0]);
 
         [Fact]

@@ -192,7 +192,7 @@ CREATE TABLE operation_dict (
   VALI_FLAG varchar(3) NULL,
   RID varchar(40) NULL,
   VER varchar(20) NULL,
-  sbj int NULL
+  sbj int NULL DEFAULT 2
 );
 GO
 

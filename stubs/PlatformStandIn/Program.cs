@@ -125,6 +125,15 @@ class Platform
         tx["2203A"] = tx["2203"];
         foreach (var q in new[] { "1304", "1312", "1316", "1317", "1318", "1319" }) tx[q] = Page;
         foreach (var q in new[] { "3501", "3502", "3503", "3504", "3505", "3506", "3507" }) tx[q] = c => { foreach (var r in c.Rows("purcinfo").Concat(c.Rows("invinfo")).Concat(c.Rows("selinfo")).Concat(c.Rows("data")).Where(r => r is JsonObject).ToList()) Put("stock", Id("K"), Tag(Flat(r), "infno", c.Infno)); return null; };
+        // 3507 deletes one batch's stored uploads of the given kind (inv_data_type 1 盘存 3501, 2 库存变更 3502, 3 采购/退货 3503/3504, 4 销售/退货 3505/3506)
+        tx["3507"] = c =>
+        {
+            var kinds = c.S("inv_data_type") switch { "1" => new[] { "3501" }, "2" => new[] { "3502" }, "3" => new[] { "3503", "3504" }, "4" => new[] { "3505", "3506" }, _ => new string[0] };
+            var keys = Tab("stock").Where(x => Is(x.Value, "fixmedins_bchno", c.S("fixmedins_bchno")) && kinds.Contains(x.Value["infno"]?.ToString())).Select(x => x.Key).ToList();
+            if (keys.Count == 0) throw new Fail($"未找到可删除的进销存信息：批次号{c.S("fixmedins_bchno")}，类型{c.S("inv_data_type")}");
+            foreach (var k in keys) Tab("stock").Remove(k);
+            return null;
+        };
         for (int i = 1301; i <= 1320; i++) if (!tx.ContainsKey(i.ToString())) tx[i.ToString()] = c => { var no = Id("F"); Put("file", no, new JsonObject { ["catalog"] = c.Infno, ["ver"] = c.S("ver"), ["filename"] = c.Infno + "_" + c.S("ver") + ".txt" }); return new JsonObject { ["file_qury_no"] = no, ["filename"] = c.Infno + "_" + c.S("ver") + ".zip", ["dld_endtime"] = Now(1), ["data_cnt"] = Arr("catalog").Count(i => Is(i, "list", c.Infno)) }; };
     }
 
@@ -454,21 +463,24 @@ class Platform
     static readonly Dictionary<string, (int cols, int[] dates, int[] ints, int ver, int verName)> Layout = new()
     {
         ["1301"] = (92, new[] { 36, 37, 59, 60, 62, 63, 80, 81 }, new int[0], 82, 83), ["1302"] = (29, new[] { 11, 12, 15, 16 }, new[] { 4 }, 17, 18),
-        ["1305"] = (16, new[] { 11, 12 }, new int[0], 13, 14), ["1306"] = (80, new[] { 46, 47, 54, 56, 57, 72, 73 }, new int[0], 74, 75),
+        ["1303"] = (78, new[] { 44, 45, 47, 48, 65, 66, 68, 69 }, new int[0], 70, 71), ["1305"] = (16, new[] { 11, 12 }, new int[0], 14, 15), ["1306"] = (80, new[] { 46, 47, 54, 56, 57, 72, 73 }, new int[0], 74, 75),
         ["1307"] = (24, new[] { 20, 21 }, new int[0], 22, 23), ["1308"] = (24, new[] { 20, 21 }, new int[0], 22, 23), ["1309"] = (16, new[] { 7, 8 }, new int[0], 9, 11),
         ["1314"] = (14, new[] { 10, 11 }, new int[0], 12, 13), ["1315"] = (14, new[] { 10, 11 }, new int[0], 12, 13),
+        ["1310"] = (15, new[] { 7, 8 }, new int[0], 9, 12), ["1311"] = (15, new[] { 5, 6 }, new int[0], 7, 10), ["1313"] = (11, new[] { 7, 8 }, new int[0], 9, 10),
     };
+    // the name's column where it is not 1/5/11 (1305 医疗服务项目名称, 1309 门慢门特病种名称, 1310/1311/1313 病种/肿瘤名称, 1306 耗材名称 as the import reads it, 1314/1315 疾病/证候分类名称)
+    static readonly Dictionary<string, int> NameCol = new() { ["1305"] = 9, ["1309"] = 14, ["1310"] = 2, ["1311"] = 2, ["1313"] = 2, ["1306"] = 2, ["1314"] = 6, ["1315"] = 6 };
 
     string Catalog(string jybh, string ver)
     {
         var (cols, dates, ints, vc, vn) = Layout.TryGetValue(jybh, out var l) ? l : (20, new[] { 10, 11 }, new int[0], 12, 13);
         var newVer = (long.TryParse(new string(ver.Where(char.IsDigit).ToArray()), out var v) ? v : 0) + 1;
         var sb = new StringBuilder();
-        // 1307: the import also reads the diagnosis code (10), its use flag (12) and valid flag (18)
-        var extra = jybh == "1307" ? new Dictionary<int, string> { [10] = null, [12] = "1", [18] = "1" } : new();
+        // 1307/1308: the import also reads the diagnosis/operation code (10), its use flag (12) and valid flag (18)
+        var extra = jybh == "1307" || jybh == "1308" ? new Dictionary<int, string> { [10] = null, [12] = "1", [18] = "1" } : new();
         foreach (var i in Arr("catalog").Where(i => Is(i, "list", jybh)).DefaultIfEmpty(new JsonObject { ["code"] = jybh + "0001", ["name"] = "目录" + jybh + "示例", ["spec"] = "" }))
         {
-            var f = Enumerable.Range(0, cols).Select(k => extra.TryGetValue(k, out var x) ? x ?? i["code"].ToString() : k == 0 ? i["code"].ToString() : k == 1 || k == 5 || k == 11 && !dates.Contains(11) ? i["name"].ToString() : dates.Contains(k) ? "2021-01-01 00:00:00" : ints.Contains(k) ? "2021"
+            var f = Enumerable.Range(0, cols).Select(k => extra.TryGetValue(k, out var x) ? x ?? i["code"].ToString() : k == 0 ? i["code"].ToString() : k == 1 || k == 5 || k == 11 && !dates.Contains(11) && k != vn || NameCol.TryGetValue(jybh, out var nc) && k == nc ? i["name"].ToString() : dates.Contains(k) ? "2021-01-01 00:00:00" : ints.Contains(k) ? "2021"
                 : k == vc ? newVer.ToString() : k == vn ? $"V{newVer}" : k == 2 ? i["spec"]?.ToString() ?? "" : k == cols - 2 || k == 4 ? "1" : $"{jybh}-{k}").ToArray();
             sb.Append(string.Join('\t', f)).Append("\t\r\n");
         }

@@ -195,6 +195,12 @@ namespace torvaLorApi
             }
             else
             {
+                if (Jybh == "1304")
+                {
+                    Output<ListOut<mzycxOutput1304>> output1304 = api.MzyQuery(Constant.YljgQh, oper, operName);
+                    if (output1304.infcode == 0)
+                        dataGridView1.DataSource = output1304.output.data;
+                }
                 if (Jybh == "1312")
                 {
                     Output<ListOut<ybmlxxQueryOutput1312>> output1212 = null;

@@ -264,7 +264,7 @@ namespace torvaLorApi
                         else
                         {
                             t++;
-                            Utils.Utils.WriteLog("上传出错！医保返回消息：" + dr.Cells["itemname"].Value.ToString() + "\r\n" + oh.err_msg, "");
+                            Utils.Utils.WriteLog("上传出错！医保返回消息：" + dr.Cells["fixmedins_hilist_name"].Value.ToString() + "\r\n" + oh.err_msg, "");
 
                         }
                         dr.Cells["isselect"].Value = false;
