@@ -17,13 +17,6 @@ namespace TorvaLio.Tests
             var f = Modal.Run(() =>
             {
                 var q = new ybQuery();
-                // Mono names auto-generated columns after [DisplayName]; .NET names them after the property, as the form's code reads them.
-                foreach (var fi in typeof(ybQuery).GetFields(System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Instance).Where(x => x.FieldType == typeof(DataGridView)))
-                    ((DataGridView)fi.GetValue(q)).DataBindingComplete += (s, e) =>
-                    {
-                        foreach (DataGridViewColumn c in ((DataGridView)s).Columns)
-                            if (!string.IsNullOrEmpty(c.DataPropertyName) && c.Name == c.HeaderText) c.Name = c.DataPropertyName;
-                    };
                 q.Show(); Application.DoEvents(); return q;
             });
             return f;
@@ -269,7 +262,7 @@ namespace TorvaLio.Tests
                 C<TextBox>(f, "txtRefyy").Text = "病情需要";
                 Press(f, "btnZyba");
                 Press(f, "btnQryRef");
-                Assert.Equal("H65010000001", Shown<TorvaLorModel.ylpt_zyba>(f, "dgvRefData").Single().reflin_medins_no);
+                Assert.Contains(Shown<TorvaLorModel.ylpt_zyba>(f, "dgvRefData"), z => z.reflin_medins_no == "H65010000001");
 
                 Press(f, "btnReadCardMb", TypedId);
                 Assert.Equal(PsnNo, C<Label>(f, "lblPerSn").Text);
@@ -314,6 +307,175 @@ namespace TorvaLio.Tests
                 C<TextBox>(f, "txtYlptLogJybh").Text = "1901";
                 Press(f, "btnQryYlptLog");
                 Assert.NotEmpty(Shown<TorvaLorModel.ylpt_log>(f, "dgvYlptLog"));
+            }
+        }
+
+        static string Said() { return string.Join("/", Modal.Messages); }
+        static void Pick(ybQuery f, string grid, Func<DataGridViewRow, bool> which, string handler)
+        {
+            var g = C<DataGridView>(f, grid);
+            var row = g.Rows.Cast<DataGridViewRow>().First(which);
+            g.ClearSelection(); row.Selected = true;
+            Invoke(f, handler, new DataGridViewCellEventArgs(0, row.Index));
+        }
+
+        [Fact]
+        public void Clearing_apply_3271_pending_3273_done_3274_cancel_3272_and_other_region_3679()
+        {
+            Settled();
+            using (var f = WithSbj("0", () => { DownloadDicts(); return Open(); }))
+            {
+                C<ComboBox>(f, "comClrType").SelectedValue = "11";
+                C<ComboBox>(f, "cobRYLB").SelectedValue = "310";
+                Press(f, "btnQssq");
+                string id = Shown<QSSQOutput3271_result>(f, "dgvJsMaster").Single().clr_appy_evt_id;
+                Press(f, "btnDqscx");
+                Assert.Contains(Shown<DQSSJQuery3273Output_result>(f, "dgvJsMaster"), r => r.clr_optins == "660400" && decimal.Parse(r.hicent_medfee_sumamt) >= 20m);
+                Press(f, "btnYqsQuery");
+                Assert.Equal(id, Shown<YQSSJQUERY3274Output_result>(f, "dgvJsDetail").Single().clr_appy_evt_id);
+                C<TextBox>(f, "txtYwh").Text = id;
+                Press(f, "btnQsCancel");
+                Assert.Contains("清算申请撤销_3272成功", Said());
+                Press(f, "btnQsCancel");
+                Assert.Contains("清算申请撤销_3272失败", Said()); // already cancelled
+                Press(f, "btnYD3679");
+                Assert.Contains(Shown<wsqydjsQuery3679Output_list_result>(f, "dgvJsMaster"), r => r.psn_name == "张三");
+            }
+        }
+
+        [Fact]
+        public void Detail_reconciliation_9101_3202_segments_5207_and_list_status_4102_query_4103()
+        {
+            DownloadDicts();
+            var m = Settled();
+            using (var f = Open())
+            {
+                Press(f, "btnDmxz3202");
+                var shown = ((DataTable)C<DataGridView>(f, "dgvJsDetail").DataSource).Rows.Cast<DataRow>();
+                Assert.Contains(shown, r => r[0].ToString() == m.setl_id && r[1].ToString() == m.mdtrt_id);
+                Assert.Contains(shown, r => r[0].ToString() == "对账结果");
+
+                C<TextBox>(f, "txtGrbh").Text = PsnNo;
+                Press(f, "btnJsxxFdQuery");
+                Assert.Contains(Shown<jsxxfdQuery5207Output_cuminfo>(f, "dgvJsDetail"), r => r.setl_id == m.setl_id);
+
+                PickLocal(f, m.Rcpt_NO);
+                Press(f, "btnYlbzjjjsqdsc", w => { if (!(w is FrmPrint)) return false; w.Close(); return true; }); // 4101A
+                PickLocal(f, m.Rcpt_NO);
+                Modal.Run(() => ((ToolStripMenuItem)typeof(ybQuery).GetField("toolMuEditStat0", System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Instance).GetValue(f)).PerformClick());
+                Assert.Contains("修改基金状态4102交易成功", Said());
+                Press(f, "btnBulkGetJJQD");
+                Assert.Contains("批量保存清单完成", Said());
+                Assert.Equal(PsnNo, new ValnoLio.mdcs_fund_setl_list_dBiz().Get(m.setl_id, PsnNo).PSN_NO);
+            }
+        }
+
+        [Fact]
+        public void Departments_batch_3401A_cancel_3403_and_local_mapping_uploaded_whole()
+        {
+            DownloadDicts();
+            Func<Form, bool> at5101 = f => { Press(f, "btnQryDept"); return Shown<deptQry5101output_feedetail>(f, "dgvYlptDeptVs").Any(d => d.hosp_dept_codg == "0301"); };
+            using (var f = Open())
+            {
+                Pick(f, "dgvHisDept", r => ((DataRowView)r.DataBoundItem)["dept_code"].ToString() == "0301", "dgvHisDept_CellDoubleClick");
+                C<ComboBox>(f, "comCaty").SelectedValue = "A03";
+                C<TextBox>(f, "txtReperName").Text = "李主任";
+                Press(f, "btn3401A");
+                Assert.Contains("批量科室信息上传_3401A成功", Said());
+                Assert.True(at5101(f));
+                Press(f, "btn3403");
+                Assert.Contains("科室信息撤销_3403成功", Said());
+                Assert.False(at5101(f));
+
+                Press(f, "btnSaveDept");
+                C<CheckBox>(f, "chkDeptVsAllUpload").Checked = true;
+                Press(f, "btnQryLocalDeptVs");
+                Assert.Contains(Shown<TorvaLorModel.YlptDeptVs>(f, "dgvYlptDeptVs"), d => d.hosp_dept_codg == "0301" && d.dept_resper_name == "李主任");
+                Assert.Contains("批量科室信息上传_3401A成功", Said());
+                Assert.True(at5101(f));
+            }
+        }
+
+        [Fact]
+        public void Filings_referral_cancel_2502_chronic_cancel_2504_seen_by_5301_and_maternity_3674_3676_3675()
+        {
+            DownloadDicts();
+            new DataAccess.sqlHandler().ExecuteNonQuery("insert into ylpt_yzry (name, gb_code, zylb, hisName) values ('刘医生', 'D660400001', '执业医师', '刘医生')");
+            ValnoLio.CacheHelper.Remove("talnevanDoctorCache");
+            using (var f = Open())
+            {
+                Press(f, "BtnZybaReadCard", TypedId);
+                var diag = C<TextBox>(f, "txtRefDiag");
+                diag.Text = "肺炎"; diag.Tag = "J18.9";
+                C<TextBox>(f, "txtRefHosCode").Text = "H65010000009";
+                C<TextBox>(f, "txtRefHos").Text = "兵团医院";
+                C<TextBox>(f, "txtRefYljgqh").Text = "650100";
+                Press(f, "btnZyba");
+                Press(f, "btnQryRef");
+                Pick(f, "dgvRefData", r => ((TorvaLorModel.ylpt_zyba)r.DataBoundItem).reflin_medins_no == "H65010000009", "dgvRefData_CellDoubleClick");
+                Press(f, "btnZYbaCancel");
+                Assert.Contains("转院备案撤销_2502成功", Said());
+
+                Press(f, "btnReadCardMb", TypedId);
+                var mb = C<TextBox>(f, "txtDiag");
+                mb.Text = "糖尿病"; mb.Tag = "M03500";
+                Press(f, "btnMBBA");
+                Func<bool> filed = () => Modal.Run(() => new DaldatiaApi().GetRymxbXX5301("660400", "test01", "测试员", PsnNo)).output.feedetail.Any(d => d.opsp_dise_code == "M03500");
+                Assert.True(filed());
+                Press(f, "btnQueryMb");
+                var g = C<DataGridView>(f, "dgvMBInfo");
+                g.CurrentCell = g.Rows.Cast<DataGridViewRow>().Last(r => ((TorvaLorModel.ylpt_MTBBA)r.DataBoundItem).opsp_dise_code == "M03500").Cells[0];
+                Press(f, "btnMbCancel");
+                Assert.Contains("人员慢特病备案撤销_2504", Said());
+                Assert.False(filed());
+            }
+            WithSbj("0", () => { DownloadDicts(); using (var f = Open()) {
+                Press(f, "btnSybaReadCard", TypedId); // reads the settings again: maternity filing is the insured-side (sbj=0) route
+                Assert.Equal(PsnNo, C<Label>(f, "lblSybaGrbh").Text);
+                C<TextBox>(f, "txtYunzs").Text = "38";
+                Press(f, "btnZybSyba");
+                Press(f, "btnZybSybaQuery");
+                var sn = Shown<sybaQuery3676Output_result>(f, "dgvZybSyba").Single().trt_dcla_detl_sn;
+                Pick(f, "dgvZybSyba", r => true, "dgvZybSyba_CellDoubleClick");
+                Assert.Equal(sn, C<Label>(f, "lblSybaLsh").Text);
+                Press(f, "btnZybSybaCancel");
+                Press(f, "btnZybSybaQuery");
+                Assert.Empty(Shown<sybaQuery3676Output_result>(f, "dgvZybSyba"));
+            } return 0; });
+        }
+
+        [Fact]
+        public void In_hospital_5303_and_the_log_files_of_the_month()
+        {
+            var ry = Modal.Run(() => new DaldatiaApi().Rybl("660400", "test01", "测试员",
+                new List<zyblInput2401List_diseinfo> { new zyblInput2401List_diseinfo { psn_no = PsnNo, diag_type = "1", maindiag_flag = "1", diag_srt_no = "1", diag_code = "J18.9", diag_name = "肺炎", diag_time = "2024-01-01 10:00:00" } },
+                new zyblInput2401_mdtrtinfo { psn_no = PsnNo, insutype = "310", mdtrt_cert_type = "02", mdtrt_cert_no = CertNo, med_type = "21", ipt_no = "ZY" + DateTime.Now.Ticks, atddr_no = "D660400001", chfpdr_name = "刘医生", adm_diag_dscr = "肺炎", adm_dept_codg = "A03", adm_dept_name = "内科", adm_bed = "1", dscg_maindiag_code = "J18.9", dscg_maindiag_name = "肺炎", begntime = DateTime.Now.ToString("yyyy-MM-dd HH:mm:ss") }));
+            string mark = "ybquery log " + Guid.NewGuid();
+            Utils.Utils.WriteLog(mark);
+            using (var f = Open())
+            {
+                C<TextBox>(f, "txtGrbh").Text = PsnNo;
+                C<DateTimePicker>(f, "starttime").Value = DateTime.Today;
+                Press(f, "btnZyxxQry");
+                Assert.Contains(Shown<zyxxQuery5303Output_data>(f, "dgvJsDetail"), r => r.mdtrt_id == ry.output.result.mdtrt_id);
+
+                var files = C<ListBox>(f, "lstFile");
+                files.SelectedItem = DateTime.Now.ToString("yyyyMMdd") + ".log";
+                Invoke(f, "lstFile_DoubleClick", EventArgs.Empty);
+                Assert.Contains(mark, C<RichTextBox>(f, "rtLog").Text);
+            }
+        }
+
+        [Fact]
+        public void Platform_refusal_is_shown_and_nothing_changes()
+        {
+            DownloadDicts();
+            using (var f = Open())
+            {
+                Pick(f, "dgvHisDept", r => ((DataRowView)r.DataBoundItem)["dept_code"].ToString() == "Y50901", "dgvHisDept_CellDoubleClick");
+                Press(f, "btn3403"); // never uploaded
+                Assert.Contains("科室信息撤销_3403失败！医保返回：科室不存在：Y50901", Said());
+                Assert.Equal("卫材库", C<TextBox>(f, "txtDeptName").Text);
             }
         }
     }

@@ -33,7 +33,7 @@ namespace torvaLorApi
             Output<Rsultout<YQSSJQUERY3274Output_result>> rtValue = api.YQSSQQuey3274Fun(Constant.YljgQh, oper, operName, input_person);
             if (rtValue.infcode == 0)
             {
-                dgvJsDetail.DataSource = rtValue.output.result;
+                dgvJsDetail.DataSource = new List<YQSSJQUERY3274Output_result> { rtValue.output.result };
             }
         }
 

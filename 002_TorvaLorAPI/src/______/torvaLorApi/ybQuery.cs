@@ -480,7 +480,7 @@ namespace torvaLorApi
             if (string.IsNullOrWhiteSpace(sPath))
             {
 
-                string lstTablesPath = AppDomain.CurrentDomain.BaseDirectory + "\\" + DateTime.Now.ToString("yyyyMM") + "\\";
+                string lstTablesPath = Path.Combine(AppDomain.CurrentDomain.BaseDirectory, DateTime.Now.ToString("yyyyMM")) + Path.DirectorySeparatorChar;
                 txtLogPath.Text = lstTablesPath;
             }
             else

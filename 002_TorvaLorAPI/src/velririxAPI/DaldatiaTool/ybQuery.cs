@@ -534,7 +534,7 @@ namespace torvaLorApi
 
         private void btnMbCancel_Click(object sender, EventArgs e)
         {
-            outputHead resoutput = api.MtbBaCancel2504Fun(txtCbqh.Text, oper, operName, lblPerSn.Text, "", "");
+            outputHead resoutput = api.MtbBaCancel2504Fun(txtCbqh.Text, oper, operName, lblPerSn.Text, "", dgvMBInfo.CurrentRow == null ? "" : Convert.ToString(dgvMBInfo.CurrentRow.Cells["trt_dcla_detl_sn"].Value));
             if (resoutput.infcode == 0)
             {
 
