@@ -478,5 +478,117 @@ namespace TorvaLio.Tests
                 Assert.Equal("卫材库", C<TextBox>(f, "txtDeptName").Text);
             }
         }
+
+        static T Row<T>(string members) where T : new()
+        {
+            var x = new T();
+            foreach (var kv in members.Split(';').Select(p => p.Split(new[] { '=' }, 2))) typeof(T).GetProperty(kv[0]).SetValue(x, kv[1]);
+            return x;
+        }
+
+        [Fact]
+        public void Inpatient_list_4101A_maps_operation_and_anaesthesia_then_cancels_2305_2405_2302_2404()
+        {
+            DownloadDicts();
+            var sh = new DataAccess.sqlHandler();
+            const string rcpt = "P00020001", diag = ";diag_type=1;maindiag_flag=1;diag_srt_no=1;diag_code=J18.9;diag_name=肺炎";   // HIS visit P0002/1: operation 47.0901, 全身麻醉
+            sh.ExecuteNonQuery("delete from YLPT_MZ_Master where rcpt_no='" + rcpt + "'");
+            var api = new DaldatiaApi();
+            string q = "660400", op = "t01", on = "测试员";
+            string mid = Modal.Run(() => api.Rybl(q, op, on, new List<zyblInput2401List_diseinfo> { Row<zyblInput2401List_diseinfo>("psn_no=" + PsnNo + diag + ";diag_time=2024-01-01 10:00:00") },
+                Row<zyblInput2401_mdtrtinfo>("psn_no=" + PsnNo + ";insutype=310;mdtrt_cert_type=02;mdtrt_cert_no=" + CertNo + ";med_type=21;ipt_no=ZY" + DateTime.Now.Ticks + ";atddr_no=D660400001;adm_dept_codg=A03;begntime=2024-01-01 10:00:00"))).output.result.mdtrt_id;
+            var biz = new ValnoLio.YLPTMZMasterBiz();
+            biz.Add(new TorvaLorModel.YLPTMZMaster { SBJ = Constant.sbj, Rcpt_NO = rcpt, psn_name = "张三", psn_no = PsnNo, mdtrt_id = mid, med_type = "21", SettingFlag = "9", insuplc_admdvs = "660400", rydept = "A03", cydept = "A03" });
+            using (var f = Open())
+            {
+                C<TextBox>(f, "txtPatientId").Text = "P0002";
+                Press(f, "butHZB");   // in hospital
+                Assert.Equal("普通住院", Shown<TorvaLorModel.YLPTMZMaster>(f, "dgvJsMaster").Single().med_type);
+                string pm = ";psn_no=" + PsnNo + ";mdtrt_id=" + mid;
+                Modal.Run(() => api.ZyfyUpload2301(q, op, on, new List<zyfyUpload2301Inputlist_feedetail> { Row<zyfyUpload2301Inputlist_feedetail>("feedetl_sn=Z" + DateTime.Now.Ticks + pm + ";med_type=21;med_list_codg=XJ01CAA040A001010101445;det_item_fee_sumamt=500;cnt=200;pric=2.5;fee_ocur_time=2024-01-02 10:00:00") }));
+                Modal.Run(() => api.Cybl2402fun(q, op, on, new List<cyclInput2402list_diseinfo> { Row<cyclInput2402list_diseinfo>(pm.Substring(1) + diag) }, Row<cyclInput2402_dscginfo>(pm.Substring(1) + ";insutype=310;endtime=2024-01-05 10:00:00;dscg_dept_codg=A03;dscg_way=1")));
+                string msgid = "";
+                var s = Modal.Run(() => api.Zyjs2304fun(q, op, on, Row<zyjsInput2304_data>(pm.Substring(1) + ";mdtrt_cert_type=02;mdtrt_cert_no=" + CertNo + ";medfee_sumamt=500;psn_setlway=01;acct_used_flag=1;insutype=310;mid_setl_flag=0"), ref msgid)).output.seltinfo;
+                var m = biz.GetByFlag(Constant.sbj, "9", rcpt).Single();
+                m.setl_id = s.setl_id; m.SettingFlag = "0"; m.setl_time = DateTime.Now;
+                biz.Update(m);
+                sh.ExecuteNonQuery("delete from Ylpt_ANAESTHESIA_VS_GB; insert into Ylpt_ANAESTHESIA_VS_GB values ('全身麻醉', '1', '全身麻醉')");
+                sh.ExecuteNonQuery("delete from ylpt_operation_vs_gb where yyOpt_code='47.0901'; insert into ylpt_operation_vs_gb values ('47.0901', '阑尾切除术', '47.0901x001', '腹腔镜阑尾切除术')");
+                PickLocal(f, rcpt);
+                Press(f, "btnYlbzjjjsqdsc", w => { if (!(w is FrmPrint)) return false; w.Close(); return true; });
+                Assert.Contains("4101A成功", Said());
+                string sent = sh.GetData("select inData from ylpt_log where infono='4101A' and inData like '%" + mid + "%'").Rows[0][0].ToString();
+                Assert.Contains("\"anst_way\":\"1\"", sent);
+                Assert.Contains("\"oprn_oprt_code\":\"47.0901x001\"", sent);
+
+                PickLocal(f, rcpt);
+                Press(f, "btnZysfCancel", TypedId);
+                Assert.Equal("2", biz.Get(m.Serail_No.ToString()).SettingFlag);
+                Assert.Equal(-500m, biz.GetByFlag(Constant.sbj, "1", rcpt).Single().medfee_sumamt);
+                Press(f, "btnCyCancel");
+                Assert.Contains("出院撤销_2405成功", Said());
+                Press(f, "btnDelzy");
+                Assert.Contains("2302成功", Said());
+                Press(f, "btnRyCancel");
+                Assert.Contains("入院撤销_2404成功", Said());
+            }
+        }
+
+        [Fact]
+        public void Dictionary_types_and_the_med_type_and_insutype_lists_filter_the_local_queries()
+        {
+            DownloadDicts();
+            var m = Settled();
+            new DataAccess.sqlHandler().ExecuteNonQuery("insert into ylpt_dictMaster values ('med_type', '医疗类别')");
+            ValnoLio.CacheHelper.Remove("ylpt_dictMaster");
+            using (var f = Open())
+            {
+                C<TextBox>(f, "txtDictTypeMaster").Text = "医疗";
+                Press(f, "btnQryDictMaster");
+                Pick(f, "dgvDictTypeMaster", r => true, "dgvDictTypeMaster_CellDoubleClick");
+                Assert.Equal("字典项目：医疗类别", C<Label>(f, "lblDictType").Text);
+
+                C<ComboBox>(f, "cobYLLB").SelectedValue = "11"; Press(f, "btnAddMedType");
+                C<ComboBox>(f, "cobYLLB").SelectedValue = "21"; Press(f, "btnAddMedType");
+                C<ComboBox>(f, "cobRYLB").SelectedValue = "310"; Press(f, "btnAddRylb");
+                Assert.Equal(new[] { "11|普通门诊", "21|普通住院" }, C<ListBox>(f, "lstMedType").Items.Cast<string>());
+                Press(f, "btnQryNotUpload");
+                Assert.Contains(Shown<TorvaLorModel.YLPTMZMaster>(f, "dgvJsMaster"), x => x.Rcpt_NO == m.Rcpt_NO && x.med_type == "普通门诊");
+                C<ListBox>(f, "lstMedType").SelectedIndex = 0; Press(f, "btnPlusMedType");   // 门诊 off: only 21 remains
+                C<ListBox>(f, "LstYlrylb").SelectedIndex = 0; Press(f, "btnDelRylb");
+                Press(f, "btnQueryLocal");
+                Assert.DoesNotContain(Shown<TorvaLorModel.YLPTMZMaster>(f, "dgvJsMaster"), x => x.Rcpt_NO == m.Rcpt_NO);
+            }
+        }
+
+        [Fact]
+        public void Settlement_imported_from_5207_and_the_detail_exported()
+        {
+            DownloadDicts();
+            var m = Settled();
+            string imp = "IMP" + m.Rcpt_NO.Substring(5), xlsx = System.IO.Path.GetTempFileName() + ".xlsx";
+            using (var f = Open())
+            {
+                Press(f, "btnQueryLocal");
+                C<TextBox>(f, "txtGrbh").Text = PsnNo;
+                Press(f, "btnJsxxFdQuery");
+                C<TextBox>(f, "txtImpRcptNo").Text = imp;
+                Pick(f, "dgvJsDetail", r => ((jsxxfdQuery5207Output_cuminfo)r.DataBoundItem).setl_id == m.setl_id, "dgvJsDetail_CellContentClick");
+                Modal.Run(() => Invoke(f, "btnImpMzMaster_Click", EventArgs.Empty));
+                Assert.Equal(m.setl_id, new ValnoLio.YLPTMZMasterBiz().GetByFlag(Constant.sbj, "0", imp).Single().setl_id);
+
+                var at = System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Instance;
+                Press(f, "btnExportDetail", w =>   // save dialog
+                {
+                    var dlg = w.GetType().GetField("owner", at)?.GetValue(w) as FileDialog;
+                    if (dlg == null) return false;
+                    ((ComboBox)typeof(FileDialog).GetField("fileNameComboBox", at).GetValue(dlg)).Text = xlsx;
+                    typeof(FileDialog).GetMethod("OnClickOpenSaveButton", at).Invoke(dlg, new object[] { dlg, EventArgs.Empty });
+                    return true;
+                });
+                Assert.True(new System.IO.FileInfo(xlsx).Length > 0);
+                System.IO.File.Delete(xlsx);
+            }
+        }
     }
 }

@@ -244,9 +244,9 @@ namespace torvaLorApi
             foreach (DataGridViewRow row in this.dgvYlptLog.SelectedRows)
             {
 
-                if (this.dgvYlptLog.Columns.Contains("indata"))
+                if (this.dgvYlptLog.Columns.Contains("inData"))
                     this.txtYlptLogIndata.Text = TextHelper.JsonFormat(row.Cells["indata"].Value.ToString());
-                if (this.dgvYlptLog.Columns.Contains("outdata"))
+                if (this.dgvYlptLog.Columns.Contains("outData"))
                     this.txtYlptLogOutData.Text = TextHelper.JsonFormat(row.Cells["outdata"].Value.ToString());
             }
             }));
