@@ -245,7 +245,7 @@ namespace torvaLorApi
           ybQuery.serial_no = selectedRow.Cells["Serail_No"].Value.ToString();
         if (this.dgvJsMaster.Columns.Contains("SettingFlag"))
           this.lblStatus.Text = selectedRow.Cells["SettingFlag"].Value.ToString();
-        if (this.dgvJsMaster.Columns.Contains("rcpt_no"))
+        if (this.dgvJsMaster.Columns.Contains("Rcpt_NO"))
           this.lblipt_opt_no.Text = selectedRow.Cells["rcpt_no"].Value.ToString();
         ybQuery.Rcpt_no = this.lblipt_opt_no.Text;
         if (this.dgvJsMaster.Columns.Contains("setl_list_id") && selectedRow.Cells["setl_list_id"].Value != null)
