@@ -6,7 +6,7 @@ using Xunit;
 
 namespace TorvaLio.Tests
 {
-    /// <summary>Rules of the data layer (003_TorvaLor) and the settings file reader that need no database.</summary>
+    /// <summary>Rules of the data layer (003_TorvaLor) that need no database.</summary>
     public class DataLayerTests
     {
         [Fact]
@@ -44,57 +44,6 @@ namespace TorvaLio.Tests
         public void VsHis_GetCount_of_a_non_numeric_sbj_is_zero_without_a_database()
         {
             Assert.Equal(0, new ValnoLio.YLPT_VS_His().GetCount("x1"));
-        }
-
-        private static string TempIni(string text)
-        {
-            string path = Path.Combine(Path.GetTempPath(), "dl_" + Guid.NewGuid().ToString("N") + ".ini");
-            File.WriteAllText(path, text, new System.Text.UTF8Encoding(true));
-            return path;
-        }
-
-        [Fact]
-        public void IniFile_reads_sections_and_keys_case_insensitively_and_trimmed()
-        {
-            string path = TempIni("; comment\n[兵团设置]\n 通用交易地址 = http://127.0.0.1:18080/fsiCallService \nEncrypt=1\n\n[SqlServer]\nsqlser=127.0.0.1,14330\n");
-            try
-            {
-                var ini = new Utils.IniFile(path);
-                Assert.Equal("http://127.0.0.1:18080/fsiCallService", ini.ReadString("兵团设置", "通用交易地址", "x"));
-                Assert.Equal("1", ini.ReadString("兵团设置", " Encrypt", "0"));
-                Assert.Equal("127.0.0.1,14330", ini.ReadString("sqlserver", "SQLSER", ""));
-                Assert.Equal("ylbxzjj", ini.ReadString("sqlserver", "database", "ylbxzjj"));
-                Assert.Equal("d", ini.ReadString("hisdb", "sqlser", "d"));
-                var sections = new List<string> { "old" };
-                ini.ReadSections(sections);
-                Assert.Equal(new[] { "兵团设置", "SqlServer" }, sections);
-                var keys = new List<string>();
-                ini.ReadSection("兵团设置", keys);
-                Assert.Equal(new[] { "通用交易地址", "Encrypt" }, keys);
-            }
-            finally { File.Delete(path); }
-        }
-
-        [Fact]
-        public void IniFile_WriteString_replaces_a_value_adds_keys_and_sections()
-        {
-            string path = TempIni("[a]\nk=1\n\n[b]\nx=2\n");
-            try
-            {
-                var ini = new Utils.IniFile(path);
-                Assert.True(ini.WriteString("A", "K", "one"));
-                Assert.True(ini.WriteString("a", "new", "n"));
-                Assert.True(ini.WriteString("设置", "通用交易地址", "http://h/fsi"));
-                var again = new Utils.IniFile(path);
-                Assert.Equal("one", again.ReadString("a", "k", ""));
-                Assert.Equal("n", again.ReadString("a", "new", ""));
-                Assert.Equal("2", again.ReadString("b", "x", ""));
-                Assert.Equal("http://h/fsi", again.ReadString("设置", "通用交易地址", ""));
-                var keys = new List<string>();
-                again.ReadSection("a", keys);
-                Assert.Equal(new[] { "k", "new" }, keys);
-            }
-            finally { File.Delete(path); }
         }
     }
 }

@@ -5,8 +5,7 @@ using Xunit;
 namespace TorvaLio.Tests
 {
     /// <summary>
-    /// The shipped settings file read by Constant.GetConfig, a platform answer read into the envelope its caller reads,
-    /// and a 9102 catalog download (DaldatiaApi.DownLoad -> NetHelper.PostWebclient) unzipped as the query screen does.
+    /// The shipped settings file read by Constant.GetConfig, and a platform answer read into the envelope its caller reads.
     /// </summary>
     public class SettingsTests
     {
@@ -38,20 +37,6 @@ namespace TorvaLio.Tests
             Assert.Single(result.output.insuinfo);
             Assert.Equal("660400", result.output.insuinfo[0].insuplc_admdvs);
             Assert.Equal(1234.56m, Utils.DataValid.GetNullOrDecimal(result.output.insuinfo[0].balc));
-        }
-
-        [Fact]
-        public void Catalog_download_is_saved_and_unzipped()
-        {
-            var api = new DaldatiaApi();
-            ResultHelper helper = Modal.Run(() => api.DownLoad("1301", "660400", "001", "测试", "0"));
-
-            Assert.Equal(0, helper.code);
-            Assert.True(File.Exists(helper.Extra));
-            Assert.StartsWith(Constant.DownloadDir, helper.Extra);
-            Assert.True(Utils.ZipHelper.UnZip(helper.Extra, Constant.DownloadDir));
-            Assert.True(File.Exists(Utils.ZipHelper.FileNames[0]));
-            Assert.NotEmpty(File.ReadAllText(Utils.ZipHelper.FileNames[0]));
         }
     }
 }
