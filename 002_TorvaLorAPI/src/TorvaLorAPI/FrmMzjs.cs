@@ -148,6 +148,8 @@ namespace torvaLorApi
         public FrmMzjs(string patientinfo, string feedetail, string Oper, string opname, string Doctor)
         {
             InitializeComponent();
+            foreach (DataGridView g in new[] { DgvDetail, dgvDiag }) // Mono names bound columns by DisplayName, the code reads them by property
+                g.DataBindingComplete += (s, e) => { foreach (DataGridViewColumn c in ((DataGridView)s).Columns) if (!string.IsNullOrEmpty(c.DataPropertyName) && c.Name == c.HeaderText) { c.HeaderText = c.HeaderText; c.Name = c.DataPropertyName; } };
             if (!string.IsNullOrWhiteSpace(Oper))     oper     = Oper;
             if (!string.IsNullOrWhiteSpace(opname))   operName = opname;
             if (!string.IsNullOrWhiteSpace(Doctor))   _doctor  = Doctor;
@@ -302,7 +304,6 @@ namespace torvaLorApi
                 DgvDetail.Refresh();
                 DgvDetail.DataSource = null;
                 DgvDetail.DataSource = rows;
-                foreach (DataGridViewColumn c in DgvDetail.Columns) { c.HeaderText = c.HeaderText; c.Name = c.DataPropertyName; } // Mono names bound columns by DisplayName
 
                 DataGridViewCheckBoxColumn chk = new DataGridViewCheckBoxColumn();
                 chk.HeaderText = "限制用药";
