@@ -7,5 +7,8 @@ dotnet build TorvaLio.sln -nologo -v q
 export DB_RESET=--reset
 rm -f "${RUN_DIR:-/tmp/torvalio}/platform-state.json"
 source ./stubs/start.sh
+# Mono WinForms remembers the file dialog's last folder in ~/.mono/mwf_config; a folder gone since then makes the
+# dialog warn of it in a box nested inside the dialog, which the tests cannot answer: start the dialogs afresh
+rm -f "$HOME/.mono/mwf_config"
 trap stop_standins EXIT
 xvfb-run -a dotnet test TorvaLio.sln --no-build -nologo "$@"
