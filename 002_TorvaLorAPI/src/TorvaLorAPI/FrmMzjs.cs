@@ -148,8 +148,7 @@ namespace torvaLorApi
         public FrmMzjs(string patientinfo, string feedetail, string Oper, string opname, string Doctor)
         {
             InitializeComponent();
-            foreach (DataGridView g in new[] { DgvDetail, dgvDiag }) // Mono names bound columns by DisplayName, the code reads them by property
-                g.DataBindingComplete += (s, e) => { foreach (DataGridViewColumn c in ((DataGridView)s).Columns) if (!string.IsNullOrEmpty(c.DataPropertyName) && c.Name == c.HeaderText) { c.HeaderText = c.HeaderText; c.Name = c.DataPropertyName; } };
+            Utils.Utils.NameBoundColumnsByProperty(DgvDetail, dgvDiag); // Mono names bound columns by DisplayName, the code reads them by property
             if (!string.IsNullOrWhiteSpace(Oper))     oper     = Oper;
             if (!string.IsNullOrWhiteSpace(opname))   operName = opname;
             if (!string.IsNullOrWhiteSpace(Doctor))   _doctor  = Doctor;

@@ -197,5 +197,18 @@ namespace Utils
             }
             return model;
         }
+
+        /// <summary>
+        /// 绑定后按属性名命名自动生成的列（Mono 按 DisplayName 命名，.NET 按属性名，代码按属性名 Cells["psn_no"] 取值）
+        /// </summary>
+        public static void NameBoundColumnsByProperty(params DataGridView[] grids)
+        {
+            foreach (DataGridView g in grids)
+                g.DataBindingComplete += (s, e) =>
+                {
+                    foreach (DataGridViewColumn c in ((DataGridView)s).Columns)
+                        if (!string.IsNullOrEmpty(c.DataPropertyName) && c.Name == c.HeaderText) { c.HeaderText = c.HeaderText; c.Name = c.DataPropertyName; }
+                };
+        }
     }
 }

@@ -1361,8 +1361,7 @@ namespace torvaLorApi
             this.Name = "ybQuery";
             this.Text = "医保业务查询";
             // Mono names auto-generated columns after [DisplayName] (.NET: after the property, as the code's Cells["psn_no"] reads them)
-            foreach (System.Windows.Forms.DataGridView g in new System.Windows.Forms.DataGridView[] { this.dgvJgIfno, this.dgvJsMaster, this.dgvJsDetail, this.dgvSerial, this.dgvYlptVsHis, this.dgvYzyrDetail, this.dgvLocalOperation, this.dgvGBOperation, this.dgvMBInfo, this.dgvHisDept, this.dgvYlptDeptVs, this.dgvDictTypeMaster, this.dgvDict, this.dgvRefData, this.dgvZybSyba, this.dgvYlptLog })
-                g.DataBindingComplete += (s, e) => { foreach (System.Windows.Forms.DataGridViewColumn c in ((System.Windows.Forms.DataGridView)s).Columns) if (!string.IsNullOrEmpty(c.DataPropertyName) && c.Name == c.HeaderText) { c.HeaderText = c.HeaderText; c.Name = c.DataPropertyName; } };
+            global::Utils.Utils.NameBoundColumnsByProperty(this.dgvJgIfno, this.dgvJsMaster, this.dgvJsDetail, this.dgvSerial, this.dgvYlptVsHis, this.dgvYzyrDetail, this.dgvLocalOperation, this.dgvGBOperation, this.dgvMBInfo, this.dgvHisDept, this.dgvYlptDeptVs, this.dgvDictTypeMaster, this.dgvDict, this.dgvRefData, this.dgvZybSyba, this.dgvYlptLog);
             this.ResumeLayout(false);
         }
 
