@@ -1,38 +1,16 @@
-using System.Drawing;
-using System.Windows.Forms;
-
 namespace Utils
 {
     /// <summary>
-    /// 等待界面（处理中，请稍候）
+    /// 等待界面（处理中，请稍候）：与 WaitingForm 同一个提示窗
     /// </summary>
-    public class SplashForm : Form
+    public static class SplashForm
     {
-        private static SplashForm instance;
-
-        public SplashForm()
-        {
-            FormBorderStyle = FormBorderStyle.FixedSingle;
-            ControlBox = false;
-            ShowInTaskbar = false;
-            TopMost = true;
-            StartPosition = FormStartPosition.CenterScreen;
-            ClientSize = new Size(280, 70);
-            Text = "请稍候";
-            Controls.Add(new Label { Text = "正在处理，请稍候……", Dock = DockStyle.Fill, TextAlign = ContentAlignment.MiddleCenter });
-        }
-
         /// <summary>
         /// 显示等待界面
         /// </summary>
         public static void StartSplash()
         {
-            if (instance == null || instance.IsDisposed)
-            {
-                instance = new SplashForm();
-                instance.Show();
-            }
-            instance.Refresh();
+            WaitingForm.ShowMe("正在处理，请稍候……");
         }
 
         /// <summary>
@@ -40,13 +18,7 @@ namespace Utils
         /// </summary>
         public static void CloseSplash()
         {
-            if (instance == null) return;
-            if (!instance.IsDisposed)
-            {
-                instance.Close();
-                instance.Dispose();
-            }
-            instance = null;
+            WaitingForm.HideMe();
         }
     }
 }
