@@ -19,13 +19,11 @@ namespace torvaLorApi
         /// </summary>
         public string DiagCode { get; set; }
 
-        private DataTable dtDiag;
         private string catalogCode;
 
         public FrmInput(DataTable dt, string catalogCode, string text)
         {
             InitializeComponent();
-            this.dtDiag = dt;
             this.catalogCode = catalogCode;
             txtInput.Text = text;
         }
@@ -42,6 +40,7 @@ namespace torvaLorApi
         {
             int sbj = Convert.ToInt32(Constant.sbj);
             string input = txtInput.Text.Trim();
+            DataTable dtDiag;
             switch (catalogCode)
             {
                 case "1309":
