@@ -38,28 +38,13 @@ namespace TorvaLio.Tests
         }
 
         /// <summary>The operator in FrmReadCard: picks the card kind (null: cancels), the e-voucher business type, types a number; presses 确定.</summary>
-        static Func<Form, bool> Operator(string dkfs, string value = "", string yklx = "01101")
-        {
-            return f =>
-            {
-                var card = f as FrmReadCard;
-                if (card == null) return false;
-                if (dkfs == null) { card.CancelButton.PerformClick(); return true; }
-                card.Dkfs = dkfs;
-                card.Yklx = yklx;
-                card.sValue = value;
-                card.AcceptButton.PerformClick();
-                return true;
-            };
-        }
-
         class CardRead { public ryxxinput1101 Input; public string DevSafe = ""; public string Xzqh = ""; public int Dialogs; }
 
         /// <summary>ReadCard(verfiyPass, oper, operName, ref Devsafestring, ref outXzqh) of the named API class, the dialog answered by the operator.</summary>
         static CardRead ReadCard(string api, string sbj, string cardfile, string dkfs, string value = "", bool verify = false)
         {
             var r = new CardRead();
-            var op = Operator(dkfs, value);
+            var op = Modal.ReadsCard(dkfs, value, "01101");
             WithSettings(sbj, cardfile, () => Modal.Run(() =>
             {
                 string dev = "", xzqh = "";

@@ -34,16 +34,7 @@ namespace TorvaLio.Tests
             Modal.Run(() => api.OutpRegist(api.cbryqh, api.Oper, api.OperName, CertNo, "D001", "A03", "内科", "李医生", mzh, "310", "", CertNo, "02"));
 
         /// <summary>The operator in the card dialog: types a certificate number (02), or cancels (null).</summary>
-        static Func<Form, bool> TypesId(string certno) => f =>
-        {
-            var card = f as FrmReadCard;
-            if (card == null) return false;
-            if (certno == null) { card.CancelButton.PerformClick(); return true; }
-            card.Dkfs = "02";
-            card.sValue = certno;
-            card.AcceptButton.PerformClick();
-            return true;
-        };
+        static Func<Form, bool> TypesId(string certno) => Modal.ReadsCard(certno == null ? null : "02", certno);
 
         static List<TorvaLorModel.ylpt_log> Log() => new ValnoLio.Ylpt_LogBiz().GetAll();
 

@@ -24,31 +24,15 @@ namespace TorvaLio.Tests
             return f;
         }
 
-        static readonly System.Reflection.FieldInfo BoxText = typeof(Form).Assembly.GetType("System.Windows.Forms.MessageBox+MessageBoxForm")
-            ?.GetField("msgbox_text", System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Instance);
-
         /// <summary>Presses a button (invokes the handler the designer wires) and returns the texts of the message boxes it showed, each answered with OK.</summary>
         static string Press(Form f, string handler, Func<Form, bool> answer = null, DialogResult box = DialogResult.OK)
         {
-            var texts = new System.Collections.Generic.List<string>();
-            Modal.Run(() => Modal.Click(f, handler), x =>
-            {
-                if (answer != null && answer(x)) return true;
-                if (x.GetType().Name.Contains("MessageBox")) texts.Add(x.Text + ":" + BoxText?.GetValue(x));
-                return false;
-            }, box);
-            return string.Join(" | ", texts);
+            Modal.Run(() => Modal.Click(f, handler), answer, box);
+            return string.Join(" | ", Modal.Messages);
         }
 
         /// <summary>The operator in FrmReadCard: social-security card (03), 确定.</summary>
-        static bool CardOperator(Form f)
-        {
-            var card = f as FrmReadCard;
-            if (card == null) return false;
-            card.Dkfs = "03";
-            card.AcceptButton.PerformClick();
-            return true;
-        }
+        static readonly Func<Form, bool> CardOperator = Modal.ReadsCard("03");
 
         /// <summary>The operator in FrmInput: takes the first diagnosis the search found.</summary>
         static bool PickFirst(Form f)
@@ -187,7 +171,7 @@ namespace TorvaLio.Tests
                 {
                     list.SelectedIndex = list.Items.Cast<string>().ToList().FindIndex(i => i.StartsWith(jybh + "|"));
                     string zip = null;
-                    string down = Press(f, "btnDown_Click", x => { if (x.GetType().Name.Contains("MessageBox")) zip = (BoxText.GetValue(x) + "").Split('：').Last(); return false; });
+                    string down = Press(f, "btnDown_Click", x => { if (x.GetType().Name.Contains("MessageBox")) zip = Modal.BoxText(x).Split('：').Last(); return false; });
                     Assert.Contains("下载成功", down);
                     Assert.True(System.IO.File.Exists(zip), zip);
                     Assert.Contains("解压成功", Press(f, "btnBrower_Click", OpenFile(() => zip)));
@@ -233,7 +217,7 @@ namespace TorvaLio.Tests
                 list.SelectedIndex = list.Items.Cast<string>().ToList().FindIndex(i => i.StartsWith(jybh + "|"));
                 C<TextBox>(f, "txtYbml").Text = "XJ01CAA040A001010101445";   // 1316/1317 look one catalog code up
                 string zip = null;
-                Press(f, "btnDown_Click", x => { if (x.GetType().Name.Contains("MessageBox")) zip = (BoxText.GetValue(x) + "").Split('：').Last(); return false; });
+                Press(f, "btnDown_Click", x => { if (x.GetType().Name.Contains("MessageBox")) zip = Modal.BoxText(x).Split('：').Last(); return false; });
                 if (code == null) { Assert.NotEmpty((System.Collections.IList)grid.DataSource); return; }
                 Assert.Contains("解压成功", Press(f, "btnBrower_Click", OpenFile(() => zip)));
                 Assert.Contains(((DataTable)grid.DataSource).Rows.Cast<DataRow>(), r => r[0].ToString() == code);

@@ -32,7 +32,7 @@ namespace TorvaLio.Tests
                     if (f.GetType().Name.Contains("MessageBox"))
                     {
                         handled.Add(f);
-                        Messages.Add(string.Join(" ", f.Controls.Cast<Control>().Select(c => c.Text)) + f.Text + " " + f.GetType().GetField("msgbox_text", System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Instance)?.GetValue(f));   // Mono draws the text: its MessageBoxForm keeps it in msgbox_text
+                        Messages.Add(BoxText(f));
                         f.DialogResult = boxAnswer;
                         f.Close();
                     }
@@ -46,6 +46,31 @@ namespace TorvaLio.Tests
         public static void Run(Action action, Func<Form, bool> answer = null, DialogResult boxAnswer = DialogResult.OK)
         {
             Run<object>(() => { action(); return null; }, answer, boxAnswer);
+        }
+
+        /// <summary>The text of a message box: Mono draws it, its MessageBoxForm keeps it in msgbox_text.</summary>
+        public static string BoxText(Form box)
+        {
+            return box.GetType().GetField("msgbox_text", System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Instance)?.GetValue(box) as string ?? box.Text;
+        }
+
+        /// <summary>
+        /// The operator in FrmReadCard: picks the card kind (01 e-voucher, 02 typed ID number, 03 social-security card),
+        /// types value, optionally the e-voucher business type, and presses 确定; a null kind presses 取消.
+        /// </summary>
+        public static Func<Form, bool> ReadsCard(string dkfs, string value = "", string yklx = null)
+        {
+            return f =>
+            {
+                var card = f as torvaLorApi.FrmReadCard;
+                if (card == null) return false;
+                if (dkfs == null) { card.CancelButton.PerformClick(); return true; }
+                card.Dkfs = dkfs;
+                if (yklx != null) card.Yklx = yklx;
+                card.sValue = value;
+                card.AcceptButton.PerformClick();
+                return true;
+            };
         }
 
         /// <summary>Finds a control of the form by name.</summary>

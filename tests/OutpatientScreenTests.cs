@@ -54,32 +54,14 @@ namespace TorvaLio.Tests
         }
 
         /// <summary>The operator in the card dialog: types a certificate number (02).</summary>
-        static Func<Form, bool> TypesId(string certno) => f =>
-        {
-            var card = f as FrmReadCard;
-            if (card == null) return false;
-            card.Dkfs = "02";
-            card.sValue = certno;
-            card.AcceptButton.PerformClick();
-            return true;
-        };
+        static Func<Form, bool> TypesId(string certno) => Modal.ReadsCard("02", certno);
 
-        /// <summary>Texts of the message boxes of the last Click (Mono draws them, so they are read from the box itself).</summary>
-        static List<string> Boxes = new List<string>();
+        /// <summary>Texts of the message boxes of the last Click.</summary>
+        static List<string> Boxes => Modal.Messages;
 
         static void Click(Form f, string button, Func<Form, bool> answer = null) => Run(() => Get<Button>(f, button).PerformClick(), answer);
 
-        static void Run(Action action, Func<Form, bool> answer = null)
-        {
-            Boxes = new List<string>();
-            var seen = new HashSet<Form>();
-            Modal.Run(action, d =>
-            {
-                if (d.GetType().Name.Contains("MessageBox") && seen.Add(d))
-                    Boxes.Add(d.GetType().GetField("msgbox_text", System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Instance)?.GetValue(d) as string ?? d.Text);
-                return answer != null && answer(d);
-            });
-        }
+        static void Run(Action action, Func<Form, bool> answer = null) => Modal.Run(action, answer);
 
         static T Get<T>(Form f, string name) where T : Control =>
             (T)f.GetType().GetField(name, System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Instance).GetValue(f);

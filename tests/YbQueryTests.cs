@@ -84,14 +84,7 @@ namespace TorvaLio.Tests
         }
 
         /// <summary>The operator at the card dialog: types the holder's certificate number.</summary>
-        static bool TypedId(Form f)
-        {
-            var card = f as FrmReadCard;
-            if (card == null) return false;
-            card.Dkfs = "02"; card.sValue = CertNo;
-            card.AcceptButton.PerformClick();
-            return true;
-        }
+        static readonly Func<Form, bool> TypedId = Modal.ReadsCard("02", CertNo);
 
         /// <summary>Local query (本地查询), then a double click on the row of the settlement, as the operator picks it.</summary>
         static void PickLocal(ybQuery f, string rcptNo)
