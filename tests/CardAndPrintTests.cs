@@ -167,10 +167,10 @@ namespace TorvaLio.Tests
             Assert.Contains("无卡", none.Msg);
         }
 
-        class Preview { public int Opened; public string File; public int Pages; public long Size; }
+        internal class Preview { public int Opened; public string File; public int Pages; public long Size; }
 
         /// <summary>Runs a PrintJsd call; records the preview FrmPrint showed (its viewer's file, pages, size) and closes it.</summary>
-        static Preview Print(Action print)
+        internal static Preview Print(Action print)
         {
             var p = new Preview();
             if (File.Exists(TmpPdf)) File.Delete(TmpPdf);
@@ -197,7 +197,7 @@ namespace TorvaLio.Tests
             }
         }
 
-        static void AssertPreviewOfTmpPdf(Preview p)
+        internal static void AssertPreviewOfTmpPdf(Preview p)
         {
             Assert.True(File.Exists(TmpPdf));
             byte[] pdf = File.ReadAllBytes(TmpPdf);
@@ -209,7 +209,7 @@ namespace TorvaLio.Tests
         }
 
         /// <summary>An outpatient visit settled on the platform (2201 -> 2204 -> 2207 through DaldatiaApi): its mdtrt_id and setl_id, which the sheet is printed for.</summary>
-        static string[] SettledVisit()
+        internal static string[] SettledVisit()
         {
             var api = new DaldatiaApi();
             string mzh = "MZ" + DateTime.Now.ToString("yyyyMMddHHmmssfff");

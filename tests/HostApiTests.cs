@@ -95,6 +95,17 @@ namespace TorvaLio.Tests
         }
 
         [Fact]
+        public void Init_loads_the_settings_so_that_PrintJsd_as_a_first_call_previews_the_stored_settlement()
+        {
+            string setl = CardAndPrintTests.SettledVisit()[1];
+            Constant.BaseJsPrint = "http://10.144.252.50:48000/fsiPrintBase64";   // the code's default, as a fresh process has it
+            var api = Api();
+            var p = CardAndPrintTests.Print(() => api.PrintJsd("1", PsnNo, setl));
+            CardAndPrintTests.AssertPreviewOfTmpPdf(p);
+            Assert.Contains("setl_id: " + setl, System.IO.File.ReadAllText(p.File));
+        }
+
+        [Fact]
         public void GetMb_returns_the_persons_uploaded_medication_as_json_and_nothing_for_an_unknown_person()
         {
             var api = Api();

@@ -41,7 +41,7 @@ namespace TorvaLio
         /// <param name="operName"></param>
         public void Init(string CbryQh, string oper, string operName)
         {
-
+            Constant.GetConfig("兵团设置");
         }
 
         DaldatiaApi api = new DaldatiaApi();
