@@ -86,12 +86,8 @@ namespace TorvaLio.Tests
         static string Key(string s) => s + run;
         static List<DataRow> Rows(DataTable t) => t.Rows.Cast<DataRow>().ToList();
 
-        /// <summary>Platform dictionary rows (1901) as ybQuery stores them; each "type|label|value|sort".</summary>
-        static void Dict(string sbj, params string[] rows)
-        {
-            foreach (var d in rows.Select(x => x.Split('|')))
-                new DataAccess.sqlHandler().ExecuteSQL(string.Format("INSERT INTO  [ylpt_dict]([type],[label],[Value],[parent_value] ,[sort],sbj) VALUES ('{0}','{1}','{2}','','{3}',{4})", d[0], d[1], d[2], d[3], sbj));
-        }
+        /// <summary>The platform's dictionaries (1901) downloaded by the operator at ybQuery with the settings' sbj set to this one.</summary>
+        static void Dict(string sbj) => YbQueryTests.WithSbj(sbj, () => { YbQueryTests.DownloadDicts(); return 0; });
 
         [Fact]
         public void Log_rows_are_written_queried_updated_and_deleted()
@@ -120,9 +116,9 @@ namespace TorvaLio.Tests
             Crud<YLPTMZMaster>(biz, x => x.SBJ = "1", "Serail_No");
 
             string sbj = "8" + run, r = "R" + run;
-            Dict(sbj, "insutype|职工基本医疗保险|310|1", "insutype|城乡居民基本医疗保险|390|2", "med_type|普通门诊|11|1", "med_type|门诊慢特病|14|2", "clr_type|异地|21|1");
+            Dict(sbj);
             var a = Settled(sbj, r + "1", "0", "310", "11", "11", 100.5m, 2);
-            var b = Settled(sbj, r + "2", "0", "390", "14", "21", 60m, 3);
+            var b = Settled(sbj, r + "2", "0", "390", "14", "31", 60m, 3);
             var c = Settled(sbj, r + "3", "-1", "310", "11", "11", 7m, 4);
             var pending = new YLPTMZMaster { SBJ = sbj, Rcpt_NO = r + "4", SettingFlag = "9", med_type = "11", psn_name = "张三", dscg_time = new DateTime(2024, 5, 9) };
             pending.Serail_No = biz.Save(pending);
@@ -215,8 +211,7 @@ namespace TorvaLio.Tests
             var h = new DataAccess.sqlHandler();
             string sbj = "7" + run, gb = "D" + run;
             h.ExecuteSQL("INSERT INTO ylpt_yzry (name, gb_code, zylb, hisName) VALUES ('医甲" + run + "', '" + gb + "', '临床医师', 'H" + run + "'), ('护乙', 'N" + run + "', '护士', NULL)");
-            Dict(sbj, "med_type|普通门诊|11|2", "med_type|急诊|13|1", "insutype|职工基本医疗保险|310|1");
-            h.ExecuteSQL("INSERT INTO ylpt_dictMaster (dicttype, dictName) VALUES ('med_type" + run + "', '医疗类别')");
+            YbQueryTests.DownloadDicts();   // the platform's dictionaries (1901) as the operator downloads them
             foreach (var k in new[] { "talnevanDoctorCache", "talnevanStaffCache", "talnevanStaffHisNameCache", "talnevanStaffhisnameCache", "ylpt_dict", "ylpt_dictMaster" }) CacheHelper.Remove(k);
 
             Assert.Contains(Rows(TalnevanBiz.GetDoctor()), r => (string)r["emp_no"] == gb);
@@ -226,11 +221,11 @@ namespace TorvaLio.Tests
             Assert.Equal("医甲" + run, TalnevanBiz.GetDoctorName(gb));
             Assert.Equal("医甲" + run, TalnevanBiz.GetDoctorNamebyHis("H" + run));
 
-            Assert.Equal(new[] { "急诊", "普通门诊" }, Rows(xiBiz.GetZd(sbj, "med_type")).Select(r => r["label"]));
-            Assert.Equal(3, xiBiz.GetZd(sbj, "").Rows.Count);
-            Assert.Equal("职工基本医疗保险", xiBiz.GetZd(sbj, "INSUTYPE", "310"));
-            Assert.Equal("", xiBiz.GetZd(sbj, "insutype", "999"));
-            Assert.Equal("医疗类别", Rows(xiBiz.GetZdMaster("type" + run)).Single()["dictName"]);
+            Assert.Equal(new[] { "普通住院", "普通门诊", "门诊慢特病" }, Rows(xiBiz.GetZd("2", "med_type")).Select(r => (string)r["label"]).OrderBy(x => x));
+            Assert.Empty(xiBiz.GetZd(sbj, "").Rows);
+            Assert.Equal("职工基本医疗保险", xiBiz.GetZd("2", "INSUTYPE", "310"));
+            Assert.Equal("", xiBiz.GetZd("2", "insutype", "999"));
+            Assert.Equal("insutype", Rows(xiBiz.GetZdMaster("险种")).Single()["dicttype"]);
             Assert.True(xiBiz.GetHisDept().Columns.Contains("dept_name"));
         }
 

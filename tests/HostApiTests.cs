@@ -121,12 +121,12 @@ namespace TorvaLio.Tests
             Assert.Equal("", Modal.Run(() => api.GetMb("110101190001010000", "2020-01-01")));
         }
 
-        /// <summary>FrmYbdz, as mldz opens it, with the hospital item it lists selected.</summary>
+        /// <summary>FrmYbdz, as mldz opens it, with the hospital item it lists selected (the shipped match of the HIS's 复方甘草片 100片).</summary>
         static void Press(FrmYbdz f, string handler, string yycode)
         {
             var g = Modal.Find<DataGridView>(f, "dgvYbdz");
             g.ClearSelection();
-            foreach (DataGridViewRow r in g.Rows) if (((TorvaLorModel.YLPT_VS_His)r.DataBoundItem).YYCode == yycode) r.Selected = true;
+            foreach (DataGridViewRow r in g.Rows) { var m = (TorvaLorModel.YLPT_VS_His)r.DataBoundItem; r.Selected = m.YYCode == yycode && m.YYSpec == "100片"; }
             Assert.Equal(1, g.SelectedRows.Count);
             Modal.Run(() => Modal.Click(f, handler));
         }
@@ -134,9 +134,8 @@ namespace TorvaLio.Tests
         [Fact]
         public void Mldz_opens_the_matching_form_which_uploads_3301_and_cancels_3302_and_mldzCancel_returns_the_platform_code()
         {
-            string code = "A9" + DateTime.Now.ToString("HHmmssfff");
+            string code = "A10002";
             var vs = new ValnoLio.YLPT_VS_His();
-            vs.Add(new TorvaLorModel.YLPT_VS_His { sbj = 2, DClass = "A", YYCode = code, YYSCCode = code, YYName = "复方甘草片", YYSpec = "100片", YBCode = "XR05DAG123A001010100001", YBName = "复方甘草片", StartTime = DateTime.Today });
             var api = Api();
             Assert.Equal(1, Modal.Run(() => api.mldz()));
             var f = Application.OpenForms.OfType<FrmYbdz>().Single();
@@ -168,22 +167,11 @@ namespace TorvaLio.Tests
             finally { f.Close(); f.Dispose(); }
         }
 
-        /// <summary>What the catalog downloads (1901, 5102, 1307) leave in the local tables before the settlement screen opens.</summary>
+        /// <summary>What the operator downloads once before the settlement screen: the dictionaries (1901) and the diagnosis catalog (1307).</summary>
         static void SeedLocalTables()
         {
-            var sh = new DataAccess.sqlHandler();
-            sh.ExecuteNonQuery("delete ylpt_dict where sbj='2' and type in ('InsuType','med_type')");
-            foreach (var d in new[] { "InsuType|310|职工基本医疗保险", "med_type|11|普通门诊" })
-            {
-                var p = d.Split('|');
-                sh.ExecuteNonQuery(string.Format("INSERT INTO  [ylpt_dict]([type],[label],[Value],[parent_value] ,[sort],sbj) VALUES ('{0}','{1}','{2}','','1',2)", p[0], p[2], p[1]));
-            }
-            sh.ExecuteNonQuery("delete ylpt_yzry where gb_code='D660400001'");
-            sh.ExecuteNonQuery("insert into ylpt_yzry(name,gb_code,zylb,hisName) values('李医生','D660400001','执业医师','李医生')");
-            ValnoLio.CacheHelper.RemoveAll();
-            var diag = new ValnoLio.YLPTDiagBiz();
-            if (diag.GetByInput(2, "J00.x00").Rows.Count == 0)
-                diag.Add(new TorvaLorModel.YLPTDiag { sbj = 2, ZDDM = "J00.x00", ZDMC = "急性鼻咽炎", SYBJ = "1", YXBZ = "1", SJWYJLH = "J00.x00", BBH = "1", ZDML_ID = "J00.x00", type = 1, inputCode = "JXBYY" });
+            YbQueryTests.DownloadDicts();
+            HostScreenTests.DownloadDiagnoses();
         }
 
         const string Patient = "<d_self_patient><d_self_patient_row><name>张三</name><identity>650102199001011234</identity><charge_type>医保</charge_type><order_dept>0301</order_dept></d_self_patient_row></d_self_patient>";

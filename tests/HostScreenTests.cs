@@ -56,36 +56,24 @@ namespace TorvaLio.Tests
             };
         }
 
-        /// <summary>Local tables the inpatient screen reads (normally filled by the dictionary/catalog downloads and the matching screen).</summary>
-        static void SeedInpatient()
+        /// <summary>The operator at frmDown: picks the catalog, 下载 (9102), 浏览 to the zip the message names, 保存 declining the next version; the messages of each step and the rows shown.</summary>
+        static string[] Download(frmDown f, string jybh)
         {
-            var sh = new DataAccess.sqlHandler();
-            sh.ExecuteNonQuery("delete from ylpt_dict where sbj='2' and type in ('InsuType','med_type','Dscg_Way')");
-            foreach (var d in new[] { "InsuType|310|职工基本医疗保险", "med_type|21|普通住院", "med_type|11|普通门诊", "Dscg_Way|1|医嘱离院" })
-            {
-                var p = d.Split('|');
-                sh.ExecuteNonQuery(string.Format("INSERT INTO  [ylpt_dict]([type],[label],[Value],[parent_value] ,[sort],sbj) VALUES ('{0}','{1}','{2}','','1',2)", p[0], p[2], p[1]));
-            }
-            sh.ExecuteNonQuery("delete from ylpt_yzry where gb_code='D660400001001'");
-            sh.ExecuteNonQuery("insert into ylpt_yzry(name,gb_code,zylb,hisName) values('赵医生','D660400001001','临床医师','赵医生')");
-            ValnoLio.CacheHelper.RemoveAll();
-            var diag = new ValnoLio.YLPTDiagBiz();
-            if (diag.Get(2, "I10.x00", 0) == null)
-                diag.Add(new TorvaLorModel.YLPTDiag { sbj = 2, ZDDM = "I10.x00", ZDMC = "高血压", SYBJ = "1", ZDML_ID = "I10.x00", type = 0, inputCode = "GXY" });
-            Match("A10001|0.25g*24粒|XJ01CAA040A001010101445|阿莫西林胶囊", "A10002|100片|XJ01CAA040A001010101445|复方甘草片", "C20001|次|250101001000000|胸部X线摄影",
-                "D30001|次|250101001000000|血常规", "H40001|日|110200001000000|床位费", "I50001|普通型|C14020111501002001340002|一次性输液器");
+            var list = C<CheckedListBox>(f, "chkList");
+            list.SelectedIndex = list.Items.Cast<string>().ToList().FindIndex(i => i.StartsWith(jybh + "|"));
+            string zip = null;
+            string down = Press(f, "btnDown_Click", x => { if (x.GetType().Name.Contains("MessageBox")) zip = Modal.BoxText(x).Split('：').Last(); return false; });
+            string unzip = Press(f, "btnBrower_Click", OpenFile(() => zip));
+            int rows = ((DataTable)C<DataGridView>(f, "dataGridView1").DataSource).Rows.Count;
+            return new[] { down, unzip, rows.ToString(), Press(f, "btnSave_Click", null, DialogResult.Cancel) };
         }
 
-        /// <summary>HIS items matched to insurance codes (as the matching screen stores them): yycode|spec|ybcode|ybname.</summary>
-        static void Match(params string[] items)
+        /// <summary>The diagnosis catalog (1307), as the operator downloads it at frmDown before the settlement screens.</summary>
+        internal static void DownloadDiagnoses()
         {
-            var vs = new ValnoLio.YLPT_VS_His();
-            foreach (var m in items)
-            {
-                var p = m.Split('|');
-                vs.Delete(2, p[0], p[1]);
-                vs.Add(new TorvaLorModel.YLPT_VS_His { sbj = 2, DClass = p[0].Substring(0, 1), YYCode = p[0], YYSpec = p[1], YYSCCode = p[0], YBCode = p[2], YBName = p[3], YYName = p[3], XMZUSE = "0" });
-            }
+            var f = Open(new frmDown());
+            try { Assert.Contains("失败：0条", Download(f, "1307")[3]); }
+            finally { f.Close(); }
         }
 
         static decimal Dec(string s) => decimal.Parse(s, System.Globalization.CultureInfo.InvariantCulture);
@@ -93,7 +81,8 @@ namespace TorvaLio.Tests
         [Fact]
         public void ZySettle_admission_fees_discharge_presettle_settle_and_cancel_with_the_platform_refusing_early_presettle()
         {
-            SeedInpatient();
+            YbQueryTests.DownloadDicts();
+            DownloadDiagnoses();
             var f = Open(new FrmZySettle());
             try
             {
@@ -165,19 +154,13 @@ namespace TorvaLio.Tests
             var f = Open(new frmDown());
             try
             {
-                var list = C<CheckedListBox>(f, "chkList");
-                var grid = C<DataGridView>(f, "dataGridView1");
                 foreach (var jybh in new[] { "1307", "1301" })
                 {
-                    list.SelectedIndex = list.Items.Cast<string>().ToList().FindIndex(i => i.StartsWith(jybh + "|"));
-                    string zip = null;
-                    string down = Press(f, "btnDown_Click", x => { if (x.GetType().Name.Contains("MessageBox")) zip = Modal.BoxText(x).Split('：').Last(); return false; });
-                    Assert.Contains("下载成功", down);
-                    Assert.True(System.IO.File.Exists(zip), zip);
-                    Assert.Contains("解压成功", Press(f, "btnBrower_Click", OpenFile(() => zip)));
-                    Assert.Equal(jybh == "1307" ? 2 : 3, ((DataTable)grid.DataSource).Rows.Count);
-                    // saved; the offer to fetch the next version is declined
-                    Assert.Contains("失败：0条", Press(f, "btnSave_Click", null, DialogResult.Cancel));
+                    string[] steps = Download(f, jybh);
+                    Assert.Contains("下载成功", steps[0]);
+                    Assert.Contains("解压成功", steps[1]);
+                    Assert.Equal(jybh == "1307" ? "2" : "3", steps[2]);
+                    Assert.Contains("失败：0条", steps[3]);   // saved; the offer to fetch the next version is declined
                 }
                 var diag = new ValnoLio.YLPTDiagBiz().GetByInput(2, "急性鼻咽炎");
                 Assert.Equal("J00.x00", diag.Rows.Cast<DataRow>().Single()["code"]);
@@ -233,7 +216,6 @@ namespace TorvaLio.Tests
         [Fact]
         public void Jxc_stock_change_returns_and_their_deletion_go_up_as_3502_3504_3506_3507()
         {
-            Match("A10001|0.25g*24粒示例制药|XJ01CAA040A001010101445|阿莫西林胶囊", "A10002|100片示例药业|XJ01CAA040A001010101445|复方甘草片");
             var f = Open(new FrmJxc());
             try
             {
@@ -261,7 +243,6 @@ namespace TorvaLio.Tests
         [Fact]
         public void Jxc_HIS_stock_purchases_and_sales_go_up_as_3501_3503_3505()
         {
-            Match("A10001|0.25g*24粒示例制药|XJ01CAA040A001010101445|阿莫西林胶囊", "A10002|100片示例药业|XJ01CAA040A001010101445|复方甘草片");
             int[] before = { Logged("3501"), Logged("3503"), Logged("3505") };
             var f = Open(new FrmJxc());
             try

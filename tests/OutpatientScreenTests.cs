@@ -17,33 +17,11 @@ namespace TorvaLio.Tests
     {
         const string CertNo = "650102199001011234";
 
-        /// <summary>What the HIS and the catalog downloads leave in the local tables before the screens open.</summary>
+        /// <summary>What the operator downloads once before the screens: the dictionaries (1901) and the diagnosis catalog (1307).</summary>
         static void Seed()
         {
-            var sh = new DataAccess.sqlHandler();
-            // dictionaries (as ybQuery stores the 1901 answer) and the insurance doctors (5102)
-            sh.ExecuteNonQuery("delete ylpt_dict where sbj='2' and type in ('InsuType','med_type','biz_appy_type')");
-            foreach (var d in new[] { "InsuType|310|职工基本医疗保险", "InsuType|390|城乡居民基本医疗保险", "InsuType|410|工伤保险", "med_type|11|普通门诊", "med_type|14|门诊慢特病", "biz_appy_type|01|门诊慢特病备案" })
-            {
-                var p = d.Split('|');
-                sh.ExecuteNonQuery(string.Format("INSERT INTO  [ylpt_dict]([type],[label],[Value],[parent_value] ,[sort],sbj) VALUES ('{0}','{1}','{2}','','1',2)", p[0], p[2], p[1]));
-            }
-            sh.ExecuteNonQuery("delete ylpt_yzry where gb_code='D660400001'");
-            sh.ExecuteNonQuery("insert into ylpt_yzry(name,gb_code,zylb,hisName) values('李医生','D660400001','执业医师','李医生')");
-            ValnoLio.CacheHelper.RemoveAll();
-
-            // the HIS items of fee.xml matched to the insurance catalog
-            var map = new ValnoLio.YLPT_VS_His();
-            foreach (var m in new[] { "A0001|0.25g*24|XJ01CAA040A001010101445|阿莫西林胶囊", "C1001||250101001000000|血常规" })
-            {
-                var p = m.Split('|');
-                if (map.GetListByYycodeYYspec("2", p[0], p[1]) == null)
-                    map.Add(new TorvaLorModel.YLPT_VS_His { sbj = 2, DClass = p[0].Substring(0, 1), YYCode = p[0], YYSCCode = p[0], YYName = p[3], YYSpec = p[1], YBCode = p[2], YBName = p[3], StartTime = DateTime.Today, EndTime = DateTime.Today.AddYears(10), XMZUSE = "0" });
-            }
-            // the 1307 diagnosis catalog
-            var diag = new ValnoLio.YLPTDiagBiz();
-            if (diag.GetByInput(2, "J00.x00").Rows.Count == 0)
-                diag.Add(new TorvaLorModel.YLPTDiag { sbj = 2, ZDDM = "J00.x00", ZDMC = "急性鼻咽炎", SYBJ = "1", YXBZ = "1", SJWYJLH = "J00.x00", BBH = "1", ZDML_ID = "J00.x00", type = 1, inputCode = "JXBYY" });
+            YbQueryTests.DownloadDicts();
+            HostScreenTests.DownloadDiagnoses();
         }
 
         static string Sample(string name)

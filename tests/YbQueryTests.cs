@@ -72,7 +72,7 @@ namespace TorvaLio.Tests
         }
 
         /// <summary>The dictionary tab: 下载1901 with 全部 checked, confirmed; the program's dictionary cache starts afresh (as on its next start).</summary>
-        static void DownloadDicts()
+        internal static void DownloadDicts()
         {
             using (var f = Open())
             {
@@ -147,7 +147,7 @@ namespace TorvaLio.Tests
         }
     
         /// <summary>Opens with [兵团设置] sbj set in the shipped settings file, then puts the file back.</summary>
-        static T WithSbj<T>(string sbj, Func<T> body)
+        internal static T WithSbj<T>(string sbj, Func<T> body)
         {
             string ini = System.IO.Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "tlzyconfig.ini");
             byte[] original = System.IO.File.ReadAllBytes(ini);
@@ -240,9 +240,6 @@ namespace TorvaLio.Tests
         public void Filings_referral_2501_and_chronic_2503_are_stored_and_listed()
         {
             DownloadDicts();
-            // the hospital's practitioners with their national codes (kept by the hospital in ylpt_yzry)
-            new DataAccess.sqlHandler().ExecuteNonQuery("insert into ylpt_yzry (name, gb_code, zylb, hisName) values ('刘医生', 'D660400001', '执业医师', '刘医生')");
-            ValnoLio.CacheHelper.Remove("talnevanDoctorCache");
             using (var f = Open())
             {
                 Press(f, "BtnZybaReadCard", TypedId);
@@ -393,8 +390,6 @@ namespace TorvaLio.Tests
         public void Filings_referral_cancel_2502_chronic_cancel_2504_seen_by_5301_and_maternity_3674_3676_3675()
         {
             DownloadDicts();
-            new DataAccess.sqlHandler().ExecuteNonQuery("insert into ylpt_yzry (name, gb_code, zylb, hisName) values ('刘医生', 'D660400001', '执业医师', '刘医生')");
-            ValnoLio.CacheHelper.Remove("talnevanDoctorCache");
             using (var f = Open())
             {
                 Press(f, "BtnZybaReadCard", TypedId);
@@ -532,8 +527,6 @@ namespace TorvaLio.Tests
         {
             DownloadDicts();
             var m = Settled();
-            new DataAccess.sqlHandler().ExecuteNonQuery("insert into ylpt_dictMaster values ('med_type', '医疗类别')");
-            ValnoLio.CacheHelper.Remove("ylpt_dictMaster");
             using (var f = Open())
             {
                 C<TextBox>(f, "txtDictTypeMaster").Text = "医疗";
