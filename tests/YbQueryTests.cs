@@ -269,25 +269,39 @@ namespace TorvaLio.Tests
             }
         }
 
+        /// <summary>手术对照 as the operator maps an operation: the HIS operations of visit P0002/1 (查询), a click on 47.0901 fills 院内编码, the national operation typed in, 保存对照.</summary>
+        static void MapOperation(ybQuery f)
+        {
+            C<TextBox>(f, "txtPatid").Text = "P0002"; C<TextBox>(f, "txtVisitID").Text = "1";
+            Press(f, "btnQryOperation");
+            Pick(f, "dgvLocalOperation", r => r.Cells["operation_code"].Value?.ToString() == "47.0901", "dgvLocalOperation_CellContentClick");
+            Assert.Equal("47.0901", C<TextBox>(f, "txtYybm").Text);
+            C<TextBox>(f, "txtYbCode").Text = "47.0901x001"; C<TextBox>(f, "txtYbmc").Text = "腹腔镜阑尾切除术";
+            Press(f, "BtnSaveOperationVs");
+            Assert.Equal("保存成功！", Said());
+        }
+
         [Fact]
-        public void Operation_mapping_of_a_HIS_operation_is_saved_and_shown_again()
+        public void Operation_mapping_is_saved_and_shown_again_on_a_screen_whose_named_texts_lie_apart()
         {
             using (var f = Open())
             {
-                C<TextBox>(f, "txtPatid").Text = "P0002";
-                C<TextBox>(f, "txtVisitID").Text = "1";
-                Press(f, "btnQryOperation");
-                var g = C<DataGridView>(f, "dgvLocalOperation");
-                Assert.Equal("阑尾切除术", ((DataTable)g.DataSource).Rows.Cast<DataRow>().Single()["operation_desc"]);
-                g.ClearSelection(); g.Rows[0].Selected = true;
-                Invoke(f, "dgvLocalOperation_CellContentClick", new DataGridViewCellEventArgs(0, 0));
-                Assert.Equal("47.0901", C<TextBox>(f, "txtYybm").Text);
-                C<TextBox>(f, "txtYbCode").Text = "47.0901x001";
-                C<TextBox>(f, "txtYbmc").Text = "腹腔镜阑尾切除术";
-                Press(f, "BtnSaveOperationVs");
+                MapOperation(f);
+                var vs = new ValnoLio.YlptOperationVsGBBiz().Get("47.0901");
+                Assert.Equal("阑尾切除术 47.0901x001 腹腔镜阑尾切除术", vs.yyopt_name + " " + vs.GbOpt_code + " " + vs.GbOpt_Name);
                 C<TextBox>(f, "txtYbCode").Text = "";
-                Invoke(f, "dgvLocalOperation_CellContentClick", new DataGridViewCellEventArgs(0, 0));
+                Pick(f, "dgvLocalOperation", r => r.Index == 0, "dgvLocalOperation_CellContentClick");
                 Assert.Equal("47.0901x001", C<TextBox>(f, "txtYbCode").Text);
+                var box = C<GroupBox>(f, "groupbox1");
+                Assert.True(box.Visible && box.Parent.ClientRectangle.Contains(box.Bounds));
+                Assert.True(box.DisplayRectangle.Contains(C<Control>(f, "dgvLocalOperation").Bounds) && box.DisplayRectangle.Contains(C<Control>(f, "button2").Bounds));
+                foreach (var t in ("lblYjsh=S20240101000001;lblybjzh=M20240101000001;lblStatus=0;lblipt_opt_no=MZ20240101120000123;lblJjsetlId=QD20240101000001;"
+                    + "lblSybaName=张三;lblSybaGrbh=" + PsnNo + ";lblSybaSex=男;lblSybaCsrq=1990-01-01;lblDictType=字典项目：医疗类别").Split(';'))
+                    C<Control>(f, t.Split('=')[0]).Text = t.Split('=')[1];   // as the handlers fill them
+                var named = ("grpZybReport lblYjsh lblybjzh lblStatus lblipt_opt_no lblJjsetlId label87 lblSybaName label83 lblSybaGrbh label78 lblSybaSex label80 lblSybaCsrq label88 "
+                    + "rdWsc rdYsc btnQryWsc lblDictType ChkDictAll btnDict1901 btnQryLocalDict").Split(' ');
+                foreach (var a in named) foreach (var b in named.Where(b => b != a && C<Control>(f, b).Parent == C<Control>(f, a).Parent))
+                    Assert.False(C<Control>(f, a).Bounds.IntersectsWith(C<Control>(f, b).Bounds), a + " over " + b);
             }
         }
 
@@ -506,7 +520,7 @@ namespace TorvaLio.Tests
                 m.setl_id = s.setl_id; m.SettingFlag = "0"; m.setl_time = DateTime.Now;
                 biz.Update(m);
                 sh.ExecuteNonQuery("delete from Ylpt_ANAESTHESIA_VS_GB; insert into Ylpt_ANAESTHESIA_VS_GB values ('全身麻醉', '1', '全身麻醉')");
-                sh.ExecuteNonQuery("delete from ylpt_operation_vs_gb where yyOpt_code='47.0901'; insert into ylpt_operation_vs_gb values ('47.0901', '阑尾切除术', '47.0901x001', '腹腔镜阑尾切除术')");
+                MapOperation(f);
                 PickLocal(f, rcpt);
                 Press(f, "btnYlbzjjjsqdsc", w => { if (!(w is FrmPrint)) return false; w.Close(); return true; });
                 Assert.Contains("4101A成功", Said());
