@@ -112,17 +112,24 @@ namespace TorvaLio.Tests
                 Assert.Contains("没有未结算的费用明细", Press(f, "btnYjs_Click"));
                 Assert.Equal("", C<Label>(f, "lblJbzfze").Text);
 
-                // HIS fees (matched), upload 2301, cancel 2302, upload again
+                // HIS fees (matched, ticked as the HIS query gives them): 全选 off sends none; 全选 on, the first unticked by a click,
+                // upload 2301 of the other five, cancel 2302, the first ticked again by a click, upload all six
                 Press(f, "btnQryFee_Click");
                 var grid = C<DataGridView>(f, "DgvDetail");
                 var fees = (DataTable)grid.DataSource;
                 Assert.Equal(6, fees.Rows.Count);   // the returned infusion set nets out with its own item
                 decimal total = fees.Rows.Cast<DataRow>().Sum(r => Convert.ToDecimal(r["costs"]));
-                // the operator ticks each fee row (Mono hands the bound "true" text back unformatted; a tick makes it a bool)
-                foreach (DataGridViewRow r in grid.Rows) if (!r.IsNewRow) r.Cells["cb_check"].Value = true;
+                var all = C<CheckBox>(f, "cb_checkAll");
+                all.Checked = false;
+                Assert.Contains("缺少费用明细", Press(f, "btnFyUpload_Click"));
+                all.Checked = true;
+                Modal.ClickCell(grid, 0, 0);
                 Assert.Contains("2301成功", Press(f, "btnFyUpload_Click"));
+                Assert.Equal(total - Convert.ToDecimal(fees.Rows[0]["costs"]), Dec(C<Label>(f, "lblTotalCost").Text));
                 Assert.Contains("2302成功", Press(f, "btnDelFy_Click"));
+                Modal.ClickCell(grid, 0, 0);
                 Assert.Contains("2301成功", Press(f, "btnFyUpload_Click"));
+                Assert.Equal(total, Dec(C<Label>(f, "lblTotalCost").Text));
 
                 // discharge 2402, pre-settle 2303, settle 2304 (the sheet is previewed)
                 Assert.Contains("2402成功", Press(f, "btnCybl2402_Click"));

@@ -79,6 +79,16 @@ namespace TorvaLio.Tests
             return (T)form.Controls.Find(name, true).First();
         }
 
+        /// <summary>The operator's mouse click in the middle of a grid cell (down, up, click, as the window system delivers them).</summary>
+        public static void ClickCell(DataGridView grid, int column, int row)
+        {
+            var r = grid.GetCellDisplayRectangle(column, row, false);
+            var e = new MouseEventArgs(MouseButtons.Left, 1, r.X + r.Width / 2, r.Y + r.Height / 2, 0);
+            foreach (var m in new[] { "OnMouseDown", "OnMouseUp", "OnMouseClick" })
+                typeof(Control).GetMethod(m, System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Instance).Invoke(grid, new object[] { e });
+            Application.DoEvents();
+        }
+
         /// <summary>Invokes a private event handler of a form, as a click on its control would.</summary>
         public static void Click(Form form, string handler)
         {

@@ -514,7 +514,6 @@ namespace TorvaLio.Tests
                 var m = biz.GetByFlag(Constant.sbj, "9", rcpt).Single();
                 m.setl_id = s.setl_id; m.SettingFlag = "0"; m.setl_time = DateTime.Now;
                 biz.Update(m);
-                sh.ExecuteNonQuery("delete from Ylpt_ANAESTHESIA_VS_GB; insert into Ylpt_ANAESTHESIA_VS_GB values ('全身麻醉', '1', '全身麻醉')");
                 MapOperation(f);
                 PickLocal(f, rcpt);
                 Press(f, "btnYlbzjjjsqdsc", w => { if (!(w is FrmPrint)) return false; w.Close(); return true; });

@@ -1091,7 +1091,8 @@ GO
 
 -- Sample rows of the tables the product reads but never fills: the hospital's catalog matching (YLPT_VS_His) for the items
 -- of examples/HisHost/fee.xml and of the HIS sample data (stubs/DbStandIn/his.sql: inpatient fees by item spec, drug stock
--- by spec and maker), the doctor the example names (ylpt_yzry) and the names of the dictionary types (ylpt_dictMaster).
+-- by spec and maker), the anaesthesia of the HIS sample operation (Ylpt_ANAESTHESIA_VS_GB), the doctor the example names
+-- (ylpt_yzry) and the names of the dictionary types (ylpt_dictMaster).
 INSERT INTO YLPT_VS_His (sbj, DClass, YYCode, YYSCCode, YYName, YYSpec, YBCode, YBName, StartTime, XMZUSE) VALUES (2, 'A', 'A0001', 'A0001', '阿莫西林胶囊', '0.25g*24', 'XJ01CAA040A001010101445', '阿莫西林胶囊', '2024-01-01 00:00:00', '0');
 INSERT INTO YLPT_VS_His (sbj, DClass, YYCode, YYSCCode, YYName, YYSpec, YBCode, YBName, StartTime, XMZUSE) VALUES (2, 'C', 'C1001', 'C1001', '血常规', '', '250101001000000', '血常规', '2024-01-01 00:00:00', '0');
 INSERT INTO YLPT_VS_His (sbj, DClass, YYCode, YYSCCode, YYName, YYSpec, YBCode, YBName, StartTime, XMZUSE) VALUES (2, 'A', 'A10001', 'A10001', '阿莫西林胶囊', '0.25g*24粒', 'XJ01CAA040A001010101445', '阿莫西林胶囊', '2024-01-01 00:00:00', '0');
@@ -1102,6 +1103,7 @@ INSERT INTO YLPT_VS_His (sbj, DClass, YYCode, YYSCCode, YYName, YYSpec, YBCode, 
 INSERT INTO YLPT_VS_His (sbj, DClass, YYCode, YYSCCode, YYName, YYSpec, YBCode, YBName, StartTime, XMZUSE) VALUES (2, 'D', 'D30001', 'D30001', '血常规', '次', '250101001000000', '血常规', '2024-01-01 00:00:00', '0');
 INSERT INTO YLPT_VS_His (sbj, DClass, YYCode, YYSCCode, YYName, YYSpec, YBCode, YBName, StartTime, XMZUSE) VALUES (2, 'H', 'H40001', 'H40001', '普通床位费', '日', '110200001000000', '床位费', '2024-01-01 00:00:00', '0');
 INSERT INTO YLPT_VS_His (sbj, DClass, YYCode, YYSCCode, YYName, YYSpec, YBCode, YBName, StartTime, XMZUSE) VALUES (2, 'I', 'I50001', 'I50001', '一次性输液器', '普通型', 'C14020111501002001340002', '一次性输液器', '2024-01-01 00:00:00', '0');
+INSERT INTO Ylpt_ANAESTHESIA_VS_GB (ANAESTHESIA_Name, GBANAESTHESIA_code, GBANAESTHESIA_Name) VALUES ('全身麻醉', '1', '全身麻醉');
 INSERT INTO ylpt_yzry (name, gb_code, zylb, hisName) VALUES ('李医生', 'D660400001', '执业医师', '李医生');
 INSERT INTO ylpt_dictMaster (dicttype, dictName) VALUES ('FIXMEDINS_TYPE', '定点医药机构类型');
 INSERT INTO ylpt_dictMaster (dicttype, dictName) VALUES ('caty', '科别');

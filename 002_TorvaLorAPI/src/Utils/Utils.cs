@@ -210,5 +210,31 @@ namespace Utils
                         if (!string.IsNullOrEmpty(c.DataPropertyName) && c.Name == c.HeaderText) { c.HeaderText = c.HeaderText; c.Name = c.DataPropertyName; }
                 };
         }
+
+        /// <summary>
+        /// 勾选列绑定文本 'true'/'false' 时按勾选状态读写（.NET 把文本转换为勾选状态；Mono 的勾选格只认 bool：不显示勾选、点选不能取消、
+        /// EditedFormattedValue 为原文本；且给新行赋值时出错，.NET 则忽略）
+        /// </summary>
+        public static void CheckBoxCellsReadBoundText(params DataGridView[] grids)
+        {
+            foreach (DataGridView g in grids)
+                foreach (DataGridViewCheckBoxColumn c in g.Columns.OfType<DataGridViewCheckBoxColumn>())
+                    c.CellTemplate = new TextCheckBoxCell { TrueValue = c.TrueValue, FalseValue = c.FalseValue };
+        }
+
+        private class TextCheckBoxCell : DataGridViewCheckBoxCell
+        {
+            protected override object GetValue(int rowIndex)
+            {
+                object value = base.GetValue(rowIndex);
+                bool check;
+                return value is string && bool.TryParse((string)value, out check) ? check : value;
+            }
+
+            protected override bool SetValue(int rowIndex, object value)
+            {
+                return DataGridView != null && rowIndex == DataGridView.NewRowIndex ? false : base.SetValue(rowIndex, value);
+            }
+        }
     }
 }

@@ -545,6 +545,7 @@ namespace torvaLorApi
             dgvDiag.DataSource = lstzybl;
              
             InitFymcGridInsurinfo(DgvDetail);
+            Utils.Utils.CheckBoxCellsReadBoundText(DgvDetail); // Mono's check-box cells take only bool values, the HIS query gives 'true' text
         }
         /// <summary>
         /// 住院登记
