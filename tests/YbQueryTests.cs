@@ -211,6 +211,7 @@ namespace TorvaLio.Tests
                 C<ComboBox>(f, "comYzryfl").SelectedValue = "1";
                 Press(f, "btnQryDoctor");
                 Assert.Equal(2, C<DataGridView>(f, "dgvYzyrDetail").Rows.Count);
+                Assert.Contains(Shown<yzryQuery5102Output_feedetail>(f, "dgvYzyrDetail"), d => d.prac_psn_code == "D660400001" && d.prac_psn_name == "刘医生");
             }
         }
     
