@@ -121,12 +121,15 @@ namespace TorvaLio.Tests
             Assert.Equal("", Modal.Run(() => api.GetMb("110101190001010000", "2020-01-01")));
         }
 
-        /// <summary>FrmYbdz, as mldz opens it, with the hospital item it lists selected (the shipped match of the HIS's 复方甘草片 100片).</summary>
-        static void Press(FrmYbdz f, string handler, string yycode)
+        /// <summary>The shipped match of the HIS's 复方甘草片 100片 (YLPT_VS_His).</summary>
+        const string Item = "A10002", ItemSpec = "100片";
+
+        /// <summary>FrmYbdz, as mldz opens it, with that match selected.</summary>
+        static void Press(FrmYbdz f, string handler)
         {
             var g = Modal.Find<DataGridView>(f, "dgvYbdz");
             g.ClearSelection();
-            foreach (DataGridViewRow r in g.Rows) { var m = (TorvaLorModel.YLPT_VS_His)r.DataBoundItem; r.Selected = m.YYCode == yycode && m.YYSpec == "100片"; }
+            foreach (DataGridViewRow r in g.Rows) { var m = (TorvaLorModel.YLPT_VS_His)r.DataBoundItem; r.Selected = m.YYCode == Item && m.YYSpec == ItemSpec; }
             Assert.Equal(1, g.SelectedRows.Count);
             Modal.Run(() => Modal.Click(f, handler));
         }
@@ -134,7 +137,6 @@ namespace TorvaLio.Tests
         [Fact]
         public void Mldz_opens_the_matching_form_which_uploads_3301_and_cancels_3302_and_mldzCancel_returns_the_platform_code()
         {
-            string code = "A10002";
             var vs = new ValnoLio.YLPT_VS_His();
             var api = Api();
             Assert.Equal(1, Modal.Run(() => api.mldz()));
@@ -142,18 +144,18 @@ namespace TorvaLio.Tests
             try
             {
                 Assert.True(f.Visible);
-                Press(f, "btnUpload_Click", code);
-                Assert.Equal("1", vs.Get(2, code, "100片").Upload);
+                Press(f, "btnUpload_Click");
+                Assert.Equal("1", vs.Get(2, Item, ItemSpec).Upload);
                 Modal.Find<RadioButton>(f, "rdUploaded").Checked = true;
                 Modal.Run(() => Modal.Click(f, "btnQuery_Click"));
-                Press(f, "btnCancel_Click", code);
-                Assert.True(string.IsNullOrEmpty(vs.Get(2, code, "100片").Upload));
+                Press(f, "btnCancel_Click");
+                Assert.True(string.IsNullOrEmpty(vs.Get(2, Item, ItemSpec).Upload));
                 // uploaded again from the form, then withdrawn by the HIS: 0 once, the platform's refusal after
                 Modal.Find<RadioButton>(f, "rdNotUploaded").Checked = true;
                 Modal.Run(() => Modal.Click(f, "btnQuery_Click"));
-                Press(f, "btnUpload_Click", code);
-                Assert.Equal(0, Modal.Run(() => api.mldzCancel(api.cbryqh, "101", api.Oper, api.OperName, code, "XR05DAG123A001010100001")));
-                Assert.Equal(-1, Modal.Run(() => api.mldzCancel(api.cbryqh, "101", api.Oper, api.OperName, code, "XR05DAG123A001010100001")));
+                Press(f, "btnUpload_Click");
+                Assert.Equal(0, Modal.Run(() => api.mldzCancel(api.cbryqh, "101", api.Oper, api.OperName, Item, "XR05DAG123A001010100001")));
+                Assert.Equal(-1, Modal.Run(() => api.mldzCancel(api.cbryqh, "101", api.Oper, api.OperName, Item, "XR05DAG123A001010100001")));
             }
             finally { f.Close(); f.Dispose(); }
         }
@@ -165,13 +167,6 @@ namespace TorvaLio.Tests
             var f = Application.OpenForms.OfType<ybQuery>().Single();
             try { Assert.True(f.Visible); }
             finally { f.Close(); f.Dispose(); }
-        }
-
-        /// <summary>What the operator downloads once before the settlement screen: the dictionaries (1901) and the diagnosis catalog (1307).</summary>
-        static void SeedLocalTables()
-        {
-            YbQueryTests.DownloadDicts();
-            HostScreenTests.DownloadDiagnoses();
         }
 
         const string Patient = "<d_self_patient><d_self_patient_row><name>张三</name><identity>650102199001011234</identity><charge_type>医保</charge_type><order_dept>0301</order_dept></d_self_patient_row></d_self_patient>";
@@ -206,7 +201,7 @@ namespace TorvaLio.Tests
         [Fact]
         public void Mzjs_hands_back_the_pay_amounts_after_the_settlement_form_closes_with_OK()
         {
-            SeedLocalTables();
+            HostScreenTests.FirstDownloads();
             var api = Api();
             double acct = 0, fund = 0, insured = 0;
             string sbj = "";

@@ -68,9 +68,10 @@ namespace TorvaLio.Tests
             return new[] { down, unzip, rows.ToString(), Press(f, "btnSave_Click", null, DialogResult.Cancel) };
         }
 
-        /// <summary>The diagnosis catalog (1307), as the operator downloads it at frmDown before the settlement screens.</summary>
-        internal static void DownloadDiagnoses()
+        /// <summary>What the operator downloads once before the settlement screens: the dictionaries (1901, ybQuery) and the diagnosis catalog (1307, frmDown).</summary>
+        internal static void FirstDownloads()
         {
+            YbQueryTests.DownloadDicts();
             var f = Open(new frmDown());
             try { Assert.Contains("失败：0条", Download(f, "1307")[3]); }
             finally { f.Close(); }
@@ -81,8 +82,7 @@ namespace TorvaLio.Tests
         [Fact]
         public void ZySettle_admission_fees_discharge_presettle_settle_and_cancel_with_the_platform_refusing_early_presettle()
         {
-            YbQueryTests.DownloadDicts();
-            DownloadDiagnoses();
+            FirstDownloads();
             var f = Open(new FrmZySettle());
             try
             {

@@ -17,13 +17,6 @@ namespace TorvaLio.Tests
     {
         const string CertNo = "650102199001011234";
 
-        /// <summary>What the operator downloads once before the screens: the dictionaries (1901) and the diagnosis catalog (1307).</summary>
-        static void Seed()
-        {
-            YbQueryTests.DownloadDicts();
-            HostScreenTests.DownloadDiagnoses();
-        }
-
         static string Sample(string name)
         {
             var dir = new DirectoryInfo(AppDomain.CurrentDomain.BaseDirectory);
@@ -46,7 +39,7 @@ namespace TorvaLio.Tests
 
         static FrmMzjs OpenMzjs()
         {
-            Seed();
+            HostScreenTests.FirstDownloads();
             var f = new FrmMzjs(Sample("patient.xml"), Sample("fee.xml"), "0001", "管理员", "李医生");
             f.Show();
             Application.DoEvents();
@@ -170,7 +163,7 @@ namespace TorvaLio.Tests
         [Fact]
         public void Ryxx_reads_the_person_and_queries_filings_visits_totals_and_treatment()
         {
-            Seed();
+            HostScreenTests.FirstDownloads();
             const string psn = "66000000000000000004", cert = "660101197509090035";   // 赵工伤, work-injury insured
             var api = new DaldatiaApi();
             string mdtrt = "";
