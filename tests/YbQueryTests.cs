@@ -251,11 +251,15 @@ namespace TorvaLio.Tests
                 C<TextBox>(f, "txtRefHos").Text = "自治区人民医院";
                 C<TextBox>(f, "txtRefYljgqh").Text = "650100";
                 C<TextBox>(f, "txtRefyy").Text = "病情需要";
+                C<ComboBox>(f, "comReflType").SelectedItem = "2|下转";
                 Press(f, "btnZyba");
+                Assert.Contains("\"refl_type\":\"2\"", new DataAccess.SQLHelper().GetFieldValue("select top 1 inData from ylpt_log where infono='2501' order by Logtime desc"));
                 Press(f, "btnQryRef");
-                Assert.Contains(Shown<TorvaLorModel.ylpt_zyba>(f, "dgvRefData"), z => z.reflin_medins_no == "H65010000001");
+                Assert.Contains(Shown<TorvaLorModel.ylpt_zyba>(f, "dgvRefData"), z => z.reflin_medins_no == "H65010000001" && z.refl_type == "2");
+                LieApart(f, "label57 lblZybaName label56 lblZybaPersonNo label51 lblZybaSex label53 LblZybaBirth label49");
 
                 Press(f, "btnReadCardMb", TypedId);
+                LieApart(f, "label20 lblXm label18 lblPerSn label19 lblSex 出生日期 lblCsrq label27");
                 Assert.Equal(PsnNo, C<Label>(f, "lblPerSn").Text);
                 var mb = C<TextBox>(f, "txtDiag");
                 mb.Text = "高血压"; mb.Tag = "M03900";
@@ -294,13 +298,20 @@ namespace TorvaLio.Tests
                 Assert.True(box.Visible && box.Parent.ClientRectangle.Contains(box.Bounds));
                 Assert.True(box.DisplayRectangle.Contains(C<Control>(f, "dgvLocalOperation").Bounds) && box.DisplayRectangle.Contains(C<Control>(f, "button2").Bounds));
                 foreach (var t in ("lblYjsh=S20240101000001;lblybjzh=M20240101000001;lblStatus=0;lblipt_opt_no=MZ20240101120000123;lblJjsetlId=QD20240101000001;"
-                    + "lblSybaName=张三;lblSybaGrbh=" + PsnNo + ";lblSybaSex=男;lblSybaCsrq=1990-01-01;lblDictType=字典项目：医疗类别").Split(';'))
+                    + "lblCount=共计：12345;lblDictType=字典项目：医疗类别").Split(';'))
                     C<Control>(f, t.Split('=')[0]).Text = t.Split('=')[1];   // as the handlers fill them
-                var named = ("grpZybReport lblYjsh lblybjzh lblStatus lblipt_opt_no lblJjsetlId label87 lblSybaName label83 lblSybaGrbh label78 lblSybaSex label80 lblSybaCsrq label88 "
-                    + "rdWsc rdYsc btnQryWsc lblDictType ChkDictAll btnDict1901 btnQryLocalDict").Split(' ');
-                foreach (var a in named) foreach (var b in named.Where(b => b != a && C<Control>(f, b).Parent == C<Control>(f, a).Parent))
-                    Assert.False(C<Control>(f, a).Bounds.IntersectsWith(C<Control>(f, b).Bounds), a + " over " + b);
+                LieApart(f, "grpZybReport lblYjsh lblybjzh lblStatus lblipt_opt_no lblJjsetlId rdWsc rdYsc btnQryWsc lblCount label12 lblDictType ChkDictAll btnDict1901 btnQryLocalDict");
+                foreach (var g in new[] { "groupbox1", "grpZybReport", "手术对照信息" })   // the group's controls below its caption
+                    Assert.All(C<Control>(f, g).Controls.Cast<Control>(), c => Assert.True(C<Control>(f, g).DisplayRectangle.Contains(c.Bounds), g + " caption under " + c.Text));
             }
+        }
+
+        /// <summary>The named controls, each with its text as shown, overlap none of the others on their panel.</summary>
+        static void LieApart(ybQuery f, string names)
+        {
+            var named = names.Split(' ');
+            foreach (var a in named) foreach (var b in named.Where(b => b != a && C<Control>(f, b).Parent == C<Control>(f, a).Parent))
+                Assert.False(C<Control>(f, a).Bounds.IntersectsWith(C<Control>(f, b).Bounds), a + " over " + b);
         }
 
         [Fact]
@@ -435,12 +446,14 @@ namespace TorvaLio.Tests
             WithSbj("0", () => { DownloadDicts(); using (var f = Open()) {
                 Press(f, "btnSybaReadCard", TypedId); // reads the settings again: maternity filing is the insured-side (sbj=0) route
                 Assert.Equal(PsnNo, C<Label>(f, "lblSybaGrbh").Text);
+                LieApart(f, "label87 lblSybaName label83 lblSybaGrbh label78 lblSybaSex label80 lblSybaCsrq label88");
                 C<TextBox>(f, "txtYunzs").Text = "38";
                 Press(f, "btnZybSyba");
                 Press(f, "btnZybSybaQuery");
                 var sn = Shown<sybaQuery3676Output_result>(f, "dgvZybSyba").Single().trt_dcla_detl_sn;
                 Pick(f, "dgvZybSyba", r => true, "dgvZybSyba_CellDoubleClick");
                 Assert.Equal(sn, C<Label>(f, "lblSybaLsh").Text);
+                LieApart(f, "lblSybaLsh btnZybSyba btnZybSybaCancel btnZybSybaQuery label76 txtYunzs");
                 Press(f, "btnZybSybaCancel");
                 Press(f, "btnZybSybaQuery");
                 Assert.Empty(Shown<sybaQuery3676Output_result>(f, "dgvZybSyba"));
