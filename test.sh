@@ -2,6 +2,7 @@
 # Builds everything, starts the stand-ins the tests need, runs the tests under Mono and Xvfb.
 set -euo pipefail
 cd "$(dirname "$0")"
+export LANG=zh_CN.UTF-8   # Chinese dates and calendars, Encoding.Default UTF-8 (install.sh makes the locale)
 dotnet build TorvaLio.sln -nologo -v q
 # fresh stand-in state for every test run
 export DB_RESET=--reset
@@ -11,4 +12,4 @@ source ./stubs/start.sh
 # dialog warn of it in a box nested inside the dialog, which the tests cannot answer: start the dialogs afresh
 rm -f "$HOME/.mono/mwf_config"
 trap stop_standins EXIT
-xvfb-run -a dotnet test TorvaLio.sln --no-build -nologo "$@"
+DOTNET_CLI_UI_LANGUAGE=en xvfb-run -a dotnet test TorvaLio.sln --no-build -nologo "$@"   # the test log in English

@@ -42,8 +42,8 @@ namespace TorvaLio.Tests
             return true;
         }
 
-        /// <summary>The operator in the open-file dialog: types the path and presses 打开.</summary>
-        static Func<Form, bool> OpenFile(Func<string> path)
+        /// <summary>The operator in the open- or save-file dialog: types the path and presses 打开/保存.</summary>
+        internal static Func<Form, bool> OpenFile(Func<string> path)
         {
             return f =>
             {
@@ -116,6 +116,7 @@ namespace TorvaLio.Tests
                 // upload 2301 of the other five, cancel 2302, the first ticked again by a click, upload all six
                 Press(f, "btnQryFee_Click");
                 var grid = C<DataGridView>(f, "DgvDetail");
+                Assert.Equal("医生标记 项目类别 医院编码 医院名称 单价", string.Join(" ", new[] { "limit_drug", "className", "yycode", "item_name", "price" }.Select(n => grid.Columns[n].HeaderText)));
                 var fees = (DataTable)grid.DataSource;
                 Assert.Equal(6, fees.Rows.Count);   // the returned infusion set nets out with its own item
                 decimal total = fees.Rows.Cast<DataRow>().Sum(r => Convert.ToDecimal(r["costs"]));

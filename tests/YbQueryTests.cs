@@ -461,12 +461,12 @@ namespace TorvaLio.Tests
         }
 
         [Fact]
-        public void In_hospital_5303_and_the_log_files_of_the_month()
+        public void In_hospital_5303_and_the_log_files_of_the_month_shown_and_saved_with_their_Chinese()
         {
             var ry = Modal.Run(() => new DaldatiaApi().Rybl("660400", "test01", "测试员",
                 new List<zyblInput2401List_diseinfo> { new zyblInput2401List_diseinfo { psn_no = PsnNo, diag_type = "1", maindiag_flag = "1", diag_srt_no = "1", diag_code = "J18.9", diag_name = "肺炎", diag_time = "2024-01-01 10:00:00" } },
                 new zyblInput2401_mdtrtinfo { psn_no = PsnNo, insutype = "310", mdtrt_cert_type = "02", mdtrt_cert_no = CertNo, med_type = "21", ipt_no = "ZY" + DateTime.Now.Ticks, atddr_no = "D660400001", chfpdr_name = "刘医生", adm_diag_dscr = "肺炎", adm_dept_codg = "A03", adm_dept_name = "内科", adm_bed = "1", dscg_maindiag_code = "J18.9", dscg_maindiag_name = "肺炎", begntime = DateTime.Now.ToString("yyyy-MM-dd HH:mm:ss") }));
-            string mark = "ybquery log " + Guid.NewGuid();
+            string mark = "ybquery 日志 " + Guid.NewGuid();
             Utils.Utils.WriteLog(mark);
             using (var f = Open())
             {
@@ -479,6 +479,10 @@ namespace TorvaLio.Tests
                 files.SelectedItem = DateTime.Now.ToString("yyyyMMdd") + ".log";
                 Invoke(f, "lstFile_DoubleClick", EventArgs.Empty);
                 Assert.Contains(mark, C<RichTextBox>(f, "rtLog").Text);
+                string saved = System.IO.Path.Combine(System.IO.Path.GetTempPath(), Guid.NewGuid() + "_日志.txt");
+                Modal.Run(() => Invoke(f, "btnSaveLog_Click", EventArgs.Empty), HostScreenTests.OpenFile(() => saved));   // the tab not shown: Mono lays out the day's log slowly
+                Assert.Contains(mark, System.IO.File.ReadAllText(saved));
+                System.IO.File.Delete(saved);
             }
         }
 
@@ -590,15 +594,7 @@ namespace TorvaLio.Tests
                 Modal.Run(() => Invoke(f, "btnImpMzMaster_Click", EventArgs.Empty));
                 Assert.Equal(m.setl_id, new ValnoLio.YLPTMZMasterBiz().GetByFlag(Constant.sbj, "0", imp).Single().setl_id);
 
-                var at = System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Instance;
-                Press(f, "btnExportDetail", w =>   // save dialog
-                {
-                    var dlg = w.GetType().GetField("owner", at)?.GetValue(w) as FileDialog;
-                    if (dlg == null) return false;
-                    ((ComboBox)typeof(FileDialog).GetField("fileNameComboBox", at).GetValue(dlg)).Text = xlsx;
-                    typeof(FileDialog).GetMethod("OnClickOpenSaveButton", at).Invoke(dlg, new object[] { dlg, EventArgs.Empty });
-                    return true;
-                });
+                Press(f, "btnExportDetail", HostScreenTests.OpenFile(() => xlsx));
                 Assert.True(new System.IO.FileInfo(xlsx).Length > 0);
                 System.IO.File.Delete(xlsx);
             }

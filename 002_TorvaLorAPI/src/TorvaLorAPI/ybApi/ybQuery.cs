@@ -453,7 +453,7 @@ namespace torvaLorApi
             sf.FileName = DateTime.Now.ToString("yyyyMMdd") + "_日志.txt";
             if (sf.ShowDialog() == DialogResult.OK)
             {
-                this.rtLog.SaveFile(sf.FileName, RichTextBoxStreamType.PlainText);
+                System.IO.File.WriteAllText(sf.FileName, this.rtLog.Text, System.Text.Encoding.Default); // as Windows saves plain text (system code page); Mono would write ASCII
             }
         }
 

@@ -422,6 +422,7 @@ namespace torvaLorApi
         private void InitFymcGridInsurinfo(DataGridView dgv)
         {
             dgv.ColumnCount = 17;
+            foreach (DataGridViewColumn c in dgv.Columns) c.HeaderText = c.HeaderText; // Mono: a Name set later replaces a header not set through HeaderText
             int i = 0;
             DataGridViewCheckBoxColumn cbColumn = new DataGridViewCheckBoxColumn();
             cbColumn.HeaderText = "选择";
