@@ -42,20 +42,6 @@ namespace TorvaLio.Tests
             return true;
         }
 
-        /// <summary>The operator in the open- or save-file dialog: types the path and presses 打开/保存.</summary>
-        internal static Func<Form, bool> OpenFile(Func<string> path)
-        {
-            return f =>
-            {
-                var owner = f.GetType().GetField("owner", System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Instance)?.GetValue(f) as FileDialog;
-                if (owner == null) return false;
-                var flags = System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Instance;
-                ((ComboBox)typeof(FileDialog).GetField("fileNameComboBox", flags).GetValue(owner)).Text = path();
-                typeof(FileDialog).GetMethod("OnClickOpenSaveButton", flags).Invoke(owner, new object[] { owner, EventArgs.Empty });
-                return true;
-            };
-        }
-
         /// <summary>The operator at frmDown: picks the catalog, 下载 (9102), 浏览 to the zip the message names, 保存 declining the next version; the messages of each step and the rows shown.</summary>
         static string[] Download(frmDown f, string jybh)
         {
@@ -63,7 +49,7 @@ namespace TorvaLio.Tests
             list.SelectedIndex = list.Items.Cast<string>().ToList().FindIndex(i => i.StartsWith(jybh + "|"));
             string zip = null;
             string down = Press(f, "btnDown_Click", x => { if (x.GetType().Name.Contains("MessageBox")) zip = Modal.BoxText(x).Split('：').Last(); return false; });
-            string unzip = Press(f, "btnBrower_Click", OpenFile(() => zip));
+            string unzip = Press(f, "btnBrower_Click", Modal.OpenFile(() => zip));
             int rows = ((DataTable)C<DataGridView>(f, "dataGridView1").DataSource).Rows.Count;
             return new[] { down, unzip, rows.ToString(), Press(f, "btnSave_Click", null, DialogResult.Cancel) };
         }
@@ -210,7 +196,7 @@ namespace TorvaLio.Tests
                 string zip = null;
                 Press(f, "btnDown_Click", x => { if (x.GetType().Name.Contains("MessageBox")) zip = Modal.BoxText(x).Split('：').Last(); return false; });
                 if (code == null) { Assert.NotEmpty((System.Collections.IList)grid.DataSource); return; }
-                Assert.Contains("解压成功", Press(f, "btnBrower_Click", OpenFile(() => zip)));
+                Assert.Contains("解压成功", Press(f, "btnBrower_Click", Modal.OpenFile(() => zip)));
                 Assert.Contains(((DataTable)grid.DataSource).Rows.Cast<DataRow>(), r => r[0].ToString() == code);
                 if (table == null) return;
                 string saved = Press(f, "btnSave_Click", null, DialogResult.Cancel);

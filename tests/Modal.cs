@@ -73,6 +73,20 @@ namespace TorvaLio.Tests
             };
         }
 
+        /// <summary>The operator in the open- or save-file dialog: types the path and presses 打开/保存.</summary>
+        public static Func<Form, bool> OpenFile(Func<string> path)
+        {
+            return f =>
+            {
+                var owner = f.GetType().GetField("owner", System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Instance)?.GetValue(f) as FileDialog;
+                if (owner == null) return false;
+                var flags = System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Instance;
+                ((ComboBox)typeof(FileDialog).GetField("fileNameComboBox", flags).GetValue(owner)).Text = path();
+                typeof(FileDialog).GetMethod("OnClickOpenSaveButton", flags).Invoke(owner, new object[] { owner, EventArgs.Empty });
+                return true;
+            };
+        }
+
         /// <summary>Finds a control of the form by name.</summary>
         public static T Find<T>(Control form, string name) where T : Control
         {

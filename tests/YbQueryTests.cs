@@ -480,7 +480,7 @@ namespace TorvaLio.Tests
                 Invoke(f, "lstFile_DoubleClick", EventArgs.Empty);
                 Assert.Contains(mark, C<RichTextBox>(f, "rtLog").Text);
                 string saved = System.IO.Path.Combine(System.IO.Path.GetTempPath(), Guid.NewGuid() + "_日志.txt");
-                Modal.Run(() => Invoke(f, "btnSaveLog_Click", EventArgs.Empty), HostScreenTests.OpenFile(() => saved));   // the tab not shown: Mono lays out the day's log slowly
+                Modal.Run(() => Invoke(f, "btnSaveLog_Click", EventArgs.Empty), Modal.OpenFile(() => saved));   // the tab not shown: Mono lays out the day's log slowly
                 Assert.Contains(mark, System.IO.File.ReadAllText(saved));
                 System.IO.File.Delete(saved);
             }
@@ -594,7 +594,7 @@ namespace TorvaLio.Tests
                 Modal.Run(() => Invoke(f, "btnImpMzMaster_Click", EventArgs.Empty));
                 Assert.Equal(m.setl_id, new ValnoLio.YLPTMZMasterBiz().GetByFlag(Constant.sbj, "0", imp).Single().setl_id);
 
-                Press(f, "btnExportDetail", HostScreenTests.OpenFile(() => xlsx));
+                Press(f, "btnExportDetail", Modal.OpenFile(() => xlsx));
                 Assert.True(new System.IO.FileInfo(xlsx).Length > 0);
                 System.IO.File.Delete(xlsx);
             }

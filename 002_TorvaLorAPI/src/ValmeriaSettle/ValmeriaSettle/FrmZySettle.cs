@@ -527,6 +527,7 @@ namespace torvaLorApi
             dgv.Columns[i].DataPropertyName = "item_class";
             dgv.Columns[i].Name = "item_class";
             dgv.Columns[i].Visible = false;
+            Utils.Utils.CheckBoxCellsReadBoundText(dgv); // Mono's check-box cells take only bool values, the HIS query gives 'true' text
 
         }
         #endregion
@@ -546,7 +547,6 @@ namespace torvaLorApi
             dgvDiag.DataSource = lstzybl;
              
             InitFymcGridInsurinfo(DgvDetail);
-            Utils.Utils.CheckBoxCellsReadBoundText(DgvDetail); // Mono's check-box cells take only bool values, the HIS query gives 'true' text
         }
         /// <summary>
         /// 住院登记
