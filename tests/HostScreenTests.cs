@@ -42,13 +42,21 @@ namespace TorvaLio.Tests
             return true;
         }
 
-        /// <summary>The operator at frmDown: picks the catalog, 下载 (9102), 浏览 to the zip the message names, 保存 declining the next version; the messages of each step and the rows shown.</summary>
-        static string[] Download(frmDown f, string jybh)
+        /// <summary>The operator at frmDown picks the catalog and presses 下载 (9102): its message, and the zip the message names.</summary>
+        static string Down(frmDown f, string jybh, out string zip)
         {
             var list = C<CheckedListBox>(f, "chkList");
             list.SelectedIndex = list.Items.Cast<string>().ToList().FindIndex(i => i.StartsWith(jybh + "|"));
-            string zip = null;
-            string down = Press(f, "btnDown_Click", x => { if (x.GetType().Name.Contains("MessageBox")) zip = Modal.BoxText(x).Split('：').Last(); return false; });
+            string named = null;
+            string down = Press(f, "btnDown_Click", x => { if (x.GetType().Name.Contains("MessageBox")) named = Modal.BoxText(x).Split('：').Last(); return false; });
+            zip = named;
+            return down;
+        }
+
+        /// <summary>The operator at frmDown: picks the catalog, 下载 (9102), 浏览 to the zip the message names, 保存 declining the next version; the messages of each step and the rows shown.</summary>
+        static string[] Download(frmDown f, string jybh)
+        {
+            string down = Down(f, jybh, out string zip);
             string unzip = Press(f, "btnBrower_Click", Modal.OpenFile(() => zip));
             int rows = ((DataTable)C<DataGridView>(f, "dataGridView1").DataSource).Rows.Count;
             return new[] { down, unzip, rows.ToString(), Press(f, "btnSave_Click", null, DialogResult.Cancel) };
@@ -189,12 +197,9 @@ namespace TorvaLio.Tests
             var f = Open(new frmDown());
             try
             {
-                var list = C<CheckedListBox>(f, "chkList");
                 var grid = C<DataGridView>(f, "dataGridView1");
-                list.SelectedIndex = list.Items.Cast<string>().ToList().FindIndex(i => i.StartsWith(jybh + "|"));
                 C<TextBox>(f, "txtYbml").Text = "XJ01CAA040A001010101445";   // 1316/1317 look one catalog code up
-                string zip = null;
-                Press(f, "btnDown_Click", x => { if (x.GetType().Name.Contains("MessageBox")) zip = Modal.BoxText(x).Split('：').Last(); return false; });
+                Down(f, jybh, out string zip);
                 if (code == null) { Assert.NotEmpty((System.Collections.IList)grid.DataSource); return; }
                 Assert.Contains("解压成功", Press(f, "btnBrower_Click", Modal.OpenFile(() => zip)));
                 Assert.Contains(((DataTable)grid.DataSource).Rows.Cast<DataRow>(), r => r[0].ToString() == code);
