@@ -41,6 +41,9 @@ namespace TorvaLio
         /// <param name="operName"></param>
         public void Init(string CbryQh, string oper, string operName)
         {
+            cbryqh = CbryQh;
+            Oper = oper;
+            OperName = operName;
             Constant.GetConfig("兵团设置");
         }
 
