@@ -23,7 +23,7 @@ namespace torvaLorApi
         {
             XmlSerializer serializer = new XmlSerializer(o.GetType());
             MemoryStream ms = new MemoryStream();
-            XmlTextWriter writer = new XmlTextWriter (ms, Encoding.Default);
+            XmlTextWriter writer = new XmlTextWriter (ms, new UTF8Encoding(false));
             XmlSerializerNamespaces myNamespaces = new XmlSerializerNamespaces();         
             myNamespaces.Add("","");               
             serializer.Serialize(writer, o, myNamespaces);
