@@ -475,7 +475,7 @@ namespace torvaLorApi
         ValnoLio.YLPT_VS_His ylptVsHis2 = new ValnoLio.YLPT_VS_His();
         if (dataSource.Count > 0)
         {
-          foreach (TorvaLorModel.YLPT_VS_His ylpt in dataSource)
+          foreach (TorvaLorModel.YLPT_VS_His ylpt in dataSource.GetRange((pageIndex - 1) * pageSize, Math.Min(pageSize, total - (pageIndex - 1) * pageSize)))
           {
             List<mldzscInput3301_data> list = new List<mldzscInput3301_data>();
             mldzscInput3301_data mldzscInput3301Data = new mldzscInput3301_data();
