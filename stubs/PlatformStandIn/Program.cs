@@ -181,14 +181,13 @@ class Platform
                     JsonObject ans;
                     try
                     {
-                        if (c.Infno == "" && req["setl_id"] != null) { c.In = req; return (Encoding.UTF8.GetBytes(new JsonObject { ["code"] = "0", ["message"] = "成功", ["data"] = Convert.ToBase64String(Pdf(GetSetl(c))) }.ToJsonString()), "application/json"); }
-                        if (!tx.TryGetValue(c.Infno, out var h)) throw new Fail("不支持的交易编号：" + c.Infno);
+                        if (!tx.TryGetValue(c.Infno, out var h) && c.Infno != "6101") throw new Fail("不支持的交易编号：" + c.Infno);
                         if (c.Infno != "9001" && c.Infno != "9101" && !Tab("signin").ContainsKey(req["sign_no"]?.ToString() ?? "")) throw new Fail("签到编号无效，请先签到(9001)");
-                        var o = h(c);
                         if (c.Infno == "6101") return (Encoding.UTF8.GetBytes(new JsonObject { ["code"] = "0", ["message"] = "成功", ["data"] = Convert.ToBase64String(Pdf(GetSetl(c))) }.ToJsonString()), "application/json");
+                        var o = h(c);
                         ans = Answer(req, 0, "", o);
                     }
-                    catch (Fail e) when (c.Infno == "" && req["setl_id"] != null) { return (Encoding.UTF8.GetBytes(new JsonObject { ["code"] = "-1", ["message"] = e.Message, ["data"] = "" }.ToJsonString()), "application/json"); }
+                    catch (Fail e) when (c.Infno == "6101") { return (Encoding.UTF8.GetBytes(new JsonObject { ["code"] = "-1", ["message"] = e.Message, ["data"] = "" }.ToJsonString()), "application/json"); }
                     catch (Fail e) { ans = Answer(req, -1, e.Message, null); }
                     Put("log", req["msgid"]?.ToString() ?? Id("M"), new JsonObject { ["infno"] = c.Infno, ["infcode"] = ans["infcode"].GetValue<int>(), ["time"] = Now() });
                     Save();

@@ -324,7 +324,7 @@ namespace torvaLorApi
             ObjectReflection.AutoMapping(head, input);
             indata.Data = data;
             input.input = indata;
-            if (data.med_type.Contains("工伤") || data.med_type.Contains("旧伤")) input.recer_sys_code = "BTGGS";
+            if (!string.IsNullOrWhiteSpace(data.med_type) && (xiBiz.GetZd(Constant.sbj, "med_type", data.med_type).Contains("工伤") || xiBiz.GetZd(Constant.sbj, "med_type", data.med_type).Contains("旧伤"))) input.recer_sys_code = "BTGGS";
             string Invalue = SerializationHelper.Serialize(input, SFormat.JSON);
 
             try
@@ -3017,9 +3017,10 @@ namespace torvaLorApi
             DataT<Print_input9106> datat = new DataT<Print_input9106>();
             InputPara<DataT<Print_input9106>> input = new InputPara<DataT<Print_input9106>>();
             inhead head = init("6101", cbylqh, oper, operName);
-            string Invalue = SerializationHelper.Serialize(data, SFormat.JSON);
             ObjectReflection.AutoMapping(head, input);
             datat.Data = data;
+            input.input = datat;
+            string Invalue = SerializationHelper.Serialize(input, SFormat.JSON);
             int result = BtGgsInput(Invalue, ref re);
             if (result != 0)
             {
