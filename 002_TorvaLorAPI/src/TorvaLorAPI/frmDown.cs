@@ -373,6 +373,8 @@ namespace torvaLorApi
         {
             Cursor.Current = Cursors.WaitCursor;
             Utils.SplashForm.StartSplash();
+            try
+            {
             long succCount = 0;
             long falseCount = 0;
 
@@ -400,7 +402,7 @@ namespace torvaLorApi
                     diag.LCBZDMC = dr.Cells[16].Value.ToString();
                     diag.LMDM = dr.Cells[6].Value.ToString();
                     diag.LMMC = dr.Cells[7].Value.ToString();
-                    if (!(dr.Cells[1].Value.ToString() == "Z03.8" && dr.Cells[20].Value == null) || string.IsNullOrWhiteSpace(dr.Cells[20].Value.ToString()))
+                    if (!(dr.Cells[1].Value.ToString() == "Z03.8" && (dr.Cells[20].Value == null || string.IsNullOrWhiteSpace(dr.Cells[20].Value.ToString()))))
                     {
                         try
                         {
@@ -750,6 +752,8 @@ namespace torvaLorApi
                     }
                     catch
                     {
+                        ylpt_hc.KSRJ = DateTime.Now;
+                        ylpt_hc.JSRJ = DateTime.Now;
                     }
                     ylpt_hc.YLQXGLLB = dr.Cells[48].Value.ToString();
                     ylpt_hc.YLQXGLLBMC = dr.Cells[49].Value.ToString();
@@ -943,7 +947,7 @@ namespace torvaLorApi
                     }
                     catch
                     {
-
+                        ylpt_zyyp.KSRJ = DateTime.Now;
                     }
                     try
                     {
@@ -951,7 +955,7 @@ namespace torvaLorApi
                     }
                     catch
                     {
-
+                        ylpt_zyyp.JSRJ = DateTime.Now;
                     }
                     ylpt_zyyp.YXBZ =dr.Cells[13].Value.ToString();
                     ylpt_zyyp.SJWYJLH = dr.Cells[14].Value.ToString();
@@ -1087,6 +1091,12 @@ namespace torvaLorApi
             }
             #endregion
 
+            }
+            finally
+            {
+                Utils.SplashForm.CloseSplash();
+                Cursor.Current = Cursors.Default;
+            }
         }
 
     }
