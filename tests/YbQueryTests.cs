@@ -426,6 +426,8 @@ namespace TorvaLio.Tests
                 C<TextBox>(f, "txtRefYljgqh").Text = "650100";
                 Press(f, "btnZyba");
                 Press(f, "btnQryRef");
+                Press(f, "btnZYbaCancel");   // no filing picked yet: nothing is revoked
+                Assert.Contains("双击后才能撤销", Said());
                 Pick(f, "dgvRefData", r => ((TorvaLorModel.ylpt_zyba)r.DataBoundItem).reflin_medins_no == "H65010000009", "dgvRefData_CellDoubleClick");
                 Press(f, "btnZYbaCancel");
                 Assert.Contains("转院备案撤销_2502成功", Said());

@@ -120,6 +120,11 @@ namespace torvaLorApi
         {
             ValnoLio.Ylpt_dept_vs ylBiz = new ValnoLio.Ylpt_dept_vs();
             TorvaLorModel.YlptDeptVs ylmodel = new TorvaLorModel.YlptDeptVs();
+            if (txtDeptName.Tag == null)
+            {
+                MessageBoxHelper.ShowStopMsg("请选择科室！", true);
+                return;
+            }
             ylmodel.hosp_dept_codg = txtDeptName.Tag.ToString();
             ylmodel.hosp_dept_name = txtDeptName.Text;
             ylmodel.itro = txtItro.Text;
@@ -505,6 +510,11 @@ namespace torvaLorApi
             TorvaLorModel.ylpt_zyba zyba = new TorvaLorModel.ylpt_zyba();
             inputData.addr = this.TxtRefAddr.Text;
             inputData.begndate = this.dtRefStart.Value.ToString("yyyy-MM-dd");
+            if (this.txtRefDiag.Tag == null)
+            {
+                MessageBoxHelper.ShowStopMsg("请选择诊断！", true);
+                return;
+            }
             inputData.diag_code = this.txtRefDiag.Tag.ToString();
             inputData.diag_name = this.txtRefDiag.Text;
             inputData.enddate = this.dtRefEnd.Value.ToString("yyyy-MM-dd");
@@ -661,9 +671,12 @@ namespace torvaLorApi
 
             zybaCancel2502input_data inputData = new zybaCancel2502input_data();
             inputData.psn_no = lblZybaPersonNo.Text;
-            inputData.trt_dcla_detl_sn = "82315020";
-            if (!string.IsNullOrWhiteSpace(trt_dcla_detl_sn))
-                inputData.trt_dcla_detl_sn = trt_dcla_detl_sn;
+            if (string.IsNullOrWhiteSpace(trt_dcla_detl_sn))
+            {
+                MessageBoxHelper.ShowStopMsg("请查询出来双击后才能撤销。", true);
+                return;
+            }
+            inputData.trt_dcla_detl_sn = trt_dcla_detl_sn;
             outputHead rtValue = api.Zyba2502CancelFun(this.txtRefCbqh.Text, oper, operName, inputData);
             if (rtValue.infcode == 0)
             {
