@@ -33,9 +33,11 @@ namespace Utils
                 Encoding enc = NameEncoding();
                 using (ZipArchive zip = enc == null ? ZipFile.OpenRead(zipFile) : ZipFile.Open(zipFile, ZipArchiveMode.Read, enc))
                 {
+                    string root = Path.GetFullPath(dir).TrimEnd(Path.DirectorySeparatorChar, Path.AltDirectorySeparatorChar) + Path.DirectorySeparatorChar;
                     foreach (ZipArchiveEntry entry in zip.Entries)
                     {
                         string target = Path.Combine(dir, entry.FullName);
+                        if (!Path.GetFullPath(target).StartsWith(root, StringComparison.OrdinalIgnoreCase)) continue;
                         if (string.IsNullOrEmpty(entry.Name))
                         {
                             Directory.CreateDirectory(target);
