@@ -89,6 +89,10 @@ namespace TorvaLio.Tests
                 Assert.Equal(PsnNo, C<Label>(f, "lblPerSn").Text);
                 Assert.Equal("660400", C<Label>(f, "lblCbqh").Text);
 
+                // 住院登记 before any diagnosis is refused, and the button stays usable
+                Assert.Contains("请输入诊断", Press(f, "btnRegist_Click"));
+                Assert.True(C<Button>(f, "btnRegist").Enabled);
+
                 // diagnosis from the local 1307 catalog, admission 2401
                 C<ComboBox>(f, "cmbMedType").SelectedValue = "21";
                 C<TextBox>(f, "txtDiag").Text = "高血压";

@@ -556,6 +556,8 @@ namespace torvaLorApi
         private void btnRegist_Click(object sender, EventArgs e)
         {
             btnRegist.Enabled = false;
+            try
+            {
             if (checkReadCard())
                 return;
 
@@ -706,7 +708,7 @@ namespace torvaLorApi
                 bo = btgsapi.Rybl(lblCbqh.Text, oper, operName, lstzybl.OrderBy(item => item.diag_srt_no).ToList(), m, isgs);
             }
             #endregion
-            if (o.infcode == 0)
+            if ((Constant.sbj == "0" || (Constant.sbj == "2" && !isgs)) ? o.infcode == 0 : bo.infcode == 0)
             {
                 if (Constant.sbj == "0" || (Constant.sbj == "2" && !isgs))
                 {
@@ -797,6 +799,11 @@ namespace torvaLorApi
                 //更新状态
                 btnRegist.Enabled = true;
             }
+            }
+            finally
+            {
+                btnRegist.Enabled = true;
+            }
         }
         /// <summary>
         /// 工伤取工伤的诊断
@@ -812,11 +819,12 @@ namespace torvaLorApi
                 Output<OutGsxxQ002> gs = api.GetGsxxQ002(lblCbqh.Text, oper, operName, inzydjrdxx);
                 if (gs.infcode == 0)
                 {
+                    gsPart = "";
                     foreach (var s in gs.output.gsxx)
                     {
                         gsPart = (string.IsNullOrWhiteSpace(gsPart) ? "" : gsPart + ",") + s.alc022;
-                        return true;
                     }
+                    return !string.IsNullOrWhiteSpace(gsPart);
                 }
             }
             else
@@ -1122,6 +1130,11 @@ namespace torvaLorApi
             cd.birctrl_type = "";
             cd.cop_flag = "0";
             cd.die_date = "";
+            if (lstzybl.Count == 0)
+            {
+                MessageBoxHelper.ShowInformationMsg("请输入诊断！");
+                return;
+            }
             cd.dise_codg = lstzybl[0].diag_code;
             cd.dise_name = lstzybl[0].diag_name;
             bool isgs = false;
@@ -1421,6 +1434,7 @@ namespace torvaLorApi
             catch (Exception exC)
             {
                 Utils.MessageBoxHelper.ShowErrorMsg("住院结算发生错误！原因：" + exC.Message + " 详细信息：\r\n" + exC.StackTrace);
+                return;
             }
             #endregion
             if (re.infcode == 0)
