@@ -359,7 +359,14 @@ namespace torvaLorApi
                     spcgth3504Input_purcinfo purcinfo = new spcgth3504Input_purcinfo();
                     purcinfo.purc_retn_cnt = dr.Cells["purc_retn_cnt"].Value.ToString(); // 采购退货数量
 
-                    purcinfo.manu_date = Convert.ToDateTime(dr.Cells["manu_date"].Value.ToString()).ToString("yyyy-MM-dd"); // 生产日期
+                    try
+                    {
+                        purcinfo.manu_date = Convert.ToDateTime(dr.Cells["manu_date"].Value.ToString()).ToString("yyyy-MM-dd"); // 生产日期
+                    }
+                    catch
+                    {
+
+                    }
 
                     purcinfo.expy_end = Convert.ToDateTime(dr.Cells["expy_end"].Value.ToString()).ToString("yyyy-MM-dd"); // 效期
 
@@ -561,7 +568,14 @@ namespace torvaLorApi
                     WaitingForm.ShowMe(string.Format("正在上传第{0}条数据", j + 1));
                     spxsth3506Input_selinfo selinfo = new spxsth3506Input_selinfo();
                     selinfo.sel_retn_cnt = dr.Cells["sel_retn_cnt"].Value.ToString();//销售退货数量 (灰区产品)
-                    selinfo.manu_date = Convert.ToDateTime(dr.Cells["manu_date"].Value.ToString()).ToString("yyyy-MM-dd");//生产日期 (灰区产品)
+                    try
+                    {
+                        selinfo.manu_date = Convert.ToDateTime(dr.Cells["manu_date"].Value.ToString()).ToString("yyyy-MM-dd");//生产日期 (灰区产品)
+                    }
+                    catch
+                    {
+
+                    }
                     selinfo.manu_lotnum = string.IsNullOrWhiteSpace(dr.Cells["manu_lotnum"].Value.ToString()) ? "1" : dr.Cells["manu_lotnum"].Value.ToString();//生产批号 (灰区产品)
                     selinfo.sel_retn_time = Convert.ToDateTime(dr.Cells["sel_retn_time"].Value.ToString()).ToString("yyyy-MM-dd HH:mm:ss");//销售时间
                     selinfo.rx_flag = "0";
@@ -616,7 +630,14 @@ namespace torvaLorApi
 
                     purcinfo.purc_retn_cnt = dr.Cells["purc_retn_cnt"].Value.ToString(); // 采购数量
 
-                    purcinfo.manu_date = Convert.ToDateTime(dr.Cells["manu_date"].Value.ToString()).ToString("yyyy-MM-dd"); // 生产日期 
+                    try
+                    {
+                        purcinfo.manu_date = Convert.ToDateTime(dr.Cells["manu_date"].Value.ToString()).ToString("yyyy-MM-dd"); // 生产日期
+                    }
+                    catch
+                    {
+
+                    }
 
                     purcinfo.expy_end = Convert.ToDateTime(dr.Cells["expy_end"].Value.ToString()).ToString("yyyy-MM-dd"); // 效期
 
