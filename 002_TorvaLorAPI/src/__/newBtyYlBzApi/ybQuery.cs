@@ -418,7 +418,7 @@ namespace torvaLorApi
 
                                     if (string.IsNullOrWhiteSpace(opInfo.anst_dr_code))
                                     {
-                                        opInfo.anst_dr_code = TalnevanBiz.GetDoctorIDByHisName(dr["operator"].ToString());
+                                        opInfo.anst_dr_code = TalnevanBiz.GetDoctorIDByHisName(dr["ANESTHESIA_DOCTOR"].ToString());
                                     }
                                     if (string.IsNullOrWhiteSpace(opInfo.anst_dr_code)) opInfo.anst_dr_code = "D654002005179";
                                     model = amounBiz.Get(gbcode_amoun);
