@@ -208,7 +208,7 @@ namespace torvaLorApi
     {
 
         [System.ComponentModel.DisplayName("结算清单收费项目ID")]
-        [DataMember]
+        [DataMember(Name = "setl_list_chrgitm_id")]
         [Required(ErrorMessage = "结算清单收费项目ID不能为空！")]
         public string etl_list_chrgitm_id
         {
