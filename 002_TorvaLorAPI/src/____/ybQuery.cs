@@ -53,8 +53,11 @@ namespace torvaLorApi
                 //如果没有诊断
                 if (resultzd.output.diseinfo.Count == 0)
                 {
-                    setlinfo.chfpdr_code = resultjzxx.output.mdtrtinfo[0].atddr_no;
-                    setlinfo.chfpdr_name = resultjzxx.output.mdtrtinfo[0].chfpdr_name;
+                    if (resultjzxx.output.mdtrtinfo.Count > 0)
+                    {
+                        setlinfo.chfpdr_code = resultjzxx.output.mdtrtinfo[0].atddr_no;
+                        setlinfo.chfpdr_name = resultjzxx.output.mdtrtinfo[0].chfpdr_name;
+                    }
                 }
                 else
                 {
@@ -240,8 +243,8 @@ namespace torvaLorApi
                     }
                     else
                     {
-                        setlinfo.otp_wm_dise = lstdiseinfo[0].diag_name;
-                        setlinfo.wm_dise_code = lstdiseinfo[0].diag_code;
+                        setlinfo.otp_wm_dise = "";
+                        setlinfo.wm_dise_code = "";
                         setlinfo.diag_code_cnt = lstdiseinfo.Count.ToString();
                     }
                     if (setlinfo.hi_paymtd == "2")
