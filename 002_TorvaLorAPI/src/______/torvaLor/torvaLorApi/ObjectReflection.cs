@@ -37,7 +37,11 @@ namespace torvaLorApi
                 {
                     if (tinfo != null && val != null)
                     {
-                        tinfo.SetValue(t, Convert.ToDateTime(val), null);
+                        DateTime dt;
+                        if (!(val is string) || DateTime.TryParse((string)val, out dt))
+                        {
+                            tinfo.SetValue(t, Convert.ToDateTime(val), null);
+                        }
                     }
                 }
                 else if (tinfo != null && val!=null)
