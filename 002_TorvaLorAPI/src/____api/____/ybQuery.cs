@@ -137,7 +137,9 @@ namespace torvaLorApi
 
         private void 编辑ToolStripMenuItem_Click(object sender, EventArgs e)
         {
-            FrmQd_Ext frm = new FrmQd_Ext((List<YLPTMZMaster>)dgvJsMaster.DataSource, Convert.ToInt32(serial_no), cobYLLB.Text);
+            List<YLPTMZMaster> masters = dgvJsMaster.DataSource as List<YLPTMZMaster>;
+            if (masters == null) return;
+            FrmQd_Ext frm = new FrmQd_Ext(masters, Convert.ToInt32(serial_no), cobYLLB.Text);
             frm.ShowDialog();
         }
 
