@@ -125,7 +125,7 @@ namespace torvaLorApi
             if (!string.IsNullOrWhiteSpace(jybh)) { if (Convert.ToInt32(jybh) > 1320) input_Download.file_qury_no = ver; }
             if (!System.IO.Directory.Exists(Constant.DownloadDir)) System.IO.Directory.CreateDirectory(Constant.DownloadDir);
             input_Download.filename = Constant.DownloadDir + jybh + "_ver_" + ver.Replace(".", "") + "_" + DateTime.Now.ToString("yyyyMMddHHmmss") + "_output.zip";
-            if (Convert.ToInt32(jybh) < 1320)
+            if (!string.IsNullOrWhiteSpace(jybh) && Convert.ToInt32(jybh) < 1320)
             {
                 input_Download.fixmedins_code = "plc";
             }
@@ -248,7 +248,7 @@ namespace torvaLorApi
             ObjectReflection.AutoMapping(inh, inputPara);
             dataT.Data = data;
             inputPara.input = dataT;
-            if (data.med_type.Contains("工伤") || data.med_type.Contains("旧伤")) inputPara.recer_sys_code = "GGS";
+            if (IsGs || xiBiz.GetZd(Constant.sbj, "med_type", data.med_type).Contains("工伤") || xiBiz.GetZd(Constant.sbj, "med_type", data.med_type).Contains("旧伤")) inputPara.recer_sys_code = "GGS";
             string s = SerializationHelper.Serialize(inputPara, SFormat.JSON);
             try
             {
@@ -546,6 +546,8 @@ namespace torvaLorApi
             }
             catch (Exception ex)
             {
+                outPut = new outputHead();
+                outPut.infcode = -100;
                 Utils.Utils.WriteLog(Constant.BaseTestUrl + "\r\n商品上传_" + jybh + "内部错误：原因：" + ex.Message + "\r\n" + ex.StackTrace, jybh);
             }
             return outPut;
@@ -733,6 +735,7 @@ namespace torvaLorApi
                 }
                 else
                 {
+                    outPut = outPut1316;
                     Utils.Utils.WriteLog("交易失败！原因：" + outPut1316.err_msg, "");
                 }
             }
@@ -769,6 +772,7 @@ namespace torvaLorApi
                 }
                 else
                 {
+                    outPut = outPut1317;
                     Utils.Utils.WriteLog("交易失败！原因：" + outPut1317.err_msg, "");
                 }
             }
@@ -2453,6 +2457,8 @@ namespace torvaLorApi
             }
             catch (Exception ex)
             {
+                outputmz = new outputHead();
+                outputmz.infcode = -100;
                 Utils.Utils.WriteLog("目录对照上传_3301内部错误：原因：" + ex.Message + "\r\n" + ex.StackTrace, "");
             }
             return outputmz;
@@ -2817,6 +2823,8 @@ namespace torvaLorApi
             }
             catch (Exception ex)
             {
+                outputmz = new outputHead();
+                outputmz.infcode = -100;
                 Utils.Utils.WriteLog(Constant.Desc + "目录对照撤销_3302失败：内部原因：" + ex.Message + "\r\n" + ex.StackTrace, "");
             }
             return outputmz;
