@@ -162,7 +162,7 @@ namespace torvaLorApi
         ///结算清单收费项目ID
         ///</summary>
         [DisplayName("结算清单收费项目ID")]
-        [DataMemberAttribute()]
+        [DataMemberAttribute(Name = "setl_list_chrgitm_id")]
         [Required(ErrorMessage = "结算清单收费项目ID不能为空！")]
         public string etl_list_chrgitm_id { set; get; }
 
