@@ -1708,7 +1708,10 @@ namespace torvaLorApi
                             string[] columns = Init1301Columns();
                             if (tablename == "T_MI_1301")
                                 columns = Init1301Columns();
-                            bulkCopy.ColumnMappings.Add(dt.Columns[i].Caption.ToString(), columns[i]);//映射2张表的列名。 //利用这两个类的方法实现数据的快速传输!
+                            if (tablename == "T_MI_1301")
+                                bulkCopy.ColumnMappings.Add(dt.Columns[i].Caption.ToString(), columns[i]);//映射2张表的列名。 //利用这两个类的方法实现数据的快速传输!
+                            else
+                                bulkCopy.ColumnMappings.Add(i, i);
                         }
                         Utils.Utils.WriteLog(@"-----开始写到服务端。");
                         bulkCopy.WriteToServer(dt);
