@@ -486,6 +486,11 @@ namespace torvaLorApi
             inData.ide_fixmedins_no = txtHosId.Text;
             inData.insu_optins = txtCbqh.Text;
             inData.insutype = cmbInsuType.SelectedValue.ToString();
+            if (txtDiag.Tag == null)
+            {
+                MessageBoxHelper.ShowErrorMsg("请选择诊断！", true);
+                return;
+            }
             inData.opsp_dise_code = txtDiag.Tag.ToString();
             inData.opsp_dise_name = txtDiag.Text;
             inData.psn_no = lblPerSn.Text;
