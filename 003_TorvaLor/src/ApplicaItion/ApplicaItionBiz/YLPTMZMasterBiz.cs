@@ -620,11 +620,18 @@ FROM YLPT_MZ_Master a
         /// <returns></returns>
         public DataTable GetHzsj(string sbj, string startdate, string endDate,string medType,string insurType,string ClrType)
         {
-            string strSql = @"  select  insutype,clr_type,med_Type ,sum( medfee_sumamt) medfee_sumamt,sum(fund_pay_sumamt) fund_pay_sumamt,sum(acct_pay) acct_pay,COUNT(*) as Amount  from YLPT_MZ_Master where setl_time between @startdate and  @endDate  and sbj=@sbj   and settingflag<>'-1' and settingflag<>'9' and  clr_type in ( select value from ylpt_dict where type ='clr_type' and label like '异地' ) group by insutype,clr_type ,med_Type ";
-            SqlParameter[] paramers ={ new SqlParameter("@sbj", SqlDbType.VarChar, 50) { Value = sbj ?? string.Empty }
+            string strSql = @"  select  insutype,clr_type,med_Type ,sum( medfee_sumamt) medfee_sumamt,sum(fund_pay_sumamt) fund_pay_sumamt,sum(acct_pay) acct_pay,COUNT(*) as Amount  from YLPT_MZ_Master where setl_time between @startdate and  @endDate  and sbj=@sbj   and settingflag<>'-1' and settingflag<>'9' and  clr_type in ( select value from ylpt_dict where type ='clr_type' and label like '异地' ) ";
+            List<SqlParameter> paramers = new List<SqlParameter>{ new SqlParameter("@sbj", SqlDbType.VarChar, 50) { Value = sbj ?? string.Empty }
                                        ,new SqlParameter("@startdate", SqlDbType.VarChar, 50) { Value = startdate ?? string.Empty }
                                        ,new SqlParameter("@endDate", SqlDbType.VarChar, 50) { Value = endDate ?? string.Empty }};
-            return dbHelper.GetDataTable(strSql, paramers);
+            if (!string.IsNullOrWhiteSpace(insurType))
+                strSql += InCondition("insutype", insurType, "insutype", paramers);
+            if (!string.IsNullOrWhiteSpace(medType))
+                strSql += InCondition("med_type", medType, "med_type", paramers);
+            if (!string.IsNullOrWhiteSpace(ClrType))
+                strSql += InCondition("clr_type", ClrType, "clr_type", paramers);
+            strSql += " group by insutype,clr_type ,med_Type ";
+            return dbHelper.GetDataTable(strSql, paramers.ToArray());
         }
     }
 }
