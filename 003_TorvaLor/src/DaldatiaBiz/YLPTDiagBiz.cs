@@ -70,7 +70,7 @@ namespace ValnoLio
 				inputCode=@inputCode
 				WHERE sbj=@sbj and ZDML_ID=@ZDML_ID and type=@type";
             SqlParameter[] sqlParas = {
-					new SqlParameter("@inputCode",SqlDbType.VarChar,50){Value=model.inputCode},
+					new SqlParameter("@inputCode",SqlDbType.VarChar,50){Value=model.inputCode==null ? DBNull.Value : (object)model.inputCode},
 									new SqlParameter("@ZDML_ID",SqlDbType.VarChar,40){Value=model.ZDML_ID},
                     	new SqlParameter("@type",SqlDbType.Int,-1){Value=model.type},
 					new SqlParameter("@sbj",SqlDbType.Int){Value=model.sbj}
@@ -247,7 +247,7 @@ namespace ValnoLio
 					new SqlParameter("@sbj",SqlDbType.Int,-1){Value=model.sbj},
 					new SqlParameter("@ZDML_ID",SqlDbType.VarChar,40){Value=model.ZDML_ID},
 					new SqlParameter("@type",SqlDbType.Int,-1){Value=model.type},
-					new SqlParameter("@inputCode",SqlDbType.VarChar,50){Value=model.inputCode}
+					new SqlParameter("@inputCode",SqlDbType.VarChar,50){Value=model.inputCode==null ? DBNull.Value : (object)model.inputCode}
 										};
             return dbHelper.Execute(sql, sqlParas);
         }
