@@ -357,6 +357,7 @@ namespace TorvaLio.Tests
             Crud<operation_dict>(op, x => With(x, "OPRN_STD_LIST_ID", Key("O"), "RTL_OPRN_OPRT_CODE", Key("O")));
             var od = With(Make<operation_dict>(4), "OPRN_STD_LIST_ID", Key("P"), "OPRN_OPRT_NAME", "阑尾切除" + run, "USED_STD", "是");
             Assert.Equal(1, op.Save(od));
+            Assert.Equal(1, op.Save(od));   // saved again (the catalog downloaded again): updated, not added twice
             Assert.Equal(od.OPRN_STD_LIST_ID, Assert.Single(op.GetByInput("阑尾切除" + run)).OPRN_STD_LIST_ID);
 
             var xy = new B.ylpt_xy();

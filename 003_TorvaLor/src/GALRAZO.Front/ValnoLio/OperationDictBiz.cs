@@ -232,7 +232,7 @@ namespace ValnoLio
         {
             int iFlag = 0;
 
-            if (Get(model.OPRN_STD_LIST_ID) == null)
+            if (!ExistsByListId(model.OPRN_STD_LIST_ID))
             {
                 iFlag = Add(model);
             }
@@ -241,6 +241,18 @@ namespace ValnoLio
                 iFlag = Update(model);
             }
             return iFlag;
+        }
+
+        // 根据OPRN_STD_LIST_ID判断记录是否存在
+        private bool ExistsByListId(string oprn_std_list_id)
+        {
+            string strSQL = @"SELECT COUNT(*) FROM operation_dict WHERE OPRN_STD_LIST_ID=@OPRN_STD_LIST_ID";
+            SqlParameter[] parameters ={
+				new SqlParameter("@OPRN_STD_LIST_ID", System.Data.SqlDbType.VarChar,40)
+				};
+            parameters[0].Value = oprn_std_list_id;
+            long result = 0;
+            return long.TryParse(dbHelper.GetFieldValue(strSQL, parameters), out result) && result > 0;
         }
 
         // 根据RTL_OPRN_OPRT_CODE，获取该对象
