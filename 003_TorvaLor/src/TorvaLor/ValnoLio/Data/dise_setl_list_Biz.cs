@@ -79,17 +79,17 @@ namespace ValnoLio.Data
 					new SqlParameter("@QUA_OPRN_OPRT_CODE", SqlDbType.NVarChar,400){Value = model.QUA_OPRN_OPRT_CODE},
 					new SqlParameter("@QUA_OPRN_OPRT_NAME", SqlDbType.NVarChar,1000){Value = model.QUA_OPRN_OPRT_NAME},
 					new SqlParameter("@VALI_FLAG", SqlDbType.NVarChar,6){Value = model.VALI_FLAG},
-					new SqlParameter("@RID", SqlDbType.NVarChar,80){Value = model.RID},
+					new SqlParameter("@RID", SqlDbType.NVarChar,80){Value = model.RID == null?"": model.RID},
 					new SqlParameter("@CRTE_TIME", SqlDbType.DateTime2,-1){Value = model.CRTE_TIME},
 					new SqlParameter("@UPDT_TIME", SqlDbType.DateTime2,-1){Value = model.UPDT_TIME},
-					new SqlParameter("@CRTER_ID", SqlDbType.NVarChar,40){Value = model.CRTER_ID},
-					new SqlParameter("@CRTER_NAME", SqlDbType.NVarChar,100){Value = model.CRTER_NAME},
-					new SqlParameter("@CRTE_OPTINS_NO", SqlDbType.NVarChar,40){Value = model.CRTE_OPTINS_NO},
-					new SqlParameter("@OPTER_ID", SqlDbType.NVarChar,40){Value = model.OPTER_ID},
-					new SqlParameter("@OPTER_NAME", SqlDbType.NVarChar,100){Value = model.OPTER_NAME},
+					new SqlParameter("@CRTER_ID", SqlDbType.NVarChar,40){Value = model.CRTER_ID == null?"": model.CRTER_ID},
+					new SqlParameter("@CRTER_NAME", SqlDbType.NVarChar,100){Value = model.CRTER_NAME == null?"": model.CRTER_NAME},
+					new SqlParameter("@CRTE_OPTINS_NO", SqlDbType.NVarChar,40){Value = model.CRTE_OPTINS_NO == null?"": model.CRTE_OPTINS_NO},
+					new SqlParameter("@OPTER_ID", SqlDbType.NVarChar,40){Value = model.OPTER_ID == null?"": model.OPTER_ID},
+					new SqlParameter("@OPTER_NAME", SqlDbType.NVarChar,100){Value = model.OPTER_NAME == null?"": model.OPTER_NAME},
 					new SqlParameter("@OPT_TIME", SqlDbType.DateTime2,-1){Value = model.OPT_TIME},
-					new SqlParameter("@OPTINS_NO", SqlDbType.NVarChar,40){Value = model.OPTINS_NO},
-					new SqlParameter("@VER", SqlDbType.NVarChar,40){Value = model.VER},
+					new SqlParameter("@OPTINS_NO", SqlDbType.NVarChar,40){Value = model.OPTINS_NO == null?"": model.OPTINS_NO},
+					new SqlParameter("@VER", SqlDbType.NVarChar,40){Value = model.VER == null?"": model.VER},
 					new SqlParameter("@DISE_CONT", SqlDbType.NVarChar,-1){},					
 					new SqlParameter("@MEMO", SqlDbType.NVarChar,-1){},
 					new SqlParameter("@VER_NAME", SqlDbType.NVarChar,60){},			
@@ -135,7 +135,7 @@ namespace ValnoLio.Data
                 model = new dise_setl_list_b();
                 model.sbj = dataReader.GetInt32(dataReader.GetOrdinal("sbj"));
                 model.DISE_SETL_LIST_ID = dataReader.GetString(dataReader.GetOrdinal("DISE_SETL_LIST_ID"));
-                model.BYDISE_SETL_LIST_CODE = dataReader.GetString(dataReader.GetOrdinal("BYDISE_SETL_LIST_CODE"));
+                if (!dataReader.IsDBNull(dataReader.GetOrdinal("BYDISE_SETL_LIST_CODE"))) model.BYDISE_SETL_LIST_CODE = dataReader.GetString(dataReader.GetOrdinal("BYDISE_SETL_LIST_CODE"));
                 model.BYDISE_SETL_DISE_NAME = dataReader.GetString(dataReader.GetOrdinal("BYDISE_SETL_DISE_NAME"));
                 model.QUA_OPRN_OPRT_CODE = dataReader.GetString(dataReader.GetOrdinal("QUA_OPRN_OPRT_CODE"));
                 model.QUA_OPRN_OPRT_NAME = dataReader.GetString(dataReader.GetOrdinal("QUA_OPRN_OPRT_NAME"));
