@@ -75,6 +75,11 @@ namespace ValnoLio
                 sql = sql.TrimEnd().Substring(0, sql.TrimEnd().Length - 1);
             }
 
+            if (!model.bld_amt.HasValue && model.bld_unt == null)
+            {
+                return 0;
+            }
+
      
             sql += "  WHERE sbj=@sbj and psn_no=@psn_no and setl_id=@setl_id and bld_cat=@bld_cat";
 
@@ -127,6 +132,8 @@ namespace ValnoLio
             }
            
             if (sql.TrimEnd().EndsWith(","))  sql = sql.TrimEnd().Substring(0, sql.TrimEnd().Length - 1);
+
+            if (!model.bld_amt.HasValue && model.bld_unt == null) return 0;
              
            
 
