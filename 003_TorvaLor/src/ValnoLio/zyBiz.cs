@@ -35,10 +35,10 @@ namespace ValnoLio
             if (VisitId=="0"||string.IsNullOrWhiteSpace(VisitId))
             {
                 sqlstr = "select max(visit_id) as VisitNo from MedRec.Pat_Visit where Patient_Id='"
-                + SqlText(PatientID) + "' order by visit_id desc";
-                ds = DataAccess.db.reOraDs(sqlstr);
+                + SqlText(PatientID) + "'";
+                DataSet ds = DataAccess.db.reOraDs(sqlstr);
                
-                dt = orah.GetData(sqlstr);
+                DataTable dt = orah.GetData(sqlstr);
                 if (dt != null)
                 {
                     if (dt.Rows.Count > 0)
