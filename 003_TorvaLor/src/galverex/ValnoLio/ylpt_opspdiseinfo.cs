@@ -41,6 +41,10 @@ namespace ValnoLio
 			{
 				strSql += @"oprn_oprt_name=@oprn_oprt_name";
 			}
+			else
+			{
+				strSql += @"oprn_oprt_name=oprn_oprt_name";
+			}
 
 			if (strSql.TrimEnd().EndsWith(",")) strSql = strSql.TrimEnd().Substring(0, strSql.TrimEnd().Length - 1);
 
