@@ -338,11 +338,13 @@ namespace ValnoLio.Data
 			
 			StringBuilder strSql=new StringBuilder();
 			strSql.Append("DELETE FROM ylpt_zyyp ");
-			strSql.Append(" WHERE  YLMLBM=@YLMLBM");
+			strSql.Append(" WHERE SBJ=@SBJ AND YLMLBM=@YLMLBM");
 			SqlParameter[] parameters = {
+					new SqlParameter("@SBJ", SqlDbType.Int,-1),
 					new SqlParameter("@YLMLBM", SqlDbType.VarChar,50)
 			};
-			parameters[0].Value = ylmlbm;
+			parameters[0].Value = sbj;
+			parameters[1].Value = ylmlbm;
 			return dbHelper.Execute(strSql.ToString(),parameters);
 		}
 
@@ -407,11 +409,13 @@ namespace ValnoLio.Data
 		}
         public List<TorvaLorModel.Model.ylpt_zyyp> GetByInput(string sbj, string input)
         {
-            string sql = "SELECT * FROM ylpt_zyyp WHERE  ( inputcode like '%' + @Input + '%' or zcymc like '%' + @Input + '%' or ycmc like '%' + @Input + '%')";
+            string sql = "SELECT * FROM ylpt_zyyp WHERE SBJ=@SBJ AND ( inputcode like '%' + @Input + '%' or zcymc like '%' + @Input + '%' or ycmc like '%' + @Input + '%')";
             SqlParameter[] parameters ={
-                new SqlParameter("@Input",SqlDbType.VarChar,-1)
+                new SqlParameter("@Input",SqlDbType.VarChar,-1),
+                new SqlParameter("@SBJ",SqlDbType.Int)
             };
             parameters[0].Value = input ?? "";
+            parameters[1].Value = sbj;
             SqlDataReader dataReader = dbHelper.GetDataReader(sql, parameters);
             List<TorvaLorModel.Model.ylpt_zyyp> models = DataReaderToList(dataReader);
             //关闭数据读取器
