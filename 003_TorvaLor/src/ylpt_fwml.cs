@@ -269,10 +269,12 @@ namespace ValnoLio
         {
             StringBuilder strSql = new StringBuilder();
             strSql.Append("SELECT * FROM ylpt_fwml ");
-            strSql.Append("WHERE   (ylfwxmmc like '%' + @Input + '%' or inputcode like '%' + @Input + '%'    )");
+            strSql.Append("WHERE SBJ=@SBJ AND  (ylfwxmmc like '%' + @Input + '%' or inputcode like '%' + @Input + '%'    )");
             SqlParameter[] parameters = {
-					new SqlParameter("@Input", SqlDbType.VarChar)			};
+					new SqlParameter("@Input", SqlDbType.VarChar),
+					new SqlParameter("@SBJ", SqlDbType.Int)			};
             parameters[0].Value = input ?? string.Empty;
+            parameters[1].Value = sbj;
 
             SqlDataReader dataReader = dbHelper.GetDataReader(strSql.ToString(), parameters);
             List<TorvaLorModel.Model.ylpt_fwml> list = DataReaderToList(dataReader);
