@@ -1048,7 +1048,7 @@ namespace torvaLorApi
         /// <summary> 添加西医诊断 </summary>
         private void btnAddDiag_Click(object sender, EventArgs e)
         {
-            if (txtDiag.Text.Trim() == "")
+            if (txtDiag.Text.Trim() == "" || txtDiag.Tag == null)
             {
                 Utils.MessageBoxHelper.ShowErrorMsg("请输入诊断！", true, false);
                 txtDiag.Focus();
@@ -1296,7 +1296,7 @@ namespace torvaLorApi
         /// <summary> 添加中医诊断 ── 诊断类型 diag_type="2" </summary>
         private void btnAddZyDiag_Click(object sender, EventArgs e)
         {
-            if (txtZyDiag.Text.Trim() == "")
+            if (txtZyDiag.Text.Trim() == "" || txtZyDiag.Tag == null)
             {
                 Utils.MessageBoxHelper.ShowErrorMsg("请输入诊断！", true, false);
                 txtZyDiag.Focus();
@@ -1327,7 +1327,7 @@ namespace torvaLorApi
         /// <summary> 添加中医症候 ── diag_type="3"，检查 txtZyZh 非空 </summary>
         private void btnAddZs_Click(object sender, EventArgs e)
         {
-            if (txtZyZh.Text.Trim() == "")
+            if (txtZyZh.Text.Trim() == "" || txtZyZh.Tag == null)
             {
                 Utils.MessageBoxHelper.ShowErrorMsg("请输入诊断！", true, false);
                 txtZyZh.Focus();
