@@ -207,23 +207,23 @@ namespace torvaLorApi
     private void Init3201Grid(DataGridView dgv)
     {
       dgv.ColumnCount = 9;
-      dgv.Columns[0].HeaderCell.Value = (object) "险种";
+      dgv.Columns[0].HeaderCell.Value = "险种";
       dgv.Columns[0].DataPropertyName = "insutype";
-      dgv.Columns[1].HeaderCell.Value = (object) "清算类别";
+      dgv.Columns[1].HeaderCell.Value = "清算类别";
       dgv.Columns[1].DataPropertyName = "clr_type";
-      dgv.Columns[2].HeaderCell.Value = (object) "结算经办机构";
+      dgv.Columns[2].HeaderCell.Value = "结算经办机构";
       dgv.Columns[2].DataPropertyName = "setl_optins";
-      dgv.Columns[3].HeaderCell.Value = (object) "对账开始日期";
+      dgv.Columns[3].HeaderCell.Value = "对账开始日期";
       dgv.Columns[3].DataPropertyName = "stmt_begndate";
-      dgv.Columns[4].HeaderCell.Value = (object) "对账结束日期";
+      dgv.Columns[4].HeaderCell.Value = "对账结束日期";
       dgv.Columns[4].DataPropertyName = "stmt_enddate";
-      dgv.Columns[5].HeaderCell.Value = (object) "医疗费总额";
+      dgv.Columns[5].HeaderCell.Value = "医疗费总额";
       dgv.Columns[5].DataPropertyName = "medfee_sumamt";
-      dgv.Columns[6].HeaderCell.Value = (object) "基金支付总额";
+      dgv.Columns[6].HeaderCell.Value = "基金支付总额";
       dgv.Columns[6].DataPropertyName = "fund_pay_sumamt";
-      dgv.Columns[7].HeaderCell.Value = (object) "个人账户支付金额";
+      dgv.Columns[7].HeaderCell.Value = "个人账户支付金额";
       dgv.Columns[7].DataPropertyName = "acct_pay";
-      dgv.Columns[8].HeaderCell.Value = (object) "定点医药机构结算笔数";
+      dgv.Columns[8].HeaderCell.Value = "定点医药机构结算笔数";
       dgv.Columns[8].DataPropertyName = "amount";
     }
 
@@ -264,7 +264,7 @@ namespace torvaLorApi
         if (string.IsNullOrWhiteSpace(str))
           this.cobYLLB.Text = selectedRow.Cells["med_type"].Value.ToString();
         else
-          this.cobYLLB.SelectedValue = (object) str;
+          this.cobYLLB.SelectedValue = str;
         if (ValnoLio.xiBiz.GetZd(Constant.sbj, "med_type", this.cobYLLB.SelectedValue.ToString()).Contains("住院"))
         {
           this.btnZysfCancel.Enabled = true;
@@ -321,7 +321,7 @@ namespace torvaLorApi
         if (string.IsNullOrWhiteSpace(str))
           this.cobYLLB.Text = selectedRow.Cells["med_type"].Value.ToString();
         else
-          this.cobYLLB.SelectedValue = (object) str;
+          this.cobYLLB.SelectedValue = str;
         if (this.cobYLLB.Text.Contains("工伤") || this.cobYLLB.Text.Contains("旧伤"))
           this.isGs = true;
         else
@@ -352,8 +352,8 @@ namespace torvaLorApi
           }
           if (output.infcode == 0)
             source.Add(output.output.stmtinfo);
-          this.dgvJsDetail.DataSource = (object) null;
-          this.dgvJsDetail.DataSource = (object) source;
+          this.dgvJsDetail.DataSource = null;
+          this.dgvJsDetail.DataSource = source;
           this.btnDzz3201.Enabled = true;
         }
         if (ValnoLio.xiBiz.GetZd(Constant.sbj, "med_type", this.cobYLLB.SelectedValue.ToString()).Contains("住院"))
@@ -433,8 +433,8 @@ namespace torvaLorApi
         }
         feeRowList.Add(feeRow2);
       }
-      this.dgvSerial.DataSource = (object) null;
-      this.dgvSerial.DataSource = (object) feeRowList;
+      this.dgvSerial.DataSource = null;
+      this.dgvSerial.DataSource = feeRowList;
       foreach (DataGridViewRow row in this.dgvSerial.Rows)
         row.Cells["check"] = (DataGridViewCell) new DataGridViewCheckBoxCell();
       for (int index = 0; index < 3; ++index)
@@ -444,7 +444,7 @@ namespace torvaLorApi
     private void button4_Click(object sender, EventArgs e)
     {
       ValnoLio.YLPT_VS_His ylptVsHis = new ValnoLio.YLPT_VS_His();
-      this.dgvYlptVsHis.DataSource = (object) ylptVsHis.GetAllbyFLag(Constant.sbj, "");
+      this.dgvYlptVsHis.DataSource = ylptVsHis.GetAllbyFLag(Constant.sbj, "");
       this.lblCount.Text = "共计：" + this.dgvYlptVsHis.RowCount.ToString();
     }
 
@@ -465,7 +465,7 @@ namespace torvaLorApi
       {
         dataSource = ylptVsHis1.GetAllbyFLag(Constant.sbj, "1");
       }
-      this.dgvYlptVsHis.DataSource = (object) dataSource;
+      this.dgvYlptVsHis.DataSource = dataSource;
       this.lblCount.Text = "共计：" + dataSource.Count.ToString();
       int pageSize = 1;
       int total = dataSource.Count;
@@ -480,7 +480,7 @@ namespace torvaLorApi
             List<mldzscInput3301_data> list = new List<mldzscInput3301_data>();
             mldzscInput3301_data mldzscInput3301Data = new mldzscInput3301_data();
             mldzscInput3301Data.aprvno = ylpt.PZWH;
-            mldzscInput3301Data.begndate = Convert.ToDateTime((object) ylpt.StartTime).ToString("yyyy-MM-dd");
+            mldzscInput3301Data.begndate = Convert.ToDateTime(ylpt.StartTime).ToString("yyyy-MM-dd");
             mldzscInput3301Data.dosform = ylpt.YYJX;
             mldzscInput3301Data.exct_cont = ylpt.ItemCont;
             mldzscInput3301Data.fixmedins_hilist_id = ylpt.YYSCCode;
@@ -581,7 +581,7 @@ namespace torvaLorApi
       Output<OutJzxx5201> jzxx5201 = this.api.jzxxQry5201Fun(Constant.YljgQh, this.oper, this.operName, input, false);
       if (jzxx5201.infcode != 0)
         return;
-      this.dgvJsDetail.DataSource = (object) jzxx5201.output.mdtrtinfo;
+      this.dgvJsDetail.DataSource = jzxx5201.output.mdtrtinfo;
     }
   }
 }
