@@ -3378,6 +3378,8 @@ namespace torvaLorApi
             catch (Exception ex)
             {
 
+                outpara = new outputHead();
+                outpara.infcode = -100;
                 Utils.Utils.WriteLog("目录对照上传_3301内部错误：原因：" + ex.Message + "\r\n" + ex.StackTrace);
 
             }
@@ -3891,6 +3893,8 @@ namespace torvaLorApi
             catch (Exception ex)
             {
 
+                outpara = new outputHead();
+                outpara.infcode = -100;
                 Utils.Utils.WriteLog(Constant.Desc + "目录对照撤销_3302失败：内部原因：" + ex.Message + "\r\n" + ex.StackTrace);
 
             }
