@@ -1003,6 +1003,7 @@ namespace torvaLorApi
                 }
                 else
                 {
+                    outpara = retout;
                     Utils.Utils.WriteLog("交易失败！原因：" + retout.err_msg);
                 }
             }
@@ -1045,6 +1046,7 @@ namespace torvaLorApi
                 }
                 else
                 {
+                    outpara = retout;
                     Utils.Utils.WriteLog("交易失败！原因：" + retout.err_msg);
                 }
             }
