@@ -144,7 +144,7 @@ namespace torvaLorApi
 
             dip.filename = Constant.DownloadDir + jybh + "_ver_" + ver.Replace(".", "") + "_" + DateTime.Now.ToString("yyyyMMddHHmmss") + "_output.zip";
 
-            if (Convert.ToInt32(jybh) < 1320)
+            if (!string.IsNullOrWhiteSpace(jybh) && Convert.ToInt32(jybh) < 1320)
             {
                 dip.fixmedins_code = "plc";//  人力维护的字典使用plc
             }
