@@ -796,8 +796,6 @@ namespace torvaLorApi
                         Utils.Utils.WriteLog("住院登记诊断保存失败！");
                     }
                 }
-                //更新状态
-                btnRegist.Enabled = true;
             }
             }
             finally
