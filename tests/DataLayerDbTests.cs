@@ -323,7 +323,7 @@ namespace TorvaLio.Tests
             Crud<M.ylpt_mz_detail>(new ylpt_mz_detailBiz(), x => x.setl_id = Key("S"));
             Crud<ylpt_mz_seldetail>(new ylpt_mz_seldetailBiz(), x => x.setl_id = Key("S"));
             var zy = new B.ylpt_zy_seldetail();
-            var z = With(Make<M.ylpt_zy_seldetail>(run % 7), "feedetl_sn", Key("F"));
+            var z = With(Make<M.ylpt_zy_seldetail>(run % 7), "feedetl_sn", Key("F"), "fee_ocur_time", new DateTime(2024, 1, 2, 10, 0, 0));   // the fee time a date-time
             long before = zy.GetCount();
             Assert.Equal(1, zy.Add(z));
             Assert.Equal(before + 1, zy.GetCount());

@@ -432,7 +432,7 @@ CREATE TABLE ylpt_zy_seldetail (
   drord_no varchar(30) NULL,
   psn_no varchar(30) NULL,
   med_type varchar(6) NULL,
-  fee_ocur_time decimal(18,4) NULL,
+  fee_ocur_time datetime NULL,
   med_list_codg varchar(50) NULL,
   medins_list_codg varchar(150) NULL,
   det_item_fee_sumamt decimal(18,4) NULL,

@@ -30,7 +30,7 @@ namespace ValnoLio
                 new SqlParameter("@drord_no", SqlDbType.VarChar, 30){Value = model.drord_no is null? (object)DBNull.Value : model.drord_no},
                 new SqlParameter("@psn_no", SqlDbType.VarChar, 30){Value = model.psn_no is null? (object)DBNull.Value : model.psn_no},
                 new SqlParameter("@med_type", SqlDbType.VarChar, 6){Value = model.med_type is null? (object)DBNull.Value : model.med_type},
-                new SqlParameter("@fee_ocur_time", SqlDbType.Decimal, 9){Value = model.fee_ocur_time is null? (object)DBNull.Value : model.fee_ocur_time},
+                new SqlParameter("@fee_ocur_time", SqlDbType.DateTime, 8){Value = model.fee_ocur_time is null? (object)DBNull.Value : model.fee_ocur_time},
                 new SqlParameter("@med_list_codg", SqlDbType.VarChar, 50){Value = model.med_list_codg is null? (object)DBNull.Value : model.med_list_codg},
                 new SqlParameter("@medins_list_codg", SqlDbType.VarChar, 150){Value = model.medins_list_codg is null? (object)DBNull.Value : model.medins_list_codg},
                 new SqlParameter("@det_item_fee_sumamt", SqlDbType.Decimal, 9){Value = model.det_item_fee_sumamt is null? (object)DBNull.Value : model.det_item_fee_sumamt},
@@ -70,7 +70,7 @@ namespace ValnoLio
                 if (!dataReader.IsDBNull(dataReader.GetOrdinal("drord_no"))) model.drord_no = dataReader.GetString(dataReader.GetOrdinal("drord_no"));
                 if (!dataReader.IsDBNull(dataReader.GetOrdinal("psn_no"))) model.psn_no = dataReader.GetString(dataReader.GetOrdinal("psn_no"));
                 if (!dataReader.IsDBNull(dataReader.GetOrdinal("med_type"))) model.med_type = dataReader.GetString(dataReader.GetOrdinal("med_type"));
-                if (!dataReader.IsDBNull(dataReader.GetOrdinal("fee_ocur_time"))) model.fee_ocur_time = dataReader.GetDecimal(dataReader.GetOrdinal("fee_ocur_time"));
+                if (!dataReader.IsDBNull(dataReader.GetOrdinal("fee_ocur_time"))) model.fee_ocur_time = dataReader.GetDateTime(dataReader.GetOrdinal("fee_ocur_time"));
                 if (!dataReader.IsDBNull(dataReader.GetOrdinal("med_list_codg"))) model.med_list_codg = dataReader.GetString(dataReader.GetOrdinal("med_list_codg"));
                 if (!dataReader.IsDBNull(dataReader.GetOrdinal("medins_list_codg"))) model.medins_list_codg = dataReader.GetString(dataReader.GetOrdinal("medins_list_codg"));
                 if (!dataReader.IsDBNull(dataReader.GetOrdinal("det_item_fee_sumamt"))) model.det_item_fee_sumamt = dataReader.GetDecimal(dataReader.GetOrdinal("det_item_fee_sumamt"));

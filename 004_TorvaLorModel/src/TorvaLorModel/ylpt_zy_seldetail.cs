@@ -56,7 +56,7 @@ namespace TorvaLorModel
         /// 费用发生时间
         /// </summary>
         [DisplayName("费用发生时间")]
-        public decimal? fee_ocur_time { get; set; }
+        public DateTime? fee_ocur_time { get; set; }
 
 
         /// <summary>
