@@ -51,7 +51,7 @@ namespace ValnoLio
 					new SqlParameter("@SJWYJLH",SqlDbType.VarChar,40){Value=model.SJWYJLH},
 					new SqlParameter("@SJCJSJ",SqlDbType.DateTime,8){Value=model.SJCJSJ==null ? DBNull.Value : (object)model.SJCJSJ},
 					new SqlParameter("@SJGXSJ",SqlDbType.DateTime,8){Value=model.SJGXSJ==null ? DBNull.Value : (object)model.SJGXSJ},
-					new SqlParameter("@BBH",SqlDbType.VarChar,20){Value=model.BBH},
+					new SqlParameter("@BBH",SqlDbType.VarChar,20){Value=model.BBH==null ? DBNull.Value : (object)model.BBH},
 					new SqlParameter("@ZDML_ID",SqlDbType.VarChar,40){Value=model.ZDML_ID},
                     new SqlParameter("@inputCode",SqlDbType.VarChar,50){Value=model.inputCode==null?DBNull.Value: (object)model.inputCode},
                     	new SqlParameter("@type",SqlDbType.Int,-1){Value=model.type}
@@ -243,7 +243,7 @@ namespace ValnoLio
 					new SqlParameter("@SJWYJLH",SqlDbType.VarChar,40){Value=model.SJWYJLH},
 					new SqlParameter("@SJCJSJ",SqlDbType.DateTime,8){Value=model.SJCJSJ==null ? DBNull.Value : (object)model.SJCJSJ},
 					new SqlParameter("@SJGXSJ",SqlDbType.DateTime,8){Value=model.SJGXSJ==null ? DBNull.Value : (object)model.SJGXSJ},
-					new SqlParameter("@BBH",SqlDbType.VarChar,20){Value=model.BBH},
+					new SqlParameter("@BBH",SqlDbType.VarChar,20){Value=model.BBH==null ? DBNull.Value : (object)model.BBH},
 					new SqlParameter("@sbj",SqlDbType.Int,-1){Value=model.sbj},
 					new SqlParameter("@ZDML_ID",SqlDbType.VarChar,40){Value=model.ZDML_ID},
 					new SqlParameter("@type",SqlDbType.Int,-1){Value=model.type},
