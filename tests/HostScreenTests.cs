@@ -212,6 +212,8 @@ namespace TorvaLio.Tests
                 Assert.Contains("失败：0条", saved);
                 Assert.DoesNotContain("下一个版本：0？", saved);   // the version just saved is offered as the next one's base
                 Assert.Equal(1, Convert.ToInt32(sh.GetData($"select count(*) from {table} where {key}='{code}' and sbj=2").Rows[0][0]));
+                if (jybh == "1306")   // each field from the column the grid names for it: 耗材名称 1, 机套标志 32, 注册备案号 50, 生产地址 60, 有效标志 67
+                    Assert.Equal("一次性输液器 1306-32 1306-50 1306-60 1306-67", string.Join(" ", sh.GetData($"select HCMC, JTBZ, ZCBAH, SCDZ, YXBZ from ylpt_hc where YLMLBM='{code}'").Rows[0].ItemArray));
             }
             finally { f.Close(); }
         }
