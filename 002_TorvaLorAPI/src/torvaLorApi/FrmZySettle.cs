@@ -1566,6 +1566,8 @@ namespace torvaLorApi
                 catch (Exception exc)
                 {
                     Utils.Utils.WriteLog("赋值时发生错误！\r\n" + exc.Message + "\r\n" + exc.StackTrace);
+                    Utils.MessageBoxHelper.ShowErrorMsg("医保结算成功，结算信息赋值时发生错误，未保存到中间库！原因：" + exc.Message);
+                    return;
                 }
                 try
                 {
